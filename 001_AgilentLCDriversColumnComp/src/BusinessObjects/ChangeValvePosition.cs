@@ -1,0 +1,354 @@
+using System;
+using System.Collections.Generic;
+using Agilent.DriverBase.DriverBaseBO;
+using Agilent.DriverBase.DriverLibrary;
+using Ser = Agilent.LCDrivers.ColumnComp.Serializer;
+using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
+using Agilent.LCDrivers.LCBaseBO;
+
+namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
+{
+    /// <summary>
+    /// TimeTable Entry for valve position   control.
+    /// </summary>
+    public sealed class ChangeValvePosition : TimeTableEntryBaseType, ITTChangeValvePosition
+    {
+        #region private members
+        /// <summary>
+        /// Position selected by this time table entry; it must be one of the values MapPosition can
+        /// translate, or saving throws.
+        /// </summary>
+        private ValvePositionTTEnum m_columnValvePosition;
+
+        #endregion
+
+        #region Ctors, included the ctor for default object
+
+        public ChangeValvePosition(
+             ColumnCompMethod root,
+            DataType type) :
+            base(
+                root, type)
+        {
+        }
+
+        public ChangeValvePosition(
+            ColumnCompMethod root,
+            ChangeValvePosition lower,
+            ChangeValvePosition upper,
+            ChangeValvePosition fullDefault,
+            ChangeValvePosition defaultData) :
+            base(
+                root,
+                lower,
+                upper,
+                fullDefault,
+                defaultData)
+        {
+        }
+
+        #endregion
+
+        #region serializer
+        /// <summary>
+        /// Translates a stored position into the business enum case by case rather than by numeric
+        /// cast, so the two enums may number their members differently.
+        /// </summary>
+        private static ValvePositionTTEnum MapPosition(Ser.ColumnValvePositionTTEnum src)
+        {
+            switch (src)
+            {
+                // Positions 1 and 2 share one member, and 1, 6 and 10 share another, so no
+                // separate cases exist for 1, 2 or 10 alone.
+                case Ser.ColumnValvePositionTTEnum.ValvePos_1_2:
+                    return ValvePositionTTEnum.ValvePos_1_2;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_1_6_10:
+                    return ValvePositionTTEnum.ValvePos_1_6_10;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_3:
+                    return ValvePositionTTEnum.ValvePos_3;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_4:
+                    return ValvePositionTTEnum.ValvePos_4;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_5:
+                    return ValvePositionTTEnum.ValvePos_5;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_6:
+                    return ValvePositionTTEnum.ValvePos_6;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_7:
+                    return ValvePositionTTEnum.ValvePos_7;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_8:
+                    return ValvePositionTTEnum.ValvePos_8;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_9:
+                    return ValvePositionTTEnum.ValvePos_9;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_10:
+                    return ValvePositionTTEnum.ValvePos_10;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_11:
+                    return ValvePositionTTEnum.ValvePos_11;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_12:
+                    return ValvePositionTTEnum.ValvePos_12;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_13:
+                    return ValvePositionTTEnum.ValvePos_13;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_14:
+                    return ValvePositionTTEnum.ValvePos_14;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_15:
+                    return ValvePositionTTEnum.ValvePos_15;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_16:
+                    return ValvePositionTTEnum.ValvePos_16;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_17:
+                    return ValvePositionTTEnum.ValvePos_17;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_18:
+                    return ValvePositionTTEnum.ValvePos_18;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_19:
+                    return ValvePositionTTEnum.ValvePos_19;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_20:
+                    return ValvePositionTTEnum.ValvePos_20;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_21:
+                    return ValvePositionTTEnum.ValvePos_21;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_22:
+                    return ValvePositionTTEnum.ValvePos_22;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_23:
+                    return ValvePositionTTEnum.ValvePos_23;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_24:
+                    return ValvePositionTTEnum.ValvePos_24;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_25:
+                    return ValvePositionTTEnum.ValvePos_25;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_26:
+                    return ValvePositionTTEnum.ValvePos_26;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_27:
+                    return ValvePositionTTEnum.ValvePos_27;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_28:
+                    return ValvePositionTTEnum.ValvePos_28;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_29:
+                    return ValvePositionTTEnum.ValvePos_29;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_30:
+                    return ValvePositionTTEnum.ValvePos_30;
+
+                case Ser.ColumnValvePositionTTEnum.ValvePos_31:
+                    return ValvePositionTTEnum.ValvePos_31;
+
+                // ValvePos_Next carries no number and must stay mapped in both directions.
+                case Ser.ColumnValvePositionTTEnum.ValvePos_Next:
+                    return ValvePositionTTEnum.ValvePos_Next;
+
+                // An unknown stored value stops loading with an exception instead of silently
+                // picking a position; a member added to the stored enum needs a case here as well.
+                default:
+                    throw new System.Exception(String.Format("invalid Serializer ColumnValvePositionTTEnum {0}", src));
+            }
+        }
+
+        /// <summary>
+        /// Reverse of the mapping above; both switches must list the same members or a round trip
+        /// through the stored format fails.
+        /// </summary>
+        private static Ser.ColumnValvePositionTTEnum MapPosition(ValvePositionTTEnum src)
+        {
+            switch (src)
+            {
+                case ValvePositionTTEnum.ValvePos_1_2:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_1_2;
+
+                case ValvePositionTTEnum.ValvePos_1_6_10:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_1_6_10;
+
+                case ValvePositionTTEnum.ValvePos_3:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_3;
+
+                case ValvePositionTTEnum.ValvePos_4:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_4;
+
+                case ValvePositionTTEnum.ValvePos_5:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_5;
+
+                case ValvePositionTTEnum.ValvePos_6:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_6;
+
+                case ValvePositionTTEnum.ValvePos_7:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_7;
+
+                case ValvePositionTTEnum.ValvePos_8:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_8;
+
+                case ValvePositionTTEnum.ValvePos_9:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_9;
+
+                case ValvePositionTTEnum.ValvePos_10:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_10;
+
+                case ValvePositionTTEnum.ValvePos_11:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_11;
+
+                case ValvePositionTTEnum.ValvePos_12:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_12;
+
+                case ValvePositionTTEnum.ValvePos_13:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_13;
+
+                case ValvePositionTTEnum.ValvePos_14:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_14;
+
+                case ValvePositionTTEnum.ValvePos_15:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_15;
+
+                case ValvePositionTTEnum.ValvePos_16:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_16;
+
+                case ValvePositionTTEnum.ValvePos_17:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_17;
+
+                case ValvePositionTTEnum.ValvePos_18:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_18;
+
+                case ValvePositionTTEnum.ValvePos_19:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_19;
+
+                case ValvePositionTTEnum.ValvePos_20:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_20;
+
+                case ValvePositionTTEnum.ValvePos_21:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_21;
+
+                case ValvePositionTTEnum.ValvePos_22:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_22;
+
+                case ValvePositionTTEnum.ValvePos_23:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_23;
+
+                case ValvePositionTTEnum.ValvePos_24:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_24;
+
+                case ValvePositionTTEnum.ValvePos_25:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_25;
+
+                case ValvePositionTTEnum.ValvePos_26:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_26;
+
+                case ValvePositionTTEnum.ValvePos_27:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_27;
+
+                case ValvePositionTTEnum.ValvePos_28:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_28;
+
+                case ValvePositionTTEnum.ValvePos_29:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_29;
+
+                case ValvePositionTTEnum.ValvePos_30:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_30;
+
+                case ValvePositionTTEnum.ValvePos_31:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_31;
+
+                case ValvePositionTTEnum.ValvePos_Next:
+                    return Ser.ColumnValvePositionTTEnum.ValvePos_Next;
+
+                // An unmapped business value throws ArgumentOutOfRangeException, so saving fails
+                // rather than storing a wrong position.
+                default:
+                    throw new ArgumentOutOfRangeException(String.Format("invalid ValvePositionTTEnum {0}", src));
+            }
+        }
+
+        #endregion
+
+        #region public properties
+        public ValvePositionTTEnum ColumnValvePosition
+        {
+            get
+            {
+                return this.m_columnValvePosition;
+            }
+            set
+            {
+                if (this.m_columnValvePosition != value)
+                {
+                    this.m_columnValvePosition = value;
+                    this.OnPropertyChanged("ColumnValvePosition");
+                }
+            }
+        }
+
+        #endregion
+
+
+        protected override object CreateSerializerObject()
+        {
+            return new Ser.ChangeValvePosition();
+        }
+
+        protected override void OnCopyFrom(IBusinessObject src)
+        {
+            base.OnCopyFrom(src);
+            ChangeValvePosition source = (ChangeValvePosition)src;
+            this.ColumnValvePosition = source.ColumnValvePosition;
+        }
+
+        protected override void OnCopyFromSerializer(object serObj)
+        {
+            base.OnCopyFromSerializer(serObj);
+            Ser.ChangeValvePosition source = (Ser.ChangeValvePosition)serObj;
+            this.ColumnValvePosition = FromSerEnum<ValvePositionTTEnum>(MapPosition(source.ColumnValvePosition));
+        }
+
+        protected override void OnCopyToSerializer(object serObj)
+        {
+            base.OnCopyToSerializer(serObj);
+            Ser.ChangeValvePosition dest = (Ser.ChangeValvePosition)serObj;
+            dest.ColumnValvePosition = MapPosition(this.ColumnValvePosition);
+        }
+
+        /// <summary>
+        /// Builds the readable parameter text from the display text of the positions offered by the
+        /// current configuration.
+        /// </summary>
+        protected override string GetParameter()
+        {
+            // Stays empty when the position is not in the list for this configuration.
+            string retVal = "";
+
+            List<DataBindingHelper.EnumerationValue> list =
+                ColumnCompMethod.GetValvePositionTTModeEnumStringList(
+                (ColumnCompConfig)base.Root.Configuration);
+
+            foreach (DataBindingHelper.EnumerationValue ev in list)
+            {
+                // The list values are boxed enum members, so they are unboxed to compare with the
+                // current position.
+                if (this.ColumnValvePosition == (ValvePositionTTEnum)ev.Value)
+                {
+                    retVal = String.Format(ColumnCompMethodResources.TT_ChangeValvePosition_Parameter, ev.DisplayText);
+                    // The first matching entry wins; any later duplicates are ignored.
+                    break;
+                }
+            }
+            return retVal;
+        }
+
+    }
+}

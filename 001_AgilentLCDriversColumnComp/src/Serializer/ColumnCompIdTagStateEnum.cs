@@ -1,0 +1,18 @@
+namespace Agilent.LCDrivers.ColumnComp.Serializer {
+	using System;
+	
+	#pragma warning disable 1591
+	
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("TallalorCodeGen", "1.0.2788.25655")]
+	[System.Serializable()]
+	public enum ColumnCompIdTagStateEnum {
+		
+		NotPresent,
+		
+		Inserted,
+
+		ReadingData,
+	}
+	
+	#pragma warning restore 1591
+}

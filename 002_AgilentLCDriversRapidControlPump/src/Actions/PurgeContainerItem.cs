@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
+using Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources;
+
+namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
+{
+    /// <summary>
+    /// Menu group for the purge on and off items.
+    /// </summary>
+    public class PurgeContainerItem : ContainerItemBase
+    {
+        /// <summary>
+        /// The entries are types, not instances. The base creates the items, and their menu order
+        /// follows this list.
+        /// </summary>
+        protected override List<System.Type> GetSubTypeList()
+        {
+            List<System.Type> list = new List<System.Type>();
+            list.Add(typeof(SwitchPurgeOnItem));
+            list.Add(typeof(SwitchPurgeOffItem));
+            return list;
+        }
+
+        public override string Description
+        {
+            get { return DriverResources.String_Item_PurgeContainerDescription; }
+        }
+
+        public override bool IsCheckStyleItem
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// The group holds no state, so no status refresh is needed.
+        /// </summary>
+        public override bool IsStatusUpdateRequired
+        {
+            get { return false; }
+        }
+
+        public override string Name
+        {
+            get { return DriverResources.String_Item_PurgeContainerName; }
+        }
+    }
+}
