@@ -61,101 +61,101 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                 // Positions 1 and 2 share one member, and 1, 6 and 10 share another, so no
                 // separate cases exist for 1, 2 or 10 alone.
                 case Ser.ColumnValvePositionTTEnum.ValvePos_1_2:
-                    return ValvePositionTTEnum.ValvePos_1_2;
+                    return ValvePositionTTEnum.Position1;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_1_6_10:
-                    return ValvePositionTTEnum.ValvePos_1_6_10;
+                    return ValvePositionTTEnum.Position2;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_3:
-                    return ValvePositionTTEnum.ValvePos_3;
+                    return ValvePositionTTEnum.Position3;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_4:
-                    return ValvePositionTTEnum.ValvePos_4;
+                    return ValvePositionTTEnum.Position4;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_5:
-                    return ValvePositionTTEnum.ValvePos_5;
+                    return ValvePositionTTEnum.Position5;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_6:
-                    return ValvePositionTTEnum.ValvePos_6;
+                    return ValvePositionTTEnum.Position6;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_7:
-                    return ValvePositionTTEnum.ValvePos_7;
+                    return ValvePositionTTEnum.Position7;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_8:
-                    return ValvePositionTTEnum.ValvePos_8;
+                    return ValvePositionTTEnum.Position8;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_9:
-                    return ValvePositionTTEnum.ValvePos_9;
+                    return ValvePositionTTEnum.Position9;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_10:
-                    return ValvePositionTTEnum.ValvePos_10;
+                    return ValvePositionTTEnum.Position10;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_11:
-                    return ValvePositionTTEnum.ValvePos_11;
+                    return ValvePositionTTEnum.Position11;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_12:
-                    return ValvePositionTTEnum.ValvePos_12;
+                    return ValvePositionTTEnum.Position12;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_13:
-                    return ValvePositionTTEnum.ValvePos_13;
+                    return ValvePositionTTEnum.Position13;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_14:
-                    return ValvePositionTTEnum.ValvePos_14;
+                    return ValvePositionTTEnum.Position14;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_15:
-                    return ValvePositionTTEnum.ValvePos_15;
+                    return ValvePositionTTEnum.Position15;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_16:
-                    return ValvePositionTTEnum.ValvePos_16;
+                    return ValvePositionTTEnum.Position16;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_17:
-                    return ValvePositionTTEnum.ValvePos_17;
+                    return ValvePositionTTEnum.Position17;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_18:
-                    return ValvePositionTTEnum.ValvePos_18;
+                    return ValvePositionTTEnum.Position18;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_19:
-                    return ValvePositionTTEnum.ValvePos_19;
+                    return ValvePositionTTEnum.Position19;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_20:
-                    return ValvePositionTTEnum.ValvePos_20;
+                    return ValvePositionTTEnum.Position20;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_21:
-                    return ValvePositionTTEnum.ValvePos_21;
+                    return ValvePositionTTEnum.Position21;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_22:
-                    return ValvePositionTTEnum.ValvePos_22;
+                    return ValvePositionTTEnum.Position22;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_23:
-                    return ValvePositionTTEnum.ValvePos_23;
+                    return ValvePositionTTEnum.Position23;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_24:
-                    return ValvePositionTTEnum.ValvePos_24;
+                    return ValvePositionTTEnum.Position24;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_25:
-                    return ValvePositionTTEnum.ValvePos_25;
+                    return ValvePositionTTEnum.Position25;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_26:
-                    return ValvePositionTTEnum.ValvePos_26;
+                    return ValvePositionTTEnum.Position26;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_27:
-                    return ValvePositionTTEnum.ValvePos_27;
+                    return ValvePositionTTEnum.Position27;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_28:
-                    return ValvePositionTTEnum.ValvePos_28;
+                    return ValvePositionTTEnum.Position28;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_29:
-                    return ValvePositionTTEnum.ValvePos_29;
+                    return ValvePositionTTEnum.Position29;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_30:
-                    return ValvePositionTTEnum.ValvePos_30;
+                    return ValvePositionTTEnum.Position30;
 
                 case Ser.ColumnValvePositionTTEnum.ValvePos_31:
-                    return ValvePositionTTEnum.ValvePos_31;
+                    return ValvePositionTTEnum.Position31;
 
                 // ValvePos_Next carries no number and must stay mapped in both directions.
                 case Ser.ColumnValvePositionTTEnum.ValvePos_Next:
-                    return ValvePositionTTEnum.ValvePos_Next;
+                    return ValvePositionTTEnum.NextPositionAfterRun;
 
                 // An unknown stored value stops loading with an exception instead of silently
                 // picking a position; a member added to the stored enum needs a case here as well.
@@ -172,100 +172,100 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         {
             switch (src)
             {
-                case ValvePositionTTEnum.ValvePos_1_2:
+                case ValvePositionTTEnum.Position1:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_1_2;
 
-                case ValvePositionTTEnum.ValvePos_1_6_10:
+                case ValvePositionTTEnum.Position2:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_1_6_10;
 
-                case ValvePositionTTEnum.ValvePos_3:
+                case ValvePositionTTEnum.Position3:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_3;
 
-                case ValvePositionTTEnum.ValvePos_4:
+                case ValvePositionTTEnum.Position4:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_4;
 
-                case ValvePositionTTEnum.ValvePos_5:
+                case ValvePositionTTEnum.Position5:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_5;
 
-                case ValvePositionTTEnum.ValvePos_6:
+                case ValvePositionTTEnum.Position6:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_6;
 
-                case ValvePositionTTEnum.ValvePos_7:
+                case ValvePositionTTEnum.Position7:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_7;
 
-                case ValvePositionTTEnum.ValvePos_8:
+                case ValvePositionTTEnum.Position8:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_8;
 
-                case ValvePositionTTEnum.ValvePos_9:
+                case ValvePositionTTEnum.Position9:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_9;
 
-                case ValvePositionTTEnum.ValvePos_10:
+                case ValvePositionTTEnum.Position10:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_10;
 
-                case ValvePositionTTEnum.ValvePos_11:
+                case ValvePositionTTEnum.Position11:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_11;
 
-                case ValvePositionTTEnum.ValvePos_12:
+                case ValvePositionTTEnum.Position12:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_12;
 
-                case ValvePositionTTEnum.ValvePos_13:
+                case ValvePositionTTEnum.Position13:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_13;
 
-                case ValvePositionTTEnum.ValvePos_14:
+                case ValvePositionTTEnum.Position14:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_14;
 
-                case ValvePositionTTEnum.ValvePos_15:
+                case ValvePositionTTEnum.Position15:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_15;
 
-                case ValvePositionTTEnum.ValvePos_16:
+                case ValvePositionTTEnum.Position16:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_16;
 
-                case ValvePositionTTEnum.ValvePos_17:
+                case ValvePositionTTEnum.Position17:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_17;
 
-                case ValvePositionTTEnum.ValvePos_18:
+                case ValvePositionTTEnum.Position18:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_18;
 
-                case ValvePositionTTEnum.ValvePos_19:
+                case ValvePositionTTEnum.Position19:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_19;
 
-                case ValvePositionTTEnum.ValvePos_20:
+                case ValvePositionTTEnum.Position20:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_20;
 
-                case ValvePositionTTEnum.ValvePos_21:
+                case ValvePositionTTEnum.Position21:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_21;
 
-                case ValvePositionTTEnum.ValvePos_22:
+                case ValvePositionTTEnum.Position22:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_22;
 
-                case ValvePositionTTEnum.ValvePos_23:
+                case ValvePositionTTEnum.Position23:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_23;
 
-                case ValvePositionTTEnum.ValvePos_24:
+                case ValvePositionTTEnum.Position24:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_24;
 
-                case ValvePositionTTEnum.ValvePos_25:
+                case ValvePositionTTEnum.Position25:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_25;
 
-                case ValvePositionTTEnum.ValvePos_26:
+                case ValvePositionTTEnum.Position26:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_26;
 
-                case ValvePositionTTEnum.ValvePos_27:
+                case ValvePositionTTEnum.Position27:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_27;
 
-                case ValvePositionTTEnum.ValvePos_28:
+                case ValvePositionTTEnum.Position28:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_28;
 
-                case ValvePositionTTEnum.ValvePos_29:
+                case ValvePositionTTEnum.Position29:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_29;
 
-                case ValvePositionTTEnum.ValvePos_30:
+                case ValvePositionTTEnum.Position30:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_30;
 
-                case ValvePositionTTEnum.ValvePos_31:
+                case ValvePositionTTEnum.Position31:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_31;
 
-                case ValvePositionTTEnum.ValvePos_Next:
+                case ValvePositionTTEnum.NextPositionAfterRun:
                     return Ser.ColumnValvePositionTTEnum.ValvePos_Next;
 
                 // An unmapped business value throws ArgumentOutOfRangeException, so saving fails
@@ -332,11 +332,11 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             // Stays empty when the position is not in the list for this configuration.
             string retVal = "";
 
-            List<DataBindingHelper.EnumerationValue> list =
+            List<Agilent.DriverBase.DriverLibrary.DataBindingHelper.EnumerationValue> list =
                 ColumnCompMethod.GetValvePositionTTModeEnumStringList(
                 (ColumnCompConfig)base.Root.Configuration);
 
-            foreach (DataBindingHelper.EnumerationValue ev in list)
+            foreach (Agilent.DriverBase.DriverLibrary.DataBindingHelper.EnumerationValue ev in list)
             {
                 // The list values are boxed enum members, so they are unboxed to compare with the
                 // current position.

@@ -9,43 +9,6 @@ using Agilent.LCDrivers.ColumnComp.Serializer;
 
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 {
-    /// <summary>Class that specifies the possible values for <see cref="ColumnCompDeviceSettings">ColumnCompDeviceSettings</see>.LeakSensorEventMode.</summary>
-    [Serializable]
-    public enum LeakSensorEventModeEnum
-    {
-        /// <remarks/>
-        LeakErrorEvent,
-        /// <remarks/>
-        CondensationInfoEvent,
-    }
-
-    /// <summary>
-    /// Interface to access all properties and functionality of the ColumnCompDeviceSettings business object class
-    /// in a read-only manner.
-    /// </summary>
-    public interface IColumnCompDeviceSettings : ILCDeviceSettings
-    {
-        /// <summary>
-        /// At power on turn on temperature control.
-        /// </summary>
-        /// <value>Set to <see langword="true"/> if temperature control should be tured on 'as configured' at powerup of the system.</value>
-        bool AtPowerOn_TurnOnTemperatureControl { get; }
-        /// <summary>
-        /// Leak sensor event mode.
-        /// </summary>
-        /// <value>Specifies if leak sensor events are treated as errors or information events.</value>
-        LeakSensorEventModeEnum LeakSensorEventMode { get; }
-        /// <summary>
-        /// A Pressure Cluster partner device is specified flag.
-        /// </summary>
-        /// <value>Set to <see langword="true"/> if a Pressure Cluster partner device is required for this device settings object, <see langword="false"/> otherwise.</value>
-        bool PressureClusterPartnerSpecified { get; }
-        /// <summary>
-        /// Pressure Cluster partner device (Mode and possible Partners).
-        /// </summary>
-        IPressureClusterPartner PressureClusterPartner { get; }
-    }
-
     /// <summary>
     /// Device settings for the ColumnComp.
     /// </summary>

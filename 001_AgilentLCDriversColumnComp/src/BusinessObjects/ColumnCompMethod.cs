@@ -97,10 +97,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 				// These two-position valves label position 2 with the Port16 text, while the group
 				// below labels it with the Port110 text. Moving a valve version between the groups
 				// changes only its labels, not the stored position.
-				case ValveVersionEnum.Port12:
-				case ValveVersionEnum.Port12_NewStyle:
-				case ValveVersionEnum.Port16_NewStyle:
-				case ValveVersionEnum.Port12_2toThrough:
+				case ValveVersionEnum.Item6Port2Positions:
+				case ValveVersionEnum.Item6Port2Positions1200Bar:
+				case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+				case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPort12,
 					             ValvePositionEnum.Position1));
@@ -108,10 +108,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPort16,
 					             ValvePositionEnum.Position2));
 					break;
-				case ValveVersionEnum.Port10:
-				case ValveVersionEnum.Port10_NewStyle:
-				case ValveVersionEnum.Port16:
-				case ValveVersionEnum.Port16_2toThrough:
+				case ValveVersionEnum.Item10Port2Positions:
+				case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+				case ValveVersionEnum.Item10Port2Positions1200Bar:
+				case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPort12,
 					             ValvePositionEnum.Position1));
@@ -119,10 +119,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPort110,
 					             ValvePositionEnum.Position2));
 					break;
-				case ValveVersionEnum.Port8:
-				case ValveVersionEnum.Port8_NewStyle:
-				case ValveVersionEnum.Port8_DF:
-				case ValveVersionEnum.Port8_90Degree:
+				case ValveVersionEnum.Item9Port8Positions:
+				case ValveVersionEnum.Item9Port8Positions400Bar:
+				case ValveVersionEnum.Item9Port8Positions1200Bar:
+				case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPortC1,
 					             ValvePositionEnum.Position1));
@@ -148,9 +148,9 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPortC8,
 					             ValvePositionEnum.Position8));
 					break;
-				case ValveVersionEnum.Port6Three:
-				case ValveVersionEnum.Port6Two_StandardBore:
-				case ValveVersionEnum.Port6Two_WideBore:
+				case ValveVersionEnum.Item14Port6Positions600Bar:
+				case ValveVersionEnum.Item14Port6Positions1200Bar:
+				case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPosition1,
 					             ValvePositionEnum.Position1));
@@ -170,8 +170,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPosition6,
 					             ValvePositionEnum.Position6));
 					break;
-				case ValveVersionEnum.Port14:
-				case ValveVersionEnum.Port14_2toThrough:
+				case ValveVersionEnum.Item13Port12Positions200Bar:
+				case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
 					list.Add(new EnumerationValue(
 								 ColumnCompMethodResources.String_ValvePositionPortC1,
 								 ValvePositionEnum.Position1));
@@ -209,7 +209,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 								 ColumnCompMethodResources.String_ValvePositionPortC12,
 								 ValvePositionEnum.Position12));
 					break;
-				case ValveVersionEnum.Port16_WithLock:
+				case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
 					list.Add(new EnumerationValue(
 								 ColumnCompMethodResources.String_ValvePositionPosition1,
 								 ValvePositionEnum.Position1));
@@ -225,8 +225,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					break;
 				// Both shuttle valves expose two positions. Their labels come from the Position13
 				// and Position17 keys, but the values stored are Position1 and Position2.
-				case ValveVersionEnum.Port4Two_WithShuttle:
-				case ValveVersionEnum.Port6Two_WithShuttle:
+				case ValveVersionEnum.Item8Port2Positions600Bar:
+				case ValveVersionEnum.Item8Port2Positions1200Bar:
 					list.Add(new EnumerationValue(
 								 ColumnCompMethodResources.String_ValvePositionPosition13,
 								 ValvePositionEnum.Position1));
@@ -237,7 +237,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 				// Offers exactly NumColumnValvePositions numbered entries, capped at 31. For
 				// example, a count of 4 gives Position1 through Position4. A count of zero or less
 				// gives no numbered entries.
-				case ValveVersionEnum.UserDefinedMaximum:
+				case ValveVersionEnum.GenericValve:
 					if (configuration.NumColumnValvePositions >= 1)
 						list.Add(new EnumerationValue(
 									 ColumnCompMethodResources.String_ValvePositionPosition1,
@@ -390,10 +390,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 			List<EnumerationValue> list = new List<EnumerationValue>();
 			switch (configuration.ColumnValveVersion)
 			{
-				case ValveVersionEnum.Port12:
-				case ValveVersionEnum.Port12_NewStyle:
-				case ValveVersionEnum.Port16_NewStyle:
-				case ValveVersionEnum.Port12_2toThrough:
+				case ValveVersionEnum.Item6Port2Positions:
+				case ValveVersionEnum.Item6Port2Positions1200Bar:
+				case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+				case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPort12,
 					             ValvePositionTTEnum.Position1));
@@ -401,10 +401,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPort16,
 					             ValvePositionTTEnum.Position2));
 					break;
-				case ValveVersionEnum.Port10:
-				case ValveVersionEnum.Port10_NewStyle:
-				case ValveVersionEnum.Port16:
-				case ValveVersionEnum.Port16_2toThrough:
+				case ValveVersionEnum.Item10Port2Positions:
+				case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+				case ValveVersionEnum.Item10Port2Positions1200Bar:
+				case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPort12,
 					             ValvePositionTTEnum.Position1));
@@ -412,10 +412,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPort110,
 					             ValvePositionTTEnum.Position2));
 					break;
-				case ValveVersionEnum.Port8:
-				case ValveVersionEnum.Port8_NewStyle:
-				case ValveVersionEnum.Port8_DF:
-				case ValveVersionEnum.Port8_90Degree:
+				case ValveVersionEnum.Item9Port8Positions:
+				case ValveVersionEnum.Item9Port8Positions400Bar:
+				case ValveVersionEnum.Item9Port8Positions1200Bar:
+				case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPortC1,
 					             ValvePositionTTEnum.Position1));
@@ -441,9 +441,9 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPortC8,
 					             ValvePositionTTEnum.Position8));
 					break;
-				case ValveVersionEnum.Port6Three:
-				case ValveVersionEnum.Port6Two_StandardBore:
-				case ValveVersionEnum.Port6Two_WideBore:
+				case ValveVersionEnum.Item14Port6Positions600Bar:
+				case ValveVersionEnum.Item14Port6Positions1200Bar:
+				case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
 					list.Add(new EnumerationValue(
 					             ColumnCompMethodResources.String_ValvePositionPosition1,
 					             ValvePositionTTEnum.Position1));
@@ -463,8 +463,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 					             ColumnCompMethodResources.String_ValvePositionPosition6,
 					             ValvePositionTTEnum.Position6));
 					break;
-				case ValveVersionEnum.Port14:
-				case ValveVersionEnum.Port14_2toThrough:
+				case ValveVersionEnum.Item13Port12Positions200Bar:
+				case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
 					list.Add(new EnumerationValue(
 								 ColumnCompMethodResources.String_ValvePositionPortC1,
 								 ValvePositionTTEnum.Position1));
@@ -502,7 +502,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 								 ColumnCompMethodResources.String_ValvePositionPortC12,
 								 ValvePositionTTEnum.Position12));
 					break;
-				case ValveVersionEnum.Port16_WithLock:
+				case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
 					list.Add(new EnumerationValue(
 								 ColumnCompMethodResources.String_ValvePositionPosition1,
 								 ValvePositionTTEnum.Position1));
@@ -516,8 +516,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 								 ColumnCompMethodResources.String_ValvePositionPosition4,
 								 ValvePositionTTEnum.Position4));
 					break;
-				case ValveVersionEnum.Port4Two_WithShuttle:
-				case ValveVersionEnum.Port6Two_WithShuttle:
+				case ValveVersionEnum.Item8Port2Positions600Bar:
+				case ValveVersionEnum.Item8Port2Positions1200Bar:
 					list.Add(new EnumerationValue(
 								 ColumnCompMethodResources.String_ValvePositionPosition13,
 								 ValvePositionTTEnum.Position1));
@@ -525,7 +525,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 								 ColumnCompMethodResources.String_ValvePositionPosition17,
 								 ValvePositionTTEnum.Position2));
 					break;
-				case ValveVersionEnum.UserDefinedMaximum:
+				case ValveVersionEnum.GenericValve:
 					if (configuration.NumColumnValvePositions >= 1)
 						list.Add(new EnumerationValue(
 									 ColumnCompMethodResources.String_ValvePositionPosition1,

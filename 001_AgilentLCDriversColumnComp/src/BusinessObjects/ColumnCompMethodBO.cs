@@ -119,7 +119,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 
         /// <summary>
         /// This maps each fitted valve version to the set of positions it accepts.
-        /// IgnoreColumnValve and UseAsIs are accepted for every listed version. A version missing
+        /// CurrentPosition and NextPositionAfterRun are accepted for every listed version. A version missing
         /// from this switch throws, so callers must add a case whenever a new ValveVersionEnum
         /// value appears.
         /// </summary>
@@ -128,24 +128,24 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             bool returnValue;
             switch (columnCompConfig.ColumnValveVersion)
             {
-                // Six-port versions accept only the two switching positions plus the special
+                // Two-position versions accept only the two switching positions plus the special
                 // values.
-                case ValveVersionEnum.G1167_60133:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60004:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60005:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60023:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60025:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60026:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60033:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1167_60093:      //6-Port Inline: 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60002:      //6-Port Inline: 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60007:      //6-Port Inline: 6-port and labeled 1,2,3,4,5,6
+                case ValveVersionEnum.Item6Port2Positions:
+                case ValveVersionEnum.Item6Port2Positions1200Bar:
+                case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
+                case ValveVersionEnum.Item10Port2Positions:
+                case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item10Port2Positions1200Bar:
+                case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
+                case ValveVersionEnum.Item8Port2Positions600Bar:
+                case ValveVersionEnum.Item8Port2Positions1200Bar:
                     switch (position)
                     {
                         case ValvePositionEnum.Position1:
                         case ValvePositionEnum.Position2:
-                        case ValvePositionEnum.IgnoreColumnValve:
-                        case ValvePositionEnum.UseAsIs:
+                        case ValvePositionEnum.CurrentPosition:
+                        case ValvePositionEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -153,14 +153,14 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.custom_IVC:
-                case ValveVersionEnum.custom_PartsDE:
-                case ValveVersionEnum.custom_TOPAZ:
-                // Eight-port versions accept Position1 to Position8.
-                case ValveVersionEnum.G3198A:
+                case ValveVersionEnum.Item9Port8Positions:
+                case ValveVersionEnum.Item9Port8Positions400Bar:
+                case ValveVersionEnum.Item9Port8Positions1200Bar:
+                // Eight-position versions accept Position1 to Position8.
+                case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
                     switch (position)
                     {
-                        //MCTs are 8-port and labeled 1,2,3,4,5,6,7,8
+                        //MCTs are 8-position and labeled 1,2,3,4,5,6,7,8
                         case ValvePositionEnum.Position1:
                         case ValvePositionEnum.Position2:
                         case ValvePositionEnum.Position3:
@@ -169,8 +169,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                         case ValvePositionEnum.Position6:
                         case ValvePositionEnum.Position7:
                         case ValvePositionEnum.Position8:
-                        case ValvePositionEnum.IgnoreColumnValve:
-                        case ValvePositionEnum.UseAsIs:
+                        case ValvePositionEnum.CurrentPosition:
+                        case ValvePositionEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -178,10 +178,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                // Twelve-port versions accept Position1 to Position6.
-                case ValveVersionEnum.G1953A_SSL_01:                    //MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
-                case ValveVersionEnum.G7116B_00860:                     //MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
-                case ValveVersionEnum.G7116B_2PORT_SSL_01_00860_INLINE: //2-Port Inline: 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
+                // Six-position versions accept Position1 to Position6.
+                case ValveVersionEnum.Item14Port6Positions600Bar:
+                case ValveVersionEnum.Item14Port6Positions1200Bar:
+                case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
                     switch (position)
                     {
                         case ValvePositionEnum.Position1:
@@ -190,8 +190,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                         case ValvePositionEnum.Position4:
                         case ValvePositionEnum.Position5:
                         case ValvePositionEnum.Position6:
-                        case ValvePositionEnum.IgnoreColumnValve:
-                        case ValvePositionEnum.UseAsIs:
+                        case ValvePositionEnum.CurrentPosition:
+                        case ValvePositionEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -199,11 +199,11 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.G7116B_03236:     //MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
+                case ValveVersionEnum.GenericValve:
                     switch (position)
                     {
-                        case ValvePositionEnum.IgnoreColumnValve:
-                        case ValvePositionEnum.UseAsIs:
+                        case ValvePositionEnum.CurrentPosition:
+                        case ValvePositionEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -211,16 +211,15 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             // the configuration. A position passes only if its zero-based index is
                             // below NumColumnValvePositions. For example, with 4 configured
                             // positions, indices 0 to 3 pass and a fifth position (index 4) fails.
-                            // IgnoreColumnValve and UseAsIs are accepted before this comparison,
+                            // CurrentPosition and NextPositionAfterRun are accepted before this comparison,
                             // so they never reach the index conversion.
                             returnValue = ColumnCompMethod.ValvePositionEnumToIntZeroBased(position) < columnCompConfig.NumColumnValvePositions;
                             break;
                     }
                     break;
-                // These versions accept Position1 to Position12 even though the comments describe
-                // eight ports. The switch is what decides validity.
-                case ValveVersionEnum.G7116B_01158:             //MCTs are 8-port and labeled 1,2,3,4,5,6,7 (“current” / clean A / clean B / useAsIs)
-                case ValveVersionEnum.G7116B_03237:             //MCTs are 8-port and labeled 1,2,3,4,5,6,7 (“current” / clean A / clean B / useAsIs)
+                // Twelve-position versions accept Position1 to Position12.
+                case ValveVersionEnum.Item13Port12Positions200Bar:
+                case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
                     switch (position)
                     {
                         case ValvePositionEnum.Position1:
@@ -235,8 +234,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                         case ValvePositionEnum.Position10:
                         case ValvePositionEnum.Position11:
                         case ValvePositionEnum.Position12:
-                        case ValvePositionEnum.IgnoreColumnValve:
-                        case ValvePositionEnum.UseAsIs:
+                        case ValvePositionEnum.CurrentPosition:
+                        case ValvePositionEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -245,15 +244,15 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                     }
                     break;
                 // This version accepts only Position1 to Position4.
-                case ValveVersionEnum.G7116B_VPV_CITIRUS:       //MCTs are 6-port and labeled 1,2,3,4,5,6 (Left / Right / useAsIs)
+                case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
                     switch (position)
                     {
                         case ValvePositionEnum.Position1:
                         case ValvePositionEnum.Position2:
                         case ValvePositionEnum.Position3:
                         case ValvePositionEnum.Position4:
-                        case ValvePositionEnum.IgnoreColumnValve:
-                        case ValvePositionEnum.UseAsIs:
+                        case ValvePositionEnum.CurrentPosition:
+                        case ValvePositionEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -284,7 +283,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 
         /// <summary>
         /// This is the timetable counterpart of the check above. ValvePositionTTEnum is used here,
-        /// and the shown cases for it accept UseAsIs but never IgnoreColumnValve. Any valve version
+        /// and the shown cases for it accept NextPositionAfterRun; there is no CurrentPosition. Any valve version
         /// not listed below throws ArgumentOutOfRangeException instead of returning false.
         /// </summary>
         public static bool IsColumnValvePositionValid(ValvePositionTTEnum position, ColumnCompConfig columnCompConfig)
@@ -292,21 +291,21 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             bool returnValue;
             switch (columnCompConfig.ColumnValveVersion)
             {
-                case ValveVersionEnum.G1167_60133:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60004:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60005:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60023:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60025:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60026:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60033:      //MCTs are 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1167_60093:      //6-Port Inline: 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60002:      //6-Port Inline: 6-port and labeled 1,2,3,4,5,6
-                case ValveVersionEnum.G1184_60007:      //6-Port Inline: 6-port and labeled 1,2,3,4,5,6
+                case ValveVersionEnum.Item6Port2Positions:
+                case ValveVersionEnum.Item6Port2Positions1200Bar:
+                case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
+                case ValveVersionEnum.Item10Port2Positions:
+                case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item10Port2Positions1200Bar:
+                case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
+                case ValveVersionEnum.Item8Port2Positions600Bar:
+                case ValveVersionEnum.Item8Port2Positions1200Bar:
                     switch (position)
                     {
                         case ValvePositionTTEnum.Position1:
                         case ValvePositionTTEnum.Position2:
-                        case ValvePositionTTEnum.UseAsIs:
+                        case ValvePositionTTEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -314,13 +313,13 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.custom_IVC:
-                case ValveVersionEnum.custom_PartsDE:
-                case ValveVersionEnum.custom_TOPAZ:
-                case ValveVersionEnum.G3198A:
+                case ValveVersionEnum.Item9Port8Positions:
+                case ValveVersionEnum.Item9Port8Positions400Bar:
+                case ValveVersionEnum.Item9Port8Positions1200Bar:
+                case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
                     switch (position)
                     {
-                        //MCTs are 8-port and labeled 1,2,3,4,5,6,7,8
+                        //MCTs are 8-position and labeled 1,2,3,4,5,6,7,8
                         case ValvePositionTTEnum.Position1:
                         case ValvePositionTTEnum.Position2:
                         case ValvePositionTTEnum.Position3:
@@ -329,7 +328,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                         case ValvePositionTTEnum.Position6:
                         case ValvePositionTTEnum.Position7:
                         case ValvePositionTTEnum.Position8:
-                        case ValvePositionTTEnum.UseAsIs:
+                        case ValvePositionTTEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -337,9 +336,9 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.G1953A_SSL_01:    //MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
-                case ValveVersionEnum.G7116B_00860:     //MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
-                case ValveVersionEnum.G7116B_2PORT_SSL_01_00860_INLINE: //2-Port Inline: MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
+                case ValveVersionEnum.Item14Port6Positions600Bar:
+                case ValveVersionEnum.Item14Port6Positions1200Bar:
+                case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
                     switch (position)
                     {
                         case ValvePositionTTEnum.Position1:
@@ -348,7 +347,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                         case ValvePositionTTEnum.Position4:
                         case ValvePositionTTEnum.Position5:
                         case ValvePositionTTEnum.Position6:
-                        case ValvePositionTTEnum.UseAsIs:
+                        case ValvePositionTTEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -356,11 +355,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.G7116B_03236:
+                case ValveVersionEnum.GenericValve:
                     switch (position)
                     {
-                        //MCTs are 12-port and labeled 1,2,3,4,5,6 (column1 / column2 / USE AS IS)
-                        case ValvePositionTTEnum.UseAsIs:
+                        case ValvePositionTTEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -372,8 +370,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.G7116B_01158:             //MCTs are 8-port and labeled 1,2,3,4,5,6,7 (“current” / clean A / clean B / useAsIs)
-                case ValveVersionEnum.G7116B_03237:             //MCTs are 8-port and labeled 1,2,3,4,5,6,7 (“current” / clean A / clean B / useAsIs)
+                case ValveVersionEnum.Item13Port12Positions200Bar:
+                case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
                     switch (position)
                     {
                         case ValvePositionTTEnum.Position1:
@@ -388,7 +386,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                         case ValvePositionTTEnum.Position10:
                         case ValvePositionTTEnum.Position11:
                         case ValvePositionTTEnum.Position12:
-                        case ValvePositionTTEnum.UseAsIs:
+                        case ValvePositionTTEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -396,14 +394,14 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                             break;
                     }
                     break;
-                case ValveVersionEnum.G7116B_VPV_CITIRUS:       //MCTs are 6-port and labeled 1,2,3,4,5,6 (Left / Right / useAsIs)
+                case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
                     switch (position)
                     {
                         case ValvePositionTTEnum.Position1:
                         case ValvePositionTTEnum.Position2:
                         case ValvePositionTTEnum.Position3:
                         case ValvePositionTTEnum.Position4:
-                        case ValvePositionTTEnum.UseAsIs:
+                        case ValvePositionTTEnum.NextPositionAfterRun:
                             returnValue = true;
                             break;
                         default:
@@ -518,7 +516,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                     if (!IsColumnValvePositionValid(Method.ColumnValvePosition))
                     {
                         // Position1 is the fallback because every version listed in the validity
-                        // switch accepts it. G7116B_03236 is the one case that accepts it only
+                        // switch accepts it. GenericValve is the one case that accepts it only
                         // while NumColumnValvePositions is at least 1.
                         Method.ColumnValvePosition = ValvePositionEnum.Position1;
                     }
@@ -604,7 +602,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             }
             else if (ttEntry is ChangeValvePosition)
             {
-                // This uses the timetable overload, so IgnoreColumnValve is never valid for a
+                // This uses the timetable overload, so CurrentPosition is never valid for a
                 // timetable valve entry.
                 if (!IsColumnValvePositionValid(((ChangeValvePosition)ttEntry).ColumnValvePosition))
                 {

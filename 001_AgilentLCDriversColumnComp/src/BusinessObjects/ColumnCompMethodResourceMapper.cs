@@ -119,8 +119,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
       if ((propertyValue != null) && (propertyValue.GetType() == typeof(ValvePositionEnum)))
       {
         // The installed valve version decides how a position is worded. Position2 reads as port
-        // 1-6 on a two-column valve, as port 1-10 on a three-column valve and as C2 on a vial
-        // valve. An unknown valve version throws from here.
+        // 1-6 on a 2-position 6-port valve, as port 1-10 on a 2-position 10-port valve and as C2
+        // on an eight-position valve. An unknown valve version throws from here.
         string positionStr = GetLocalizedValvePositionName(m_config.ColumnValveVersion, (ValvePositionEnum)propertyValue);
         // An empty result means this valve version has no label for the position, for example
         // Position3 on a two-position valve. In that case the base value is kept rather than
@@ -129,6 +129,32 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         {
           localizedValue = positionStr;
         }
+      }
+    }
+
+    /// <summary>
+    /// Gets the display text of a timetable function, named by its entry class (for example
+    /// "ChangeValvePosition"), worded as in ColumnCompMethod.GetFunctionEnumStringList. An unknown
+    /// name is returned unchanged, null as empty.
+    /// </summary>
+    /// <param name="functionName">Name of the timetable entry class; a namespace prefix is ignored.</param>
+    /// <returns>The localized function text.</returns>
+    public string GetTimetableFunction(string functionName)
+    {
+      if (string.IsNullOrEmpty(functionName))
+        return string.Empty;
+      switch (functionName.Substring(functionName.LastIndexOf('.') + 1))
+      {
+        case "ChangeLeftTemperature":
+          return m_config.DeviceCapability.SupportedColumnCompCapabilities.IsRightTemperatureControlSupported
+                   ? ColumnCompMethodResources.TT_ChangeLeftTemperature
+                   : ColumnCompMethodResources.TT_ChangeTemperature;
+        case "ChangeRightTemperature":
+          return ColumnCompMethodResources.TT_ChangeRightTemperature;
+        case "ChangeValvePosition":
+          return ColumnCompMethodResources.TT_ChangeValvePosition;
+        default:
+          return functionName;
       }
     }
 
@@ -144,17 +170,17 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
       // Empty is the result for any position the inner switch does not list. Callers treat empty
       // as "no mapping", so unlisted positions never throw.
       string positionStr = string.Empty;
-      // Each group lists only the positions its valve type offers. PositionCurrent and
-      // PositionNextAfterRun are mapped in every group, so those two always yield text for a known
+      // Each group lists only the positions its valve type offers. CurrentPosition and
+      // NextPositionAfterRun are mapped in every group, so those two always yield text for a known
       // version.
       switch (valveVersion)
       {
-        // On two-position two-column valves and the injector, the two positions are named by port
+        // On two-position 6-port valves, the two positions are named by port
         // pair, port 1-2 and port 1-6, rather than by number.
-        case ValveVersionEnum.Version2PosTwoCol:
-        case ValveVersionEnum.Version2PosTwoColFave:
-        case ValveVersionEnum.Version2PosTwoColNoSensing:
-        case ValveVersionEnum.VersionInjector:
+        case ValveVersionEnum.Item6Port2Positions:
+        case ValveVersionEnum.Item6Port2Positions1200Bar:
+        case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+        case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -164,21 +190,21 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position2:
               positionStr = ColumnCompMethodResources.String_ValvePositionPort16;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
           break;
 
-        // Three-column valves use the same wording for Position1 as the two-column group, but
+        // Two-position 10-port valves use the same wording for Position1 as the 6-port group, but
         // Position2 is named port 1-10.
-        case ValveVersionEnum.Version3PosThreeCol:
-        case ValveVersionEnum.Version3PosThreeColFave:
-        case ValveVersionEnum.Version3PosThreeColNoSensing:
-        case ValveVersionEnum.Version3PosThreeColQuatOffCol:
+        case ValveVersionEnum.Item10Port2Positions:
+        case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+        case ValveVersionEnum.Item10Port2Positions1200Bar:
+        case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -188,20 +214,20 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position2:
               positionStr = ColumnCompMethodResources.String_ValvePositionPort110;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
           break;
 
-        // On vial valves the positions are column ports C1 to C8. Position9 and higher give empty.
-        case ValveVersionEnum.VersionVial10Col:
-        case ValveVersionEnum.VersionVial10ColFave:
-        case ValveVersionEnum.VersionVial10ColNoSensing:
-        case ValveVersionEnum.VersionVialWcheck:
+        // On eight-position valves the positions are column ports C1 to C8. Position9 and higher give empty.
+        case ValveVersionEnum.Item9Port8Positions:
+        case ValveVersionEnum.Item9Port8Positions400Bar:
+        case ValveVersionEnum.Item9Port8Positions1200Bar:
+        case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -229,19 +255,19 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position8:
               positionStr = ColumnCompMethodResources.String_ValvePositionPortC8;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
           break;
 
         // Six-position valves use numbered positions 1 to 6.
-        case ValveVersionEnum.Version6PosSixCol:
-        case ValveVersionEnum.Version6PosSixColFave:
-        case ValveVersionEnum.Version6PosSixColNoSensing:
+        case ValveVersionEnum.Item14Port6Positions600Bar:
+        case ValveVersionEnum.Item14Port6Positions1200Bar:
+        case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -263,19 +289,19 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position6:
               positionStr = ColumnCompMethodResources.String_ValvePositionPosition6;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
           break;
 
-        // Stack-actuated six-column valves have only two positions. These are worded with the
+        // Two-position 8-port valves have only two positions. These are worded with the
         // Position13 and Position17 strings, not Position1 and Position2.
-        case ValveVersionEnum.Version6PosSixColOneStackAct:
-        case ValveVersionEnum.Version6PosSixColTwoStackAct:
+        case ValveVersionEnum.Item8Port2Positions600Bar:
+        case ValveVersionEnum.Item8Port2Positions1200Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -285,10 +311,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position2:
               positionStr = ColumnCompMethodResources.String_ValvePositionPosition17;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
@@ -296,7 +322,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 
         // This group maps positions 1 to 31 straight to the same-numbered strings. Anything else
         // apart from the two special values gives empty.
-        case ValveVersionEnum.Version3x48Position:
+        case ValveVersionEnum.GenericValve:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -392,19 +418,19 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position31:
               positionStr = ColumnCompMethodResources.String_ValvePositionPosition31;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
           break;
 
 
-        // Dual-stack six-column valves expose positions 1 to 12.
-        case ValveVersionEnum.Version6PosSixColTwoStackDual:
-        case ValveVersionEnum.Version6PosSixColOneStackDual:
+        // Twelve-position valves expose positions 1 to 12.
+        case ValveVersionEnum.Item13Port12Positions200Bar:
+        case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -444,16 +470,16 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position12:
               positionStr = ColumnCompMethodResources.String_ValvePositionPosition12;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }
           break;
         // The four-position valve maps positions 1 to 4 only.
-        case ValveVersionEnum.Version4Position:
+        case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
           switch (position)
           {
             case ValvePositionEnum.Position1:
@@ -469,10 +495,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             case ValvePositionEnum.Position4:
               positionStr = ColumnCompMethodResources.String_ValvePositionPosition4;
               break;
-            case ValvePositionEnum.PositionCurrent:
+            case ValvePositionEnum.CurrentPosition:
               positionStr = ColumnCompMethodResources.String_ValvePositionUseCurrent;
               break;
-            case ValvePositionEnum.PositionNextAfterRun:
+            case ValvePositionEnum.NextPositionAfterRun:
               positionStr = ColumnCompMethodResources.String_ValvePositionNextAfterRun;
               break;
           }

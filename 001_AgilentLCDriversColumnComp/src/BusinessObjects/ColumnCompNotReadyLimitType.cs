@@ -9,23 +9,6 @@ using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 {
     /// <summary>
-    /// Interface to access all properties and functionality of the ColumnCompNotReadyLimitType business object class
-    /// in a read-only manner.
-    /// </summary>
-    public interface IColumnCompNotReadyLimit
-    {
-        /// <summary>
-        /// Not ready limit on flag.
-        /// </summary>
-        /// <value><see langword="true"/> if not ready limit checking should be performed, <see langword="false"/> otherwise.</value>
-        bool NotReadyLimitOn { get; }
-        /// <summary>
-        /// Not ready limit value.
-        /// </summary>
-        double NotReadyLimitValue { get; }
-    }
-
-    /// <summary>
     /// Data type for the not ready limit of the column temperature control configuration of the ColumnComp method section.
     /// </summary>
     public sealed class ColumnCompNotReadyLimitType : MethodPart, IColumnCompNotReadyLimit

@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
     /// <summary>
     /// The ColumnComp Status Information
     /// </summary>
-    public sealed class ColumnCompStatus : LCStatusBaseType, IColumnCompStatus
+    public sealed class ColumnCompStatus : Agilent.LCDrivers.LCBaseBO.LCStatusBaseType, IColumnCompStatus
     {
         #region Private data for IColumnCompStatus
 
@@ -202,24 +202,24 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
             switch(valveVersionEnum)
             {
                 // 2 position valves
-                case ValveVersionEnum.ColumnCompSSV_2Position:
-                case ValveVersionEnum.AdvancedIn7890:
-                case ValveVersionEnum.IMPRE_186_4330:
-                case ValveVersionEnum.IMPRE_2010_4151:
-                case ValveVersionEnum.IMPRE_2010_4152:
-                case ValveVersionEnum.IMPRE_186_003894:
-                case ValveVersionEnum.IMPRE_186_006576_004A:
-                case ValveVersionEnum.IMPRE_186_006576_004B:
-                case ValveVersionEnum.IMPRE_186_006576_004C:
-                case ValveVersionEnum.IMPRE_186_006111:
+                case ValveVersionEnum.Item6Port2Positions:
+                case ValveVersionEnum.Item6Port2Positions1200Bar:
+                case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
+                case ValveVersionEnum.Item10Port2Positions:
+                case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item10Port2Positions1200Bar:
+                case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
+                case ValveVersionEnum.Item8Port2Positions600Bar:
+                case ValveVersionEnum.Item8Port2Positions1200Bar:
 
                     return (pos == 1) ? ColumnValvePositionStateEnum.ValvePos_2 : ColumnValvePositionStateEnum.ValvePos_1;
 
                 // 8 position valves
-                case ValveVersionEnum.ColumnCompMSV_8Position:
-                case ValveVersionEnum.ColumnCompSSV_8Position:
-                case ValveVersionEnum.ColumnCompMSV_Bypass:
-                case ValveVersionEnum.IMPRE_186_4309:
+                case ValveVersionEnum.Item9Port8Positions:
+                case ValveVersionEnum.Item9Port8Positions400Bar:
+                case ValveVersionEnum.Item9Port8Positions1200Bar:
+                case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
                     switch(pos)
                     {
                         case 1: return ColumnValvePositionStateEnum.ValvePos_2;
@@ -233,9 +233,9 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
                     }
 
                 // 6 position valves
-                case ValveVersionEnum.ALS:
-                case ValveVersionEnum.IMPRE_186_005393:
-                case ValveVersionEnum.IMPRE_186_006145:
+                case ValveVersionEnum.Item14Port6Positions600Bar:
+                case ValveVersionEnum.Item14Port6Positions1200Bar:
+                case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
                     switch(pos)
                     {
                         case 1: return ColumnValvePositionStateEnum.ValvePos_2;
@@ -247,8 +247,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
                     }
 
                 // 12 position valves
-                case ValveVersionEnum.ColumnCompSSV_12Position:
-                case ValveVersionEnum.ColumnCompMSV_12Position:
+                case ValveVersionEnum.Item13Port12Positions200Bar:
+                case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
                     switch(pos)
                     {
                         case 1: return ColumnValvePositionStateEnum.ValvePos_2;
@@ -266,7 +266,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
                     }
 
                 // 5 position valves
-                case ValveVersionEnum.IMPRE_186_004845:
+                case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
                     switch(pos)
                     {
                         case 1: return ColumnValvePositionStateEnum.ValvePos_2;
@@ -277,7 +277,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
                     }
 
                 // 32 position valves
-                case ValveVersionEnum.IMPRE_166_3866:
+                case ValveVersionEnum.GenericValve:
                     switch(pos)
                     {
                         case 1: return ColumnValvePositionStateEnum.ValvePos_2;
@@ -328,42 +328,42 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects{
         {
             switch (columnCompConfig.ColumnValveVersion)
             {
-                case ValveVersionEnum.ColumnCompSSV_2Position:
-                case ValveVersionEnum.AdvancedIn7890:
-                case ValveVersionEnum.IMPRE_186_4330:
-                case ValveVersionEnum.IMPRE_2010_4151:
-                case ValveVersionEnum.IMPRE_2010_4152:
-                case ValveVersionEnum.IMPRE_186_003894:
-                case ValveVersionEnum.IMPRE_186_006576_004A:
-                case ValveVersionEnum.IMPRE_186_006576_004B:
-                case ValveVersionEnum.IMPRE_186_006576_004C:
+                case ValveVersionEnum.Item6Port2Positions:
+                case ValveVersionEnum.Item6Port2Positions1200Bar:
+                case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
+                case ValveVersionEnum.Item10Port2Positions:
+                case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item10Port2Positions1200Bar:
+                case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
+                case ValveVersionEnum.Item8Port2Positions600Bar:
                     // Two-position valves toggle between their two positions. ValvePos_2 gives 0
                     // and every other current value, ValvePos_1 included, gives 1.
                     return currentPosition == ColumnValvePositionStateEnum.ValvePos_2 ? 0 : 1;
 
                 // 8 position valves
-                case ValveVersionEnum.ColumnCompMSV_8Position:
-                case ValveVersionEnum.ColumnCompSSV_8Position:
-                case ValveVersionEnum.ColumnCompMSV_Bypass:
-                case ValveVersionEnum.IMPRE_186_4309:
+                case ValveVersionEnum.Item9Port8Positions:
+                case ValveVersionEnum.Item9Port8Positions400Bar:
+                case ValveVersionEnum.Item9Port8Positions1200Bar:
+                case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
 
                 // 6 position valves
-                case ValveVersionEnum.ALS:
-                case ValveVersionEnum.IMPRE_186_005393:
-                case ValveVersionEnum.IMPRE_186_006145:
+                case ValveVersionEnum.Item14Port6Positions600Bar:
+                case ValveVersionEnum.Item14Port6Positions1200Bar:
+                case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
 
                 // 12 position valves
-                case ValveVersionEnum.ColumnCompSSV_12Position:
-                case ValveVersionEnum.ColumnCompMSV_12Position:
+                case ValveVersionEnum.Item13Port12Positions200Bar:
+                case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
 
                 // 5 position valves
-                case ValveVersionEnum.IMPRE_186_004845:
+                case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
 
                 // 32 position valves
-                case ValveVersionEnum.IMPRE_166_3866:
+                case ValveVersionEnum.GenericValve:
 
                 // 2 position valves
-                case ValveVersionEnum.IMPRE_186_006111:
+                case ValveVersionEnum.Item8Port2Positions1200Bar:
                     // Moves to the next 0-based index and wraps to 0 once it reaches the
                     // configured number of positions. For example, with NumColumnValvePositions =
                     // 8, ValvePos_8 gives 7 + 1 = 8, which wraps to 0, and ValvePos_3 gives 2 + 1

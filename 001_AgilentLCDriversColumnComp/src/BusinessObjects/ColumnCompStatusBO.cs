@@ -137,17 +137,17 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
     /// <summary>
     /// Maps a valve position to its display text for a given valve version. Returns null for any
     /// version not listed and for any position outside the range of that version. For example,
-    /// ValvePos_9 on Column12_ValveBoard gives Position9, but on Internal_4CM_4VP_Switching_4V it
+    /// ValvePos_9 on Item13Port12Positions200Bar gives Position9, but on Item10Port4PositionsBioInert600Bar it
     /// gives null.
     /// </summary>
     public static string GetLocalizedValvePositionName(ValveVersionEnum valveVersionEnum, ColumnValvePositionStateEnum pos)
     {
       switch (valveVersionEnum)
       {
-        case ValveVersionEnum.C1_C2_C3_C4_CM1_CM2_CM3_CM4__And_C23_Valve:
-        case ValveVersionEnum.C1_C2_C3_C4_CM1_CM2_CM3_CM4__And_C23_Valve_ExtVCM:
-        case ValveVersionEnum.C1_C2_C3_C4_CM1_CM2_CM3_CM4__And_C23_Valve_VCM_LEFT_RIGHT:
-        case ValveVersionEnum._2To4CM_Hardware:
+        case ValveVersionEnum.Item6Port2Positions:
+        case ValveVersionEnum.Item6Port2Positions1200Bar:
+        case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+        case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
           // These versions have two positions only; the second maps to the Port16 text, unlike the
           // next group, where it maps to Port110.
           switch (pos)
@@ -160,10 +160,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.C1_C2_C3_C4_C5_C6__And_C23_Valve:
-        case ValveVersionEnum.C1_C2_C3_C4_C5_C6__And_C23_Valve_ExtVCM:
-        case ValveVersionEnum.C1_C2_C3_C4_C5_C6__And_C23_Valve_VCM_LEFT_RIGHT:
-        case ValveVersionEnum.C1_C2_C3_C4__And_C23_Valve:
+        case ValveVersionEnum.Item10Port2Positions:
+        case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+        case ValveVersionEnum.Item10Port2Positions1200Bar:
+        case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
           switch (pos)
           {
             case ColumnValvePositionStateEnum.ValvePos_1: return ColumnCompMethodResources.String_ValvePositionPort12;
@@ -173,10 +173,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.Column8_Valve_2_Position:
-        case ValveVersionEnum.Column8_Valve_2_Position_ExtVCM:
-        case ValveVersionEnum.Column8_Valve_2_Position_VCM_LEFT_RIGHT:
-        case ValveVersionEnum.C8_C1_C7:
+        case ValveVersionEnum.Item9Port8Positions:
+        case ValveVersionEnum.Item9Port8Positions400Bar:
+        case ValveVersionEnum.Item9Port8Positions1200Bar:
+        case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
           // Eight positions, shown as port texts C1 to C8 rather than as numbered positions.
           switch (pos)
           {
@@ -193,9 +193,9 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.Column12_ValveBoard_2_Position:
-        case ValveVersionEnum.Column12_ValveBoard_2_Position_ExtVCM:
-        case ValveVersionEnum.Column12_ValveBoard_2_Position_VCM_LEFT_RIGHT:
+        case ValveVersionEnum.Item14Port6Positions600Bar:
+        case ValveVersionEnum.Item14Port6Positions1200Bar:
+        case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
           switch (pos)
           {
             case ColumnValvePositionStateEnum.ValvePos_1: return ColumnCompMethodResources.String_ValvePositionPosition1;
@@ -210,7 +210,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.ColumnSecOven_11:
+        case ValveVersionEnum.GenericValve:
           // This version accepts positions 1 to 31, the widest range in the map.
           switch (pos)
           {
@@ -250,8 +250,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.Column12_ValveBoard:
-        case ValveVersionEnum.Column12_ValveBoard_2_Position_Modified:
+        case ValveVersionEnum.Item13Port12Positions200Bar:
+        case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
           switch (pos)
           {
             case ColumnValvePositionStateEnum.ValvePos_1: return ColumnCompMethodResources.String_ValvePositionPosition1;
@@ -271,8 +271,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.Internal_CM1_CM2_CM3_CM4__VALVEVERTICALSORT:
-        case ValveVersionEnum.Internal_CM1_CM2_CM3_CM4_ExtVCM__VALVEVERTICALSORT:
+        case ValveVersionEnum.Item8Port2Positions600Bar:
+        case ValveVersionEnum.Item8Port2Positions1200Bar:
           // Position 1 and 2 map to the texts of positions 13 and 17, not to 1 and 2; the numbers
           // shown differ from the enum order.
           switch (pos)
@@ -283,7 +283,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
               return null;
           }
 
-        case ValveVersionEnum.Internal_4CM_4VP_Switching_4V:
+        case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
           switch (pos)
           {
               
@@ -313,7 +313,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
       // A tag text is built only when the tag is specified; otherwise the ID is cleared, so a text
       // from an earlier update is not kept.
       status.LeftColumnTagId = status.LeftColumnTagSpecified ? GetTagStatusText(status.LeftColumnTag) : null;
-      // The Specified flag follows the text, so a tag that is present but not installed, which
+      // The Specified flag follows the text, so a tag whose state is NotPresent, which
       // yields null, is reported as not specified.
       status.LeftColumnTagIdSpecified = !String.IsNullOrEmpty(status.LeftColumnTagId);
 
@@ -326,7 +326,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
     #region Private Functions
 
     /// <summary>
-    /// Builds the multi-line text for one ID tag. Returns null when the tag state is NotInstalled.
+    /// Builds the multi-line text for one ID tag. Returns null when the tag state is NotPresent.
     /// When no content is given, the text holds only the state line.
     /// </summary>
     private string GetTagStatusText
@@ -335,7 +335,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
     {
       string  text = null;
 
-      if (tag.State != StateTypeEnum.NotInstalled)
+      if (tag.State != ColumnCompIdTagStateEnum.NotPresent)
       {
         // Each line is a localized field name, a colon and the value, for example "State: ...".
         // Lines are joined with "\n".

@@ -10,57 +10,6 @@ using Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources;
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 {
     /// <summary>
-    /// Interface to access all properties and functionality of the ColumnCompTemperatureControlType business object class
-    /// in a read-only manner.
-    /// </summary>
-    public interface IColumnCompTemperatureControl
-    {
-        /// <summary>
-        /// Temperature control mode: Specifies how the temperature will be controlled.
-        /// </summary>
-        /// <value>
-        /// The temperature control mode:
-        /// <br></br><see cref="TemperatureControlModeEnum.NotControlled"/>: No temperature is measured and the system will ignore temperature limits. 
-        /// <br></br><see cref="TemperatureControlModeEnum.TemperatureSet"/>: The system measures column temperature at the left compartment, uses this value for temperature limit checking and applies temperature control based on the current temperature and the value of "Temperature"
-        /// <br></br><see cref="TemperatureControlModeEnum.AsDetectorCell"/>: The temperature measured in the detector flow cell will be used for column temperature limit checking and applies temperature control. The temperature set value is ignored.
-        /// <br></br><see cref="TemperatureControlModeEnum.Combined"/>: The left column temperature and the detector flow cell temperature will be considered for column temperature limit checking. Furthermore, temperature regulation is based on the left column temperature and the value of "Temperature".
-        /// </value>
-        TemperatureControlModeEnum TemperatureControlMode { get; }
-        /// <summary>
-        /// Column temperature: Specifies the temperature at which the column should be maintained.
-        /// </summary>
-        double Temperature { get; }
-        /// <summary>
-        /// Not ready limit.
-        /// </summary>
-        IColumnCompNotReadyLimit NotReadyLimit { get; }
-    }
-
-    /// <summary>
-    /// Enumeration with the possible temperature modes for the ColumnCompTemperatureControlInfo type.
-    /// </summary>
-    [Serializable]
-    public enum TemperatureControlModeEnum : int
-    {
-        /// <summary>
-        /// No temperature control
-        /// </summary>
-        NotControlled,
-        /// <summary>
-        /// Temperature set
-        /// </summary>
-        TemperatureSet,
-        /// <summary>
-        /// Detector temperature
-        /// </summary>
-        AsDetectorCell,
-        /// <summary>
-        /// Combined
-        /// </summary>
-        Combined,
-    };
-
-    /// <summary>
     /// Configuration of the Column temperature control for the ColumnComp method section.
     /// </summary>
     public sealed class ColumnCompTemperatureControlType : MethodPart, IColumnCompTemperatureControl

@@ -88,7 +88,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 
     /// <summary>
     /// Supported valve hardware, named by port count, number of positions and pressure rating.
-    /// GenericValve takes the last value, 0xd.
+    /// GenericValve takes 0xd; the valves added later follow it, in the serializer enum's order.
     /// </summary>
     public enum ValveVersionEnum
     {
@@ -105,6 +105,13 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         Item14Port6Positions600Bar = 0xa,
         Item14Port6Positions1200Bar = 0xb,
         Item14Port6PositionsBioInert600Bar = 0xc,
-        GenericValve = 0xd
+        GenericValve = 0xd,
+        Item13Port12Positions200Bar = 0xe,
+        Item13Port12PositionsBioInert200Bar = 0xf,
+        Item10Port4PositionsBioInert600Bar = 0x10,
+        Item9Port8PositionsBioInert600Bar = 0x11,
+        Item6Port2PositionsMicro600Bar = 0x12,
+        Item8Port2Positions600Bar = 0x13,
+        Item8Port2Positions1200Bar = 0x14
     }
 }

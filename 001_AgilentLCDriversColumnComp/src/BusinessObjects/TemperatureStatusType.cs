@@ -1,6 +1,5 @@
 using System;
 using Agilent.DriverBase.DriverBaseBO;
-using Agilent.LCDrivers.BO;
 
 namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 {

@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
       {
          // The default is taken from the Default member of the current data root, not from the
          // write cache.
-         return CurrentDataRoot.Default.ColumnValvePosition;
+         return ((ColumnCompMethod)CurrentDataRoot.Default).ColumnValvePosition;
       }
 
       protected override void GetEnumEntries(List<EnumEntry> enumEntries)
@@ -50,29 +50,29 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
           {                                                   
               // Every version in this group offers the same two positions, labelled with the
               // Port12 and Port16 texts.
-              case ValveVersionEnum.NoValve:
-              case ValveVersionEnum.TwoPosition_Acq:           
-              case ValveVersionEnum.TwoPosition_1290:
-              case ValveVersionEnum.Hip:
+              case ValveVersionEnum.Item6Port2Positions:
+              case ValveVersionEnum.Item6Port2Positions1200Bar:           
+              case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+              case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPort12));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPort16));
                   break;
 
-              // The six-port group also offers two positions, but Position2 uses the Port110 text
+              // The 10-port group also offers two positions, but Position2 uses the Port110 text
               // instead of Port16.
-              case ValveVersionEnum.SixPort:     
-              case ValveVersionEnum.SixPort_RapidFlush_Acq:                             
-              case ValveVersionEnum.SixPort_nonRapidFlush_Acq:
-              case ValveVersionEnum.SixPort_50mm:                       
+              case ValveVersionEnum.Item10Port2Positions:     
+              case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:                             
+              case ValveVersionEnum.Item10Port2Positions1200Bar:
+              case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:                       
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPort12));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPort110));
                   break;
 
-              // Ten-port versions offer eight positions labelled with the PortC texts.
-              case ValveVersionEnum.TenPort_1290:
-              case ValveVersionEnum.TenPort_Acq:
-              case ValveVersionEnum.TenPort_1260:
-              case ValveVersionEnum.SvenOrX:
+              // Eight-position versions are labelled with the PortC texts.
+              case ValveVersionEnum.Item9Port8Positions:
+              case ValveVersionEnum.Item9Port8Positions400Bar:
+              case ValveVersionEnum.Item9Port8Positions1200Bar:
+              case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPortC1));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPortC2));
                   enumEntries.Add(new EnumEntry("Position3", ValvePositionEnum.Position3, ColumnCompMethodResources.String_ValvePositionPortC3));
@@ -84,9 +84,9 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
                   break;
 
               // Six-position valves use the plain PositionN texts rather than the port texts.
-              case ValveVersionEnum.SixPositionValve_CentralWest:        
-              case ValveVersionEnum.SixPositionValve_CentralCentralNE:   
-              case ValveVersionEnum.SixPositionValve_CentralCentralNW:
+              case ValveVersionEnum.Item14Port6Positions600Bar:        
+              case ValveVersionEnum.Item14Port6Positions1200Bar:   
+              case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition1));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition2));
                   enumEntries.Add(new EnumEntry("Position3", ValvePositionEnum.Position3, ColumnCompMethodResources.String_ValvePositionPosition3));
@@ -96,9 +96,9 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
                   break;
 
               // This group continues the PortC labels up to C12, so it offers twelve positions
-              // where the ten-port group offers eight.
-              case ValveVersionEnum.XtBinaryTenPort_WithOCV_ExtCtrl_Acq:
-              case ValveVersionEnum.XtBinaryTenPort_WithOCV_nonExtCtrl_Acq:
+              // where the eight-position group offers eight.
+              case ValveVersionEnum.Item13Port12Positions200Bar:
+              case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPortC1));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPortC2));
                   enumEntries.Add(new EnumEntry("Position3", ValvePositionEnum.Position3, ColumnCompMethodResources.String_ValvePositionPortC3));
@@ -115,7 +115,7 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
 
               // This version has four positions, labelled with the same PositionN texts as the
               // six-position group.
-              case ValveVersionEnum.FourPositionValve_Early2011Hip: 
+              case ValveVersionEnum.Item10Port4PositionsBioInert600Bar: 
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition1));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition2));
                   enumEntries.Add(new EnumEntry("Position3", ValvePositionEnum.Position3, ColumnCompMethodResources.String_ValvePositionPosition3));
@@ -124,13 +124,13 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
 
               // Both versions offer two positions, labelled with the Position13 and Position17
               // texts.
-              case ValveVersionEnum.TwoPositionValve_Pulsar:            
-              case ValveVersionEnum.TwoPositionValve_PulsarOrDaedalus: 
+              case ValveVersionEnum.Item8Port2Positions600Bar:            
+              case ValveVersionEnum.Item8Port2Positions1200Bar: 
                   enumEntries.Add(new EnumEntry("Position1", ValvePositionEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition13));
                   enumEntries.Add(new EnumEntry("Position2", ValvePositionEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition17));
                   break;
 
-              case ValveVersionEnum.XtColumnSwitchingValveWithLeakDetection:
+              case ValveVersionEnum.GenericValve:
                   // Each PositionN is added only when HasAtLeastNumColumnValvePositions(N) returns
                   // true. The 31 checks run independently of each other. For example, if the
                   // config answers true for 1 through 6 and false above, the list ends with
@@ -266,8 +266,8 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems
           // These two entries are appended after the switch for every valve version, so they
           // always come last. A version that matches no case, including any added to
           // ValveVersionEnum later, gets only these two.
-          enumEntries.Add(new EnumEntry("DontChange", ValvePositionEnum.DontChange, ColumnCompMethodResources.String_ValvePositionUseCurrent));
-          enumEntries.Add(new EnumEntry("NextAfterRun", ValvePositionEnum.NextAfterRun, ColumnCompMethodResources.String_ValvePositionNextAfterRun));
+          enumEntries.Add(new EnumEntry("DontChange", ValvePositionEnum.CurrentPosition, ColumnCompMethodResources.String_ValvePositionUseCurrent));
+          enumEntries.Add(new EnumEntry("NextAfterRun", ValvePositionEnum.NextPositionAfterRun, ColumnCompMethodResources.String_ValvePositionNextAfterRun));
       }
 
       override protected IAutomationItemResult GetCurrentValue(out Enum value)

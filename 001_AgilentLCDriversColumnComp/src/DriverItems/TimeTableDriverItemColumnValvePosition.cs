@@ -76,187 +76,187 @@ namespace Agilent.LCDrivers.ColumnComp.DriverItems {
             // falls through to the "Next position" entry below.
             switch( config.ColumnValveVersion ) {
                 // These four versions offer two positions. Position2 is labelled with the Port16
-                // string here, while the 6-position group below uses Port110.
-                case ValveVersionEnum.ColThermostattedSwitchingValve:
-                case ValveVersionEnum.ColThermostattedSwitchingValveWPreHeatBypass:
-                case ValveVersionEnum.ColSwitchingValve:
-                case ValveVersionEnum.ColThermoStattedSwitchingValve10PortWPreHeatBypass:
+                // string here, while the 10-port group below uses Port110.
+                case ValveVersionEnum.Item6Port2Positions:
+                case ValveVersionEnum.Item6Port2Positions1200Bar:
+                case ValveVersionEnum.Item6Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item6Port2PositionsMicro600Bar:
                     // In every branch, the ID "PositionN" is paired with the same
                     // ValvePositionTTEnum value; only the displayed label varies by valve type.
                     // Editing the pairing in one branch alone would make the same enum value
                     // appear under a different ID for some valve types.
-                    enumEntries.Add(new EnumEntry("Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPort12));
-                    enumEntries.Add(new EnumEntry("Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPort16));
+                    enumEntries.Add(new EnumEntry("Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPort12));
+                    enumEntries.Add(new EnumEntry("Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPort16));
                     break;
                 // Two positions as above, but Position2 takes the Port110 label.
-                case ValveVersionEnum.Col6PosThermostattedSwitchingValve:
-                case ValveVersionEnum.Col6PosThermostattedSwitchingValveWPreHeatBypass:
-                case ValveVersionEnum.Col6PosSwitchingValve:
-                case ValveVersionEnum.Col10PosThermoStattedSwitchingValve6PortWPreHeatBypass:
-                    enumEntries.Add(new EnumEntry("Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPort12));
-                    enumEntries.Add(new EnumEntry("Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPort110));
+                case ValveVersionEnum.Item10Port2Positions:
+                case ValveVersionEnum.Item10Port2PositionsBioInert600Bar:
+                case ValveVersionEnum.Item10Port2Positions1200Bar:
+                case ValveVersionEnum.Item10Port2PositionsMicro1200Bar:
+                    enumEntries.Add(new EnumEntry("Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPort12));
+                    enumEntries.Add(new EnumEntry("Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPort110));
                     break;
                 // Eight positions with the C1 to C8 labels.
-                case ValveVersionEnum.ColTwoPos6PortUVValve:
-                case ValveVersionEnum.ColTwoPos6PortUVValveWCTC:
-                case ValveVersionEnum.ColDirectSwitchValve:
-                case ValveVersionEnum.ColTwoPos6PortUVValveWCTCCompressor:
-                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPortC1 ) );
-                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPortC2 ) );
-                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.SelectColumnStreamIntoEliteOPAPressureRegDetector, ColumnCompMethodResources.String_ValvePositionPortC3 ) );
-                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.SelectEliteColumnStreamIntoTheDetector, ColumnCompMethodResources.String_ValvePositionPortC4 ) );
-                    enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.SelectColumnStreamIntoRFAExternalSource, ColumnCompMethodResources.String_ValvePositionPortC5 ) );
-                    enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.SelectColumnStreamIntoNMRMailBox, ColumnCompMethodResources.String_ValvePositionPortC6 ) );
-                    enumEntries.Add( new EnumEntry( "Position7", ValvePositionTTEnum.BackFlushLineAndColumn, ColumnCompMethodResources.String_ValvePositionPortC7 ) );
-                    enumEntries.Add( new EnumEntry( "Position8", ValvePositionTTEnum.SelectColumnStreamIntoThePointsOpenLine, ColumnCompMethodResources.String_ValvePositionPortC8 ) );
+                case ValveVersionEnum.Item9Port8Positions:
+                case ValveVersionEnum.Item9Port8Positions400Bar:
+                case ValveVersionEnum.Item9Port8Positions1200Bar:
+                case ValveVersionEnum.Item9Port8PositionsBioInert600Bar:
+                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPortC1 ) );
+                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPortC2 ) );
+                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.Position3, ColumnCompMethodResources.String_ValvePositionPortC3 ) );
+                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.Position4, ColumnCompMethodResources.String_ValvePositionPortC4 ) );
+                    enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.Position5, ColumnCompMethodResources.String_ValvePositionPortC5 ) );
+                    enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.Position6, ColumnCompMethodResources.String_ValvePositionPortC6 ) );
+                    enumEntries.Add( new EnumEntry( "Position7", ValvePositionTTEnum.Position7, ColumnCompMethodResources.String_ValvePositionPortC7 ) );
+                    enumEntries.Add( new EnumEntry( "Position8", ValvePositionTTEnum.Position8, ColumnCompMethodResources.String_ValvePositionPortC8 ) );
                     break;
                 // Six positions, labelled Position1 to Position6.
-                case ValveVersionEnum.ColSixPosTwoPort:
-                case ValveVersionEnum.ColSixPosTwoPortNoPre:
-                case ValveVersionEnum.ColSixPosTwoPortA:
-                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPosition1 ) );
-                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPosition2 ) );
-                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.SelectColumnStreamIntoEliteOPAPressureRegDetector, ColumnCompMethodResources.String_ValvePositionPosition3 ) );
-                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.SelectEliteColumnStreamIntoTheDetector, ColumnCompMethodResources.String_ValvePositionPosition4 ) );
-                    enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.SelectColumnStreamIntoRFAExternalSource, ColumnCompMethodResources.String_ValvePositionPosition5 ) );
-                    enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.SelectColumnStreamIntoNMRMailBox, ColumnCompMethodResources.String_ValvePositionPosition6 ) );
+                case ValveVersionEnum.Item14Port6Positions600Bar:
+                case ValveVersionEnum.Item14Port6Positions1200Bar:
+                case ValveVersionEnum.Item14Port6PositionsBioInert600Bar:
+                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition1 ) );
+                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition2 ) );
+                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.Position3, ColumnCompMethodResources.String_ValvePositionPosition3 ) );
+                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.Position4, ColumnCompMethodResources.String_ValvePositionPosition4 ) );
+                    enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.Position5, ColumnCompMethodResources.String_ValvePositionPosition5 ) );
+                    enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.Position6, ColumnCompMethodResources.String_ValvePositionPosition6 ) );
                     break;
                 // Twelve positions with the C1 to C12 labels. They share the first eight IDs and
                 // enum values with the eight-position group.
-                case ValveVersionEnum.ColThermC10PosThermoStattedSwitchingValve:
-                case ValveVersionEnum.Col10PosThermoStattedSwitchingValve:
-                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPortC1 ) );
-                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPortC2 ) );
-                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.SelectColumnStreamIntoEliteOPAPressureRegDetector, ColumnCompMethodResources.String_ValvePositionPortC3 ) );
-                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.SelectEliteColumnStreamIntoTheDetector, ColumnCompMethodResources.String_ValvePositionPortC4 ) );
-                    enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.SelectColumnStreamIntoRFAExternalSource, ColumnCompMethodResources.String_ValvePositionPortC5 ) );
-                    enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.SelectColumnStreamIntoNMRMailBox, ColumnCompMethodResources.String_ValvePositionPortC6 ) );
-                    enumEntries.Add( new EnumEntry( "Position7", ValvePositionTTEnum.BackFlushLineAndColumn, ColumnCompMethodResources.String_ValvePositionPortC7 ) );
-                    enumEntries.Add( new EnumEntry( "Position8", ValvePositionTTEnum.SelectColumnStreamIntoThePointsOpenLine, ColumnCompMethodResources.String_ValvePositionPortC8 ) );
-                    enumEntries.Add( new EnumEntry( "Position9", ValvePositionTTEnum.SelectColumnStreamIntoCarbonMonoxideAndCarbonDioxideDetector, ColumnCompMethodResources.String_ValvePositionPortC9 ) );
-                    enumEntries.Add( new EnumEntry( "Position10", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegAToFID, ColumnCompMethodResources.String_ValvePositionPortC10 ) );
-                    enumEntries.Add( new EnumEntry( "Position11", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegBToTCDDetector, ColumnCompMethodResources.String_ValvePositionPortC11 ) );
-                    enumEntries.Add( new EnumEntry( "Position12", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegCToITFDetector, ColumnCompMethodResources.String_ValvePositionPortC12 ) );
+                case ValveVersionEnum.Item13Port12Positions200Bar:
+                case ValveVersionEnum.Item13Port12PositionsBioInert200Bar:
+                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPortC1 ) );
+                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPortC2 ) );
+                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.Position3, ColumnCompMethodResources.String_ValvePositionPortC3 ) );
+                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.Position4, ColumnCompMethodResources.String_ValvePositionPortC4 ) );
+                    enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.Position5, ColumnCompMethodResources.String_ValvePositionPortC5 ) );
+                    enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.Position6, ColumnCompMethodResources.String_ValvePositionPortC6 ) );
+                    enumEntries.Add( new EnumEntry( "Position7", ValvePositionTTEnum.Position7, ColumnCompMethodResources.String_ValvePositionPortC7 ) );
+                    enumEntries.Add( new EnumEntry( "Position8", ValvePositionTTEnum.Position8, ColumnCompMethodResources.String_ValvePositionPortC8 ) );
+                    enumEntries.Add( new EnumEntry( "Position9", ValvePositionTTEnum.Position9, ColumnCompMethodResources.String_ValvePositionPortC9 ) );
+                    enumEntries.Add( new EnumEntry( "Position10", ValvePositionTTEnum.Position10, ColumnCompMethodResources.String_ValvePositionPortC10 ) );
+                    enumEntries.Add( new EnumEntry( "Position11", ValvePositionTTEnum.Position11, ColumnCompMethodResources.String_ValvePositionPortC11 ) );
+                    enumEntries.Add( new EnumEntry( "Position12", ValvePositionTTEnum.Position12, ColumnCompMethodResources.String_ValvePositionPortC12 ) );
                     break;
                 // Four positions, labelled Position1 to Position4.
-                case ValveVersionEnum.ColSevenPosC14:
-                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPosition1 ) );
-                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPosition2 ) );
-                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.SelectColumnStreamIntoEliteOPAPressureRegDetector, ColumnCompMethodResources.String_ValvePositionPosition3 ) );
-                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.SelectEliteColumnStreamIntoTheDetector, ColumnCompMethodResources.String_ValvePositionPosition4 ) );
+                case ValveVersionEnum.Item10Port4PositionsBioInert600Bar:
+                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition1 ) );
+                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition2 ) );
+                    enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.Position3, ColumnCompMethodResources.String_ValvePositionPosition3 ) );
+                    enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.Position4, ColumnCompMethodResources.String_ValvePositionPosition4 ) );
                     break;
                 // Two positions whose labels come from the Position13 and Position17 strings,
                 // although the IDs and enum values are those of Position1 and Position2.
-                case ValveVersionEnum.ColThermoStattedSwitchingValve20PortWPreHeatBypass:
-                case ValveVersionEnum.ColThermoStattedSwitchingValve20Port:
-                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPosition13 ) );
-                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPosition17 ) );
+                case ValveVersionEnum.Item8Port2Positions600Bar:
+                case ValveVersionEnum.Item8Port2Positions1200Bar:
+                    enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition13 ) );
+                    enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition17 ) );
                     break;
-                case ValveVersionEnum.Col6PosThermoStattedSwitchingValve:
+                case ValveVersionEnum.GenericValve:
                     // For this valve version the number of offered positions comes from the
                     // config, not from the valve type. Each position is added only when
                     // HasAtLeastNumColumnValvePositions returns true for its number, up to 31. The
                     // checks are independent and run in ascending order, so the list stays ordered
                     // by position number.
                     if( config.HasAtLeastNumColumnValvePositions( 1 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.SelectColumnStreamIntoDetector, ColumnCompMethodResources.String_ValvePositionPosition1 ) );
+                        enumEntries.Add( new EnumEntry( "Position1", ValvePositionTTEnum.Position1, ColumnCompMethodResources.String_ValvePositionPosition1 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 2 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.SelectColumnStreamIntoRefractiveIndexDetector, ColumnCompMethodResources.String_ValvePositionPosition2 ) );
+                        enumEntries.Add( new EnumEntry( "Position2", ValvePositionTTEnum.Position2, ColumnCompMethodResources.String_ValvePositionPosition2 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 3 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.SelectColumnStreamIntoEliteOPAPressureRegDetector, ColumnCompMethodResources.String_ValvePositionPosition3 ) );
+                        enumEntries.Add( new EnumEntry( "Position3", ValvePositionTTEnum.Position3, ColumnCompMethodResources.String_ValvePositionPosition3 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 4 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.SelectEliteColumnStreamIntoTheDetector, ColumnCompMethodResources.String_ValvePositionPosition4 ) );
+                        enumEntries.Add( new EnumEntry( "Position4", ValvePositionTTEnum.Position4, ColumnCompMethodResources.String_ValvePositionPosition4 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 5 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.SelectColumnStreamIntoRFAExternalSource, ColumnCompMethodResources.String_ValvePositionPosition5 ) );
+                        enumEntries.Add( new EnumEntry( "Position5", ValvePositionTTEnum.Position5, ColumnCompMethodResources.String_ValvePositionPosition5 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 6 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.SelectColumnStreamIntoNMRMailBox, ColumnCompMethodResources.String_ValvePositionPosition6 ) );
+                        enumEntries.Add( new EnumEntry( "Position6", ValvePositionTTEnum.Position6, ColumnCompMethodResources.String_ValvePositionPosition6 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 7 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position7", ValvePositionTTEnum.BackFlushLineAndColumn, ColumnCompMethodResources.String_ValvePositionPosition7 ) );
+                        enumEntries.Add( new EnumEntry( "Position7", ValvePositionTTEnum.Position7, ColumnCompMethodResources.String_ValvePositionPosition7 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 8 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position8", ValvePositionTTEnum.SelectColumnStreamIntoThePointsOpenLine, ColumnCompMethodResources.String_ValvePositionPosition8 ) );
+                        enumEntries.Add( new EnumEntry( "Position8", ValvePositionTTEnum.Position8, ColumnCompMethodResources.String_ValvePositionPosition8 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 9 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position9", ValvePositionTTEnum.SelectColumnStreamIntoCarbonMonoxideAndCarbonDioxideDetector, ColumnCompMethodResources.String_ValvePositionPosition9 ) );
+                        enumEntries.Add( new EnumEntry( "Position9", ValvePositionTTEnum.Position9, ColumnCompMethodResources.String_ValvePositionPosition9 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 10 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position10", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegAToFID, ColumnCompMethodResources.String_ValvePositionPosition10 ) );
+                        enumEntries.Add( new EnumEntry( "Position10", ValvePositionTTEnum.Position10, ColumnCompMethodResources.String_ValvePositionPosition10 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 11 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position11", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegBToTCDDetector, ColumnCompMethodResources.String_ValvePositionPosition11 ) );
+                        enumEntries.Add( new EnumEntry( "Position11", ValvePositionTTEnum.Position11, ColumnCompMethodResources.String_ValvePositionPosition11 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 12 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position12", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegCToITFDetector, ColumnCompMethodResources.String_ValvePositionPosition12 ) );
+                        enumEntries.Add( new EnumEntry( "Position12", ValvePositionTTEnum.Position12, ColumnCompMethodResources.String_ValvePositionPosition12 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 13 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position13", ValvePositionTTEnum.SelectColumnStreamIntoBGTTOPDetector, ColumnCompMethodResources.String_ValvePositionPosition13 ) );
+                        enumEntries.Add( new EnumEntry( "Position13", ValvePositionTTEnum.Position13, ColumnCompMethodResources.String_ValvePositionPosition13 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 14 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position14", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegDToECDDetector, ColumnCompMethodResources.String_ValvePositionPosition14 ) );
+                        enumEntries.Add( new EnumEntry( "Position14", ValvePositionTTEnum.Position14, ColumnCompMethodResources.String_ValvePositionPosition14 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 15 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position15", ValvePositionTTEnum.SelectColumnStreamIntoCarrierRegAToTCDDetector, ColumnCompMethodResources.String_ValvePositionPosition15 ) );
+                        enumEntries.Add( new EnumEntry( "Position15", ValvePositionTTEnum.Position15, ColumnCompMethodResources.String_ValvePositionPosition15 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 16 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position16", ValvePositionTTEnum.SelectPRFAColumnCNGCarrierCFlowIntoFIDDetector, ColumnCompMethodResources.String_ValvePositionPosition16 ) );
+                        enumEntries.Add( new EnumEntry( "Position16", ValvePositionTTEnum.Position16, ColumnCompMethodResources.String_ValvePositionPosition16 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 17 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position17", ValvePositionTTEnum.SelectBypassColumnLinePosition, ColumnCompMethodResources.String_ValvePositionPosition17 ) );
+                        enumEntries.Add( new EnumEntry( "Position17", ValvePositionTTEnum.Position17, ColumnCompMethodResources.String_ValvePositionPosition17 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 18 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position18", ValvePositionTTEnum.SelectColumnStreamIntoExternalDetector, ColumnCompMethodResources.String_ValvePositionPosition18 ) );
+                        enumEntries.Add( new EnumEntry( "Position18", ValvePositionTTEnum.Position18, ColumnCompMethodResources.String_ValvePositionPosition18 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 19 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position19", ValvePositionTTEnum.SelectColumnStreamIntoOLEFINPLOTPreColumnTCD, ColumnCompMethodResources.String_ValvePositionPosition19 ) );
+                        enumEntries.Add( new EnumEntry( "Position19", ValvePositionTTEnum.Position19, ColumnCompMethodResources.String_ValvePositionPosition19 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 20 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position20", ValvePositionTTEnum.SelectExternalOvenColumInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition20 ) );
+                        enumEntries.Add( new EnumEntry( "Position20", ValvePositionTTEnum.Position20, ColumnCompMethodResources.String_ValvePositionPosition20 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 21 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position21", ValvePositionTTEnum.SelectExternalColumnHiSepNonHydrocarbonInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition21 ) );
+                        enumEntries.Add( new EnumEntry( "Position21", ValvePositionTTEnum.Position21, ColumnCompMethodResources.String_ValvePositionPosition21 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 22 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position22", ValvePositionTTEnum.SelectExternalColumnHiSepHydrocarbonInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition22 ) );
+                        enumEntries.Add( new EnumEntry( "Position22", ValvePositionTTEnum.Position22, ColumnCompMethodResources.String_ValvePositionPosition22 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 23 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position23", ValvePositionTTEnum.SelectExternalColumnHiSepContaminantsTrapInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition23 ) );
+                        enumEntries.Add( new EnumEntry( "Position23", ValvePositionTTEnum.Position23, ColumnCompMethodResources.String_ValvePositionPosition23 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 24 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position24", ValvePositionTTEnum.SelectExternalColumnHiSepWaterTrapInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition24 ) );
+                        enumEntries.Add( new EnumEntry( "Position24", ValvePositionTTEnum.Position24, ColumnCompMethodResources.String_ValvePositionPosition24 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 25 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position25", ValvePositionTTEnum.SelectExternalColumnHiSepWaterAndColumnTrapInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition25 ) );
+                        enumEntries.Add( new EnumEntry( "Position25", ValvePositionTTEnum.Position25, ColumnCompMethodResources.String_ValvePositionPosition25 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 26 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position26", ValvePositionTTEnum.SelectExternalColumnHiSepColumnAndFourOhSevenHydrocarbonSeparatorInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition26 ) );
+                        enumEntries.Add( new EnumEntry( "Position26", ValvePositionTTEnum.Position26, ColumnCompMethodResources.String_ValvePositionPosition26 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 27 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position27", ValvePositionTTEnum.SelectExternalColumnHiSepAliphaticMoistureTrapInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition27 ) );
+                        enumEntries.Add( new EnumEntry( "Position27", ValvePositionTTEnum.Position27, ColumnCompMethodResources.String_ValvePositionPosition27 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 28 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position28", ValvePositionTTEnum.SelectExternalColumnHiSepAliphaticAndAromaticNonHydrocarbonSeparatorInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition28 ) );
+                        enumEntries.Add( new EnumEntry( "Position28", ValvePositionTTEnum.Position28, ColumnCompMethodResources.String_ValvePositionPosition28 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 29 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position29", ValvePositionTTEnum.SelectExternalColumnHiSepAliphaticNonHydrocarbonInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition29 ) );
+                        enumEntries.Add( new EnumEntry( "Position29", ValvePositionTTEnum.Position29, ColumnCompMethodResources.String_ValvePositionPosition29 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 30 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position30", ValvePositionTTEnum.SelectExternalColumnHiSepAliphaticAndAromaticHydrocarbonInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition30 ) );
+                        enumEntries.Add( new EnumEntry( "Position30", ValvePositionTTEnum.Position30, ColumnCompMethodResources.String_ValvePositionPosition30 ) );
                     }
                     if( config.HasAtLeastNumColumnValvePositions( 31 ) ) {
-                        enumEntries.Add( new EnumEntry( "Position31", ValvePositionTTEnum.SelectExternalColumnHiSepAromaticNonHydrocarbonInstallationPosition, ColumnCompMethodResources.String_ValvePositionPosition31 ) );
+                        enumEntries.Add( new EnumEntry( "Position31", ValvePositionTTEnum.Position31, ColumnCompMethodResources.String_ValvePositionPosition31 ) );
                     }
                     break;
             }
 
             // Added after the switch, so "Next position" is always the last choice for every valve
             // version. A version that no case lists gets only this one entry.
-            enumEntries.Add( new EnumEntry( "NextPosition", ValvePositionTTEnum.ValPosNext, ColumnCompMethodResources.Enum_ValvePositionTTEnum_ValvePos_Next ) );
+            enumEntries.Add( new EnumEntry( "NextPosition", ValvePositionTTEnum.NextPositionAfterRun, ColumnCompMethodResources.Enum_ValvePositionTTEnum_ValvePos_Next ) );
         }
 
         /// <summary>

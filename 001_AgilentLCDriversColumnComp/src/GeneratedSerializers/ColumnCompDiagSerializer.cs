@@ -1,4 +1,4 @@
-namespace GeneratedSerializers {
+namespace Agilent.LCDrivers.ColumnComp.BusinessObjects.GeneratedSerializers {
     public static class ColumnCompDiagSerializer {
         private static class Content {
             public abstract class XmlSerializer1 : System.Xml.Serialization.XmlSerializer {

@@ -7,7 +7,7 @@ using Agilent.DriverBase.DriverBaseBO.Serializer;
 using Agilent.LCDrivers.ColumnComp.Serializer;
 using Agilent.LCDrivers.LCBaseBO.Serializer;
 
-namespace GeneratedSerializers {
+namespace Agilent.LCDrivers.ColumnComp.BusinessObjects.GeneratedSerializers {
     public static class ColumnCompMethodSerializer {
         /// <summary>
         /// Each call returns a new serializer. The reader and writer it creates each time are

@@ -1,4 +1,4 @@
-namespace GeneratedSerializers {
+namespace Agilent.LCDrivers.ColumnComp.BusinessObjects.GeneratedSerializers {
     using System.Xml.Serialization;
     
     
