@@ -242,7 +242,8 @@ namespace Agilent.DriverBase.DriverBaseBO
             Service = service;
             m_boAccess = boAccess;
             ModuleType = moduleType;
-            DeviceCapability = service.Capabilities.GetDeviceCapability(moduleType);
+            // Each configuration owns a copy of its capability, so changing one never changes the shared capabilities.
+            DeviceCapability = service.Capabilities.GetDeviceCapability(moduleType).Clone();
         }
 
         public string ModuleType { get; }
@@ -448,7 +449,7 @@ namespace Agilent.DriverBase.DriverBaseBO
                 {
                     string propertyPath = string.IsNullOrEmpty(path) ? p.Name : path + "_" + p.Name;
                     PropertyInfo unit = GetType().GetProperty(p.Name + "_Unit");
-                    var error = new BOValidationError(p.Name, propertyPath, new object[] { value, lower, upper },
+                    var error = new BOValidationError(p.Name, propertyPath, new object[] { lower, upper, value },
                         string.Format("{0} = {1} is out of range [{2}; {3}]", p.Name, value, lower, upper), this, Root);
                     error.Unit = unit != null ? unit.GetValue(this, null) as string : null;
                     errors.Add(error);
@@ -584,6 +585,31 @@ namespace Agilent.DriverBase.DriverBaseBO
         public TimeTableEntryBaseType this[int index] { get { return m_entries[index]; } }
 
         public virtual List<TimetableFunctionMapping> GetFunctionMappings() { return new List<TimetableFunctionMapping>(); }
+
+        private bool IsSupported(TimeTableEntryBaseType entry)
+        {
+            return GetFunctionMappings().Exists(m => m.EntryType == entry.GetType());
+        }
+
+        /// <summary>Entries whose function the configuration no longer offers are inconsistent.</summary>
+        protected override ResolutionEnum OnIsConsistentWithConfig(IList<BOValidationError> inconsistencies)
+        {
+            ResolutionEnum resolution = base.OnIsConsistentWithConfig(inconsistencies);
+            foreach (TimeTableEntryBaseType entry in m_entries)
+            {
+                if (IsSupported(entry)) continue;
+                inconsistencies.Add(new BOValidationError("Timetable", string.Format("Timetable entry at {0}: {1} is not supported by the configuration, it is removed.", entry.Time, entry.Function), entry, Root));
+                resolution = ResolutionEnum.MethodModified;
+            }
+            return resolution;
+        }
+
+        protected override void OnAdaptToConfig()
+        {
+            base.OnAdaptToConfig();
+            foreach (TimeTableEntryBaseType entry in new List<TimeTableEntryBaseType>(m_entries))
+                if (!IsSupported(entry)) Remove(entry);
+        }
 
         /// <summary>Adds a new entry of the given business type with its limits taken from the limit timetables.</summary>
         public TimeTableEntryBaseType AddEntry(Type entryType, double time)

@@ -172,6 +172,44 @@ namespace Agilent.LCDrivers.LCBaseBO
 
         protected LCMethodBaseType(IMethodConfiguration configuration, LCMethodBaseType lower, LCMethodBaseType upper, LCMethodBaseType fullDefault, LCMethodBaseType defaultData)
             : base(configuration, lower, upper, fullDefault, defaultData) { }
+
+        [NoLimitCheck(true)]
+        public Ser.StopTimeModeEnum StopTimeMode { get; set; }
+        public double StopTime { get; set; }
+        [NoLimitCheck(true)]
+        public Ser.PostTimeMode PostTimeMode { get; set; }
+        public double PostTime { get; set; }
+
+        protected override void OnCopyFrom(IBusinessObject src)
+        {
+            base.OnCopyFrom(src);
+            var s = (LCMethodBaseType)src;
+            StopTimeMode = s.StopTimeMode; StopTime = s.StopTime; PostTimeMode = s.PostTimeMode; PostTime = s.PostTime;
+        }
+
+        protected override void OnCopyFromSerializer(object serObj)
+        {
+            base.OnCopyFromSerializer(serObj);
+            var s = (Ser.LCMethodBaseType)serObj;
+            if (s.StopTime != null)
+            {
+                StopTimeMode = s.StopTime.StopTimeMode;
+                if (s.StopTime.StopTimeValueSpecified) StopTime = s.StopTime.StopTimeValue;
+            }
+            if (s.PostTime != null)
+            {
+                PostTimeMode = s.PostTime.PostTimeMode;
+                if (s.PostTime.PostTimeValueSpecified) PostTime = s.PostTime.PostTimeValue;
+            }
+        }
+
+        protected override void OnCopyToSerializer(object serObj)
+        {
+            base.OnCopyToSerializer(serObj);
+            var s = (Ser.LCMethodBaseType)serObj;
+            s.StopTime = new Ser.StopTimeParams { StopTimeMode = StopTimeMode, StopTimeValue = StopTime, StopTimeValueSpecified = StopTimeMode == Ser.StopTimeModeEnum.StopTime_Set };
+            s.PostTime = new Ser.PostTimeParams { PostTimeMode = PostTimeMode, PostTimeValue = PostTime, PostTimeValueSpecified = PostTimeMode == Ser.PostTimeMode.PostTime_Set };
+        }
     }
 
     public abstract class LCTimetable : MethodBaseTypeTimetable
@@ -272,7 +310,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             {
                 var prop = e.BusinessObject.GetType().GetProperty(e.PropertyName);
                 if (prop == null || !prop.CanWrite) continue;
-                object value = ((IComparable)e.Values.GetValue(0)).CompareTo(e.Values.GetValue(1)) < 0 ? e.Values.GetValue(1) : e.Values.GetValue(2);
+                object value = ((IComparable)e.Values.GetValue(2)).CompareTo(e.Values.GetValue(0)) < 0 ? e.Values.GetValue(0) : e.Values.GetValue(1);
                 prop.SetValue(e.BusinessObject, value, null);
             }
         }

@@ -37,6 +37,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 
         public string PropertyName { get; }
         public string PropertyPath { get; }
+        /// <summary>For a limit error: the lower limit, the upper limit and the value.</summary>
         public Array Values { get; }
         public string Message { get; set; }
         public string Unit { get; set; }

@@ -219,7 +219,7 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraNumericEditor : Control, ISupportInitialize
     {
         private readonly TextBox textBox = new TextBox();
-        private readonly Panel spinPanel = new Panel();
+        private readonly SpinButtons spinPanel = new SpinButtons();
         private readonly EditorButtonsCollection buttonsRight = new EditorButtonsCollection();
         private readonly AppearancesCollection appearances = new AppearancesCollection();
         private readonly AppearanceHolder appearance;
@@ -239,13 +239,7 @@ namespace Infragistics.Win.UltraWinEditors
             spinPanel.Dock = DockStyle.Right;
             spinPanel.Width = 16;
             spinPanel.Visible = false;
-            var up = new Button { Text = "\u25B2", Dock = DockStyle.Top, FlatStyle = FlatStyle.Flat, Font = new Font(FontFamily.GenericSansSerif, 5f), TabStop = false };
-            var down = new Button { Text = "\u25BC", Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat, Font = new Font(FontFamily.GenericSansSerif, 5f), TabStop = false };
-            up.Click += (s, e) => Spin(+1);
-            down.Click += (s, e) => Spin(-1);
-            spinPanel.Controls.Add(down);
-            spinPanel.Controls.Add(up);
-            spinPanel.Resize += (s, e) => up.Height = spinPanel.Height / 2;
+            spinPanel.Spin += Spin;
             Controls.Add(textBox);
             Controls.Add(spinPanel);
             textBox.TextChanged += (s, e) => OnTextBoxChanged();
@@ -394,6 +388,24 @@ namespace Infragistics.Win.UltraWinEditors
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>The up/down buttons at the right edge.</summary>
+        private sealed class SpinButtons : Control
+        {
+            public event Action<int> Spin;
+            public SpinButtons() { SetStyle(ControlStyles.Selectable, false); DoubleBuffered = true; }
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                int half = Height / 2;
+                ControlPaint.DrawScrollButton(e.Graphics, new Rectangle(0, 0, Width, half), ScrollButton.Up, Enabled ? ButtonState.Normal : ButtonState.Inactive);
+                ControlPaint.DrawScrollButton(e.Graphics, new Rectangle(0, half, Width, Height - half), ScrollButton.Down, Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            }
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                if (e.Button == MouseButtons.Left) Spin?.Invoke(e.Y < Height / 2 ? +1 : -1);
+            }
+        }
     }
 
     /// <summary>Picture display.</summary>

@@ -84,7 +84,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
         private readonly UltraExplorerBarGroupsCollection groups;
         private readonly GroupSettings groupSettings = new GroupSettings();
         private readonly AppearanceHolder appearance;
-        private readonly Dictionary<Control, int> containerHeights = new Dictionary<Control, int>();
         private bool initializing, layingOut;
 
         public UltraExplorerBar()
@@ -114,7 +113,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
             {
                 g.Header.Visible = g.Visible;
                 UltraExplorerBarContainerControl c = g.Container;
-                if (c != null && !containerHeights.ContainsKey(c)) containerHeights[c] = c.Height;
                 if (!g.Visible)
                 {
                     if (c != null) c.Visible = false;
@@ -128,7 +126,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                     c.Visible = g.Expanded;
                     if (g.Expanded)
                     {
-                        c.SetBounds(scroll.X, y, width, containerHeights[c]);
+                        c.SetBounds(scroll.X, y, width, c.Height);
                         y += c.Height + 4;
                     }
                 }

@@ -263,6 +263,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
             view.CellDoubleClick += (s, e) => { UltraGridCell c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(c)); };
             view.CellMouseEnter += OnCellMouseEnter;
+            view.CellFormatting += OnCellFormatting;
+            view.CellParsing += OnCellParsing;
             view.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             view.EditingControlShowing += (s, e) => { e.Control.KeyDown -= OnEditingControlKeyDown; e.Control.KeyDown += OnEditingControlKeyDown; };
             view.Click += (s, e) => OnClick(e);
@@ -417,10 +419,14 @@ namespace Infragistics.Win.UltraWinGrid
             if (col >= 0) SetCurrentCell(view.Rows[row.Index].Cells[col]);
         }
 
+        /// <summary>Makes the cell current; a cell of a hidden column activates its row instead.</summary>
         internal bool ActivateCell(UltraGridCell cell)
         {
             DataGridViewCell c = cell.GridCell;
-            return c != null && c.Visible && SetCurrentCell(c);
+            if (c != null && c.Visible) return SetCurrentCell(c);
+            if (cell.Row.Index < 0) return false;
+            ActivateRow(cell.Row);
+            return true;
         }
 
         private bool SetCurrentCell(DataGridViewCell cell)
@@ -443,7 +449,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (row.Index < 0 || row.GridRow.IsNewRow) return false;
             if (view.IsCurrentCellInEditMode) view.CancelEdit();
             if (deactivatedRow == row.GridRow) deactivatedRow = null;
-            view.Rows.RemoveAt(row.Index);
+            IList list = ListSourceHelper.Resolve(dataSource, dataMember);
+            if (list == null) return false;
+            list.RemoveAt(row.ListIndex);
+            NotifyListChanged(list);
             return true;
         }
 
@@ -477,8 +486,8 @@ namespace Infragistics.Win.UltraWinGrid
         private List<DataGridViewColumn> ShownColumns()
         {
             var list = new List<DataGridViewColumn>();
-            for (DataGridViewColumn c = view.Columns.GetFirstColumn(DataGridViewElementStates.Visible); c != null; c = view.Columns.GetNextColumn(c, DataGridViewElementStates.Visible, DataGridViewElementStates.None))
-                list.Add(c);
+            foreach (DataGridViewColumn c in view.Columns) if (c.Visible) list.Add(c);
+            list.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
             return list;
         }
 
@@ -492,6 +501,7 @@ namespace Infragistics.Win.UltraWinGrid
                 view.DataSource = null;
                 view.Columns.Clear();
                 gridColumns.Clear();
+                comboItems.Clear();
                 layout.Build(dataSource, dataMember);
                 if (dataSource == null) return;
                 if (BindingContext == null) BindingContext = new BindingContext();
@@ -524,6 +534,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (existing.GetType() == wanted) continue;
                     int at = existing.Index;
                     view.Columns.Remove(existing);
+                    comboItems.Remove(existing);
                     DataGridViewColumn replacement = NewGridColumn(c, wanted);
                     view.Columns.Insert(Math.Min(at, view.Columns.Count), replacement);
                     gridColumns[c] = replacement;
@@ -566,33 +577,54 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 check.ThreeState = true;
             }
-            DataGridViewComboBoxColumn combo = gc as DataGridViewComboBoxColumn;
-            if (combo != null) FillComboColumn(combo, c, t);
             return gc;
         }
 
-        private static void FillComboColumn(DataGridViewComboBoxColumn combo, UltraGridColumn c, Type t)
+        private readonly Dictionary<DataGridViewColumn, List<ValueListItem>> comboItems = new Dictionary<DataGridViewColumn, List<ValueListItem>>();
+
+        /// <summary>Fills a combo column with the display texts of its value list (a ValueList, an UltraDropDown or the enum values); cells map values to texts when shown and back when edited.</summary>
+        private void FillComboColumn(DataGridViewComboBoxColumn combo, UltraGridColumn c, Type t)
         {
             combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton;
             ValueList vl = c.ValueList as ValueList;
             UltraDropDown dd = c.ValueList as UltraDropDown;
-            if (vl != null)
+            var items = new List<ValueListItem>();
+            if (vl != null) items.AddRange(vl.ValueListItems);
+            else if (dd != null) items.AddRange(ListSourceHelper.BuildItems(ListSourceHelper.Resolve(dd.DataSource, dd.DataMember), dd.DisplayMember, dd.ValueMember));
+            else if (t.IsEnum) foreach (object v in Enum.GetValues(t)) items.Add(new ValueListItem(v, v.ToString()));
+            combo.ValueType = typeof(string);
+            foreach (ValueListItem i in items) if (!combo.Items.Contains(i.DisplayText)) combo.Items.Add(i.DisplayText);
+            comboItems[combo] = items;
+        }
+
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            List<ValueListItem> items;
+            if (e.ColumnIndex < 0 || !comboItems.TryGetValue(view.Columns[e.ColumnIndex], out items)) return;
+            if (e.Value == null || e.Value is DBNull) { e.Value = string.Empty; e.FormattingApplied = true; return; }
+            ValueListItem item = items.Find(i => ListSourceHelper.ValueEquals(i.DataValue, e.Value));
+            e.Value = item != null ? item.DisplayText : e.Value.ToString();
+            e.FormattingApplied = true;
+        }
+
+        private void OnCellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            List<ValueListItem> items;
+            if (e.ColumnIndex < 0 || !comboItems.TryGetValue(view.Columns[e.ColumnIndex], out items)) return;
+            string text = e.Value == null ? string.Empty : e.Value.ToString();
+            ValueListItem item = items.Find(i => i.DisplayText == text);
+            if (item == null) return;
+            object value = item.DataValue;
+            Type target = e.DesiredType == null ? null : (System.Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType);
+            if (value != null && target != null && !target.IsInstanceOfType(value))
             {
-                combo.DataSource = new List<ValueListItem>(vl.ValueListItems);
-                combo.DisplayMember = "DisplayText";
-                combo.ValueMember = "DataValue";
+                try { value = target.IsEnum ? Enum.Parse(target, value.ToString()) : Convert.ChangeType(value, target, System.Globalization.CultureInfo.CurrentCulture); }
+                catch (FormatException) { return; }
+                catch (InvalidCastException) { return; }
+                catch (ArgumentException) { return; }
             }
-            else if (dd != null)
-            {
-                combo.DataSource = ListSourceHelper.BuildItems(ListSourceHelper.Resolve(dd.DataSource, dd.DataMember), dd.DisplayMember, dd.ValueMember);
-                combo.DisplayMember = "DisplayText";
-                combo.ValueMember = "DataValue";
-            }
-            else if (t.IsEnum)
-            {
-                combo.ValueType = t;
-                foreach (object v in Enum.GetValues(t)) combo.Items.Add(v);
-            }
+            e.Value = value;
+            e.ParsingApplied = true;
         }
 
         private void ApplyColumn(UltraGridColumn c)
@@ -601,6 +633,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (!gridColumns.TryGetValue(c, out gc)) return;
             UltraGridBand band = c.Band;
             gc.HeaderText = c.Header.Caption;
+            DataGridViewComboBoxColumn combo = gc as DataGridViewComboBoxColumn;
+            if (combo != null)
+            {
+                combo.Items.Clear();
+                FillComboColumn(combo, c, System.Nullable.GetUnderlyingType(c.DataType) ?? c.DataType);
+            }
             gc.Visible = !c.Hidden && !c.IsChaptered && (band == null || !band.Hidden);
             if (c.Width > 0) gc.Width = c.Width;
             bool updateForbidden = layout.Override.AllowUpdate == DefaultableBoolean.False || (band != null && band.Override.AllowUpdate == DefaultableBoolean.False);
@@ -727,8 +765,7 @@ namespace Infragistics.Win.UltraWinGrid
             object active = ActiveRow == null ? null : ActiveRow.ListObject;
             int activeColumn = view.CurrentCell == null ? -1 : view.CurrentCell.ColumnIndex;
             for (int i = 0; i < keyed.Count; i++) if (!ReferenceEquals(list[i], keyed[i].Value)) list[i] = keyed[i].Value;
-            BindingSource bs = dataSource as BindingSource;
-            if (bs != null && !(bs.List is IBindingList)) bs.ResetBindings(false);
+            NotifyListChanged(list);
             view.Refresh();
             ReinitializeRows();
             if (active != null)
@@ -736,6 +773,21 @@ namespace Infragistics.Win.UltraWinGrid
                 int at = items.Count;
                 for (int i = 0; i < keyed.Count; i++) if (ReferenceEquals(keyed[i].Value, active)) { at = i; break; }
                 if (at < DataRowCount && activeColumn >= 0 && view.Columns[activeColumn].Visible) SetCurrentCell(view.Rows[at].Cells[activeColumn]);
+            }
+        }
+
+        /// <summary>Makes the grid see a change made straight in a list that does not report its changes.</summary>
+        private void NotifyListChanged(IList list)
+        {
+            BindingSource bs = list as BindingSource;
+            if (bs != null)
+            {
+                if (!(bs.List is IBindingList)) bs.ResetBindings(false);
+            }
+            else if (!(list is IBindingList) && BindingContext != null)
+            {
+                CurrencyManager cm = BindingContext[dataSource, dataMember] as CurrencyManager;
+                if (cm != null) cm.Refresh();
             }
         }
 
@@ -811,9 +863,12 @@ namespace Infragistics.Win.UltraWinGrid
             view.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        private bool correctingCombo;
+
         private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (building || e.RowIndex < 0 || e.RowIndex >= DataRowCount) return;
+            if (building || correctingCombo || e.RowIndex < 0 || e.RowIndex >= DataRowCount) return;
+            CorrectComboValue(e.RowIndex, e.ColumnIndex);
             if (!beforeRaised)
             {
                 UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
@@ -821,6 +876,21 @@ namespace Infragistics.Win.UltraWinGrid
             }
             beforeRaised = false;
             RaiseAfterCellUpdate(e.RowIndex, e.ColumnIndex);
+        }
+
+        /// <summary>Where the runtime stores a combo cell's shown text instead of parsing it, puts the item's value in its place.</summary>
+        private void CorrectComboValue(int rowIndex, int columnIndex)
+        {
+            List<ValueListItem> items;
+            if (!comboItems.TryGetValue(view.Columns[columnIndex], out items)) return;
+            DataGridViewCell cell = view.Rows[rowIndex].Cells[columnIndex];
+            string text = cell.Value as string;
+            if (text == null || items.Exists(i => ListSourceHelper.ValueEquals(i.DataValue, text) && Equals(i.DataValue, cell.Value))) return;
+            ValueListItem item = items.Find(i => i.DisplayText == text);
+            if (item == null) return;
+            correctingCombo = true;
+            try { cell.Value = item.DataValue; }
+            finally { correctingCombo = false; }
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -445,7 +445,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             bands.Clear();
             if (dataSource == null) return;
-            Type itemType = ListBindingHelper.GetListItemType(dataSource, dataMember);
+            IList list = ListSourceHelper.Resolve(dataSource, dataMember);
+            Type itemType = ListSourceHelper.ItemType(list);
             UltraGridBand band = bandsSerializer.Bands.Count > 0 ? bandsSerializer.Bands[0] : new UltraGridBand(itemType == null ? "Band 0" : itemType.Name, -1);
             bands.Add(band);
             if (ListSourceHelper.IsSimple(itemType))
@@ -454,7 +455,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
             {
-                foreach (PropertyDescriptor pd in ListBindingHelper.GetListItemProperties(dataSource, dataMember, null))
+                foreach (PropertyDescriptor pd in ListSourceHelper.ItemProperties(list))
                 {
                     UltraGridColumn c = band.Columns.Find(pd.Name) ?? band.Columns.Add(pd.Name);
                     c.Property = pd;

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Infragistics.Shared
@@ -250,6 +251,30 @@ namespace Infragistics.Win
         {
             if (dataSource == null) return null;
             return ListBindingHelper.GetList(dataSource, dataMember) as IList;
+        }
+
+        /// <summary>The type of the items of a list (from the list's element type, else its first item).</summary>
+        public static Type ItemType(IList list)
+        {
+            if (list == null) return null;
+            BindingSource bs = list as BindingSource;
+            if (bs != null) return ItemType(bs.List);
+            Type t = list.GetType();
+            if (t.IsArray) return t.GetElementType();
+            foreach (Type i in t.GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)) return i.GetGenericArguments()[0];
+            PropertyInfo indexer = t.GetProperty("Item", new[] { typeof(int) });
+            if (indexer != null && indexer.PropertyType != typeof(object)) return indexer.PropertyType;
+            return list.Count > 0 && list[0] != null ? list[0].GetType() : typeof(object);
+        }
+
+        /// <summary>The properties the items of a list show as columns.</summary>
+        public static PropertyDescriptorCollection ItemProperties(IList list)
+        {
+            if (list == null) return PropertyDescriptorCollection.Empty;
+            ITypedList typed = list as ITypedList;
+            if (typed != null) return typed.GetItemProperties(null);
+            return TypeDescriptor.GetProperties(ItemType(list));
         }
 
         public static bool IsSimple(Type t)

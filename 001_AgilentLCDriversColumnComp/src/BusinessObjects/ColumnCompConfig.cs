@@ -1009,12 +1009,11 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         private void CheckGenericValveConfiguration(List<BOValidationError> errors)
         {
             // The limits apply only to GenericValve. Each value must lie in 1..max, so pressure is
-            // 1..1200, ports 1..99 and positions 1..31. Zero and negative values fail. minLimit is
-            // text because it only fills the message.
+            // 1..1200, ports 1..99 and positions 1..31. Zero and negative values fail. The messages
+            // name the maximum.
             const int maxGenericValvePressure = 1200;
             const int maxGenericValveNumPorts = 99;
             const int maxGenericValveNumPositions = 31;
-            const string minLimit = "1";
 
             if (ColumnValveVersion == ValveVersionEnum.GenericValve)
             {
@@ -1022,7 +1021,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                 if (GenericValve_MaxPressure <= 0 || GenericValve_MaxPressure > maxGenericValvePressure)
                 {
                     errors.Add(new BOValidationError("GenericValve_MaxPressure", 
-                                                     String.Format(ColumnCompConfigResources.Validation_ErrorPressureEntryLimit, minLimit, maxGenericValvePressure),
+                                                     String.Format(ColumnCompConfigResources.Validation_ErrorPressureEntryLimit, maxGenericValvePressure),
                                                      this, Root));
                 }
 
@@ -1030,7 +1029,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                 if (GenericValve_NumPorts <= 0 || GenericValve_NumPorts > maxGenericValveNumPorts)
                 {
                     errors.Add(new BOValidationError("GenericValve_NumPorts", 
-                                                     String.Format(ColumnCompConfigResources.Validation_ErrorPortsEntryLimit, minLimit, maxGenericValveNumPorts),
+                                                     String.Format(ColumnCompConfigResources.Validation_ErrorPortsEntryLimit, maxGenericValveNumPorts),
                                                      this, Root));
                 }
 
@@ -1038,7 +1037,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
                 if (GenericValve_NumPositions <= 0 || GenericValve_NumPositions > maxGenericValveNumPositions)
                 {
                     errors.Add(new BOValidationError("GenericValve_NumPositions", 
-                                                     String.Format(ColumnCompConfigResources.Validation_ErrorPositionsEntryLimit, minLimit, maxGenericValveNumPositions),
+                                                     String.Format(ColumnCompConfigResources.Validation_ErrorPositionsEntryLimit, maxGenericValveNumPositions),
                                                      this, Root));
                 }
             }

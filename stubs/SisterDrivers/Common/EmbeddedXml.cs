@@ -1,0 +1,50 @@
+// Stand-in for the sister drivers' XML resource tables: capabilities, default configs, schemas and built-in definition lists embedded from Xml/.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Resources;
+using System.Xml.Serialization;
+
+namespace Agilent.LCDrivers.SisterDrivers
+{
+    internal static class EmbeddedXml
+    {
+        /// <summary>The text of an embedded file of Xml/, or null when there is none of that name.</summary>
+        public static string Read(string fileName)
+        {
+            using (Stream stream = typeof(EmbeddedXml).Assembly.GetManifestResourceStream("SisterDrivers." + fileName))
+            {
+                if (stream == null) return null;
+                using (var reader = new StreamReader(stream)) return reader.ReadToEnd();
+            }
+        }
+
+        public static T Deserialize<T>(string xml)
+        {
+            using (var reader = new StringReader(xml)) return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+        }
+
+        public static string Serialize<T>(T value)
+        {
+            using (var writer = new StringWriter(CultureInfo.InvariantCulture))
+            {
+                new XmlSerializer(typeof(T)).Serialize(writer, value);
+                return writer.ToString();
+            }
+        }
+    }
+
+    /// <summary>A resource table whose string entries are the embedded files: key "X" is Xml/X.xml (or Xml/X.xsd).</summary>
+    internal sealed class EmbeddedXmlResources : ResourceManager
+    {
+        public static readonly EmbeddedXmlResources Instance = new EmbeddedXmlResources();
+
+        public override string GetString(string name) { return GetString(name, null); }
+
+        public override string GetString(string name, CultureInfo culture)
+        {
+            if (string.IsNullOrEmpty(name)) return null;
+            return EmbeddedXml.Read(name + ".xml") ?? EmbeddedXml.Read(name + ".xsd") ?? EmbeddedXml.Read(name);
+        }
+    }
+}
