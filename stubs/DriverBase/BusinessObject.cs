@@ -47,6 +47,9 @@ namespace Agilent.DriverBase.DriverBaseBO
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>Raised with every property change of this object or a nested one (not while suspended).</summary>
+        public event EventHandler ObjectChanged;
+
         [NoLimitCheck(true)]
         [IncludeIntoReport(false)]
         public virtual IBusinessObject Default { get { return m_default; } protected set { m_default = (BusinessObject)value; } }
@@ -102,7 +105,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 
         private void RaisePropertyChanged(string propertyName)
         {
-            if (m_suspend == 0) PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            if (m_suspend == 0) { PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)); ObjectChanged?.Invoke(this, EventArgs.Empty); }
         }
 
         public void SuspendObjectChangedEvents() { m_suspend++; }

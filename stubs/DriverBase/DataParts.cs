@@ -292,6 +292,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     public interface ITemporaryMethodBOAccess
     {
         object ReadXml(string xml);
+        string WriteXml(object serObj);
         string GetXmlResourceString(string key);
     }
 
@@ -441,6 +442,8 @@ namespace Agilent.DriverBase.DriverBaseBO
             if (LowerLimit == null || UpperLimit == null) return;
             foreach (PropertyInfo p in CheckedProperties())
             {
+                PropertyInfo specified = GetType().GetProperty(p.Name + "Specified");
+                if (specified != null && specified.PropertyType == typeof(bool) && !(bool)specified.GetValue(this, null)) continue;
                 IComparable value = p.GetValue(this, null) as IComparable;
                 object lower = p.GetValue(LowerLimit, null);
                 object upper = p.GetValue(UpperLimit, null);
@@ -484,6 +487,13 @@ namespace Agilent.DriverBase.DriverBaseBO
             MethodConfiguration = configuration;
             m_timetable = CreateTimeTable(this, type);
             RegisterNestedObject(m_timetable);
+            ListenToConfiguration();
+        }
+
+        /// <summary>A change of the configuration reaches the method and its parts.</summary>
+        private void ListenToConfiguration()
+        {
+            if (Configuration != null) Configuration.PropertyChanged += (s, e) => NotifyConfigChange();
         }
 
         protected MethodBaseType(IMethodConfiguration configuration, MethodBaseType lower, MethodBaseType upper, MethodBaseType fullDefault, MethodBaseType defaultData)
@@ -492,6 +502,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             MethodConfiguration = configuration;
             m_timetable = CreateTimeTable(this, lower.Timetable, upper.Timetable, fullDefault.Timetable, defaultData.Timetable);
             RegisterNestedObject(m_timetable);
+            ListenToConfiguration();
         }
 
         [NoLimitCheck(true)]
@@ -521,9 +532,20 @@ namespace Agilent.DriverBase.DriverBaseBO
         /// <summary>Makes the method fit its configuration.</summary>
         public void AdaptToConfig() { AdaptToConfigInternal(); }
 
-        public string Serialize(System.Xml.Serialization.XmlSerializer serializer)
+        /// <summary>The method's XML, written by the business object that made it.</summary>
+        public string Serialize()
         {
-            return DriverLibrary.XmlUtil.Serialize(serializer, ToSerializer());
+            return ((MethodConfigurationBase)MethodConfiguration).BOAccess.WriteXml(ToSerializer());
+        }
+
+        /// <summary>The values of the method and its timetable that are out of their limits.</summary>
+        public List<BOValidationError> Validate()
+        {
+            var errors = new List<BOValidationError>();
+            CheckLimits(string.Empty, errors);
+            foreach (TimeTableEntryBaseType entry in Timetable?.TimetableEntry ?? new List<TimeTableEntryBaseType>())
+                entry.CheckLimits("Timetable_TimetableEntry", errors);
+            return errors;
         }
 
         protected override void OnCopyFrom(IBusinessObject src)
@@ -559,14 +581,17 @@ namespace Agilent.DriverBase.DriverBaseBO
     /// <summary>Maps a timetable entry type to its function text.</summary>
     public class TimetableFunctionMapping
     {
-        public TimetableFunctionMapping(Type entryType, string text)
+        public TimetableFunctionMapping(Type functionType, string text)
         {
-            EntryType = entryType;
+            FunctionType = functionType;
             Text = text;
         }
 
-        public Type EntryType { get; }
+        public Type FunctionType { get; }
         public string Text { get; }
+
+        /// <summary>The control type that edits an entry of this function, when the UI sets one.</summary>
+        public Type FunctionEditor { get; set; }
         public override string ToString() { return Text; }
     }
 
@@ -588,7 +613,7 @@ namespace Agilent.DriverBase.DriverBaseBO
 
         private bool IsSupported(TimeTableEntryBaseType entry)
         {
-            return GetFunctionMappings().Exists(m => m.EntryType == entry.GetType());
+            return GetFunctionMappings().Exists(m => m.FunctionType == entry.GetType());
         }
 
         /// <summary>Entries whose function the configuration no longer offers are inconsistent.</summary>
@@ -743,7 +768,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             get
             {
                 foreach (TimetableFunctionMapping m in Root.Timetable.GetFunctionMappings())
-                    if (m.EntryType == GetType()) return m.Text;
+                    if (m.FunctionType == GetType()) return m.Text;
                 return GetType().Name;
             }
         }

@@ -60,7 +60,7 @@ namespace Agilent.DriverBase.DriverBaseBO.Serializer
         public double SampleInterval { get; set; }
     }
 
-    public class ExpectedTracesProperties
+    public partial class ExpectedTracesProperties
     {
         public string TTEntryType { get; set; }
         public string TTEntryProperty { get; set; }
@@ -84,7 +84,7 @@ namespace Agilent.DriverBase.DriverBaseBO.Serializer
         public System.Collections.Generic.List<global::Agilent.DriverBase.DriverBaseBO.Serializer.TimeTableEntryBaseType> TimetableEntry { get; set; }
     }
 
-    public class SignalProperties
+    public partial class SignalProperties
     {
         public int RawdataChannel { get; set; }
         [System.Xml.Serialization.XmlIgnore] public bool TraceTypeSpecified { get; set; }

@@ -139,7 +139,7 @@ namespace Agilent.DriverBase.DriverLibrary
         }
     }
 
-    public static class UnitHelper
+    public static partial class UnitHelper
     {
         private static readonly Dictionary<UnitEnum, string> s_units = new Dictionary<UnitEnum, string>
         {

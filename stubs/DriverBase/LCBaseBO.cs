@@ -120,7 +120,7 @@ namespace Agilent.LCDrivers.LCBaseBO
     }
 
     /// <summary>The configuration container of one module: default and working config, XML in and out, consistency.</summary>
-    public abstract class LCConfigBaseBO<T> : DriverBOBase, IGenericConfigBO, ITemporaryConfigBOAccess where T : LCConfigBaseType
+    public abstract class LCConfigBaseBO<T> : DriverBOBase, IGenericConfigBO, ITemporaryConfigBOAccess, IConfigSettingsBO where T : LCConfigBaseType
     {
         private IConfigurationCapability m_capability;
 
@@ -221,7 +221,7 @@ namespace Agilent.LCDrivers.LCBaseBO
     }
 
     /// <summary>The method container: limits and defaults from the module's XML, XML in and out, plausibility, adapt to config.</summary>
-    public abstract class LCMethodBaseBO<TMethod, TConfig> : DriverBOBase, IGenericMethodBO
+    public abstract class LCMethodBaseBO<TMethod, TConfig> : DriverBOBase, IGenericMethodBO, IMethodSettingsBO
         where TMethod : LCMethodBaseType
         where TConfig : LCConfigBaseType
     {
@@ -240,6 +240,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         }
 
         public TMethod Method { get; }
+        MethodBaseType IMethodSettingsBO.CurrentMethod { get { return Method; } }
         public TMethod LowerLimit { get; }
         public TMethod UpperLimit { get; }
         public TMethod FullDefault { get; }
@@ -335,7 +336,7 @@ namespace Agilent.LCDrivers.LCBaseBO
         protected LCStatusBaseType(ConfigBaseType configuration, LCStatusBaseType defaultData) : base(configuration, defaultData) { }
     }
 
-    public abstract class LCStatusBaseBO<TStatus, TConfigBO, TConfig> : DriverBOBase, IGenericStatusBO
+    public abstract class LCStatusBaseBO<TStatus, TConfigBO, TConfig> : DriverBOBase, IGenericStatusBO, IStatusSettingsBO
         where TStatus : LCStatusBaseType
         where TConfigBO : LCConfigBaseBO<TConfig>
         where TConfig : LCConfigBaseType

@@ -138,7 +138,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     }
 
     /// <summary>Device settings of a module, bound to its configuration.</summary>
-    public abstract class DriverDeviceSettingsBO<TSettings, TConfigBO, TConfig> : DriverBOBase, IGenericDeviceSettingsBO
+    public abstract class DriverDeviceSettingsBO<TSettings, TConfigBO, TConfig> : DriverBOBase, IGenericDeviceSettingsBO, IDeviceSettingsXmlBO
         where TSettings : BusinessObject
         where TConfigBO : IGenericConfigBO
         where TConfig : ConfigBaseType
@@ -152,6 +152,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         public TConfigBO ConfigBO { get; }
 
         public TSettings Settings { get; private set; }
+        BusinessObject IDeviceSettingsXmlBO.DeviceSettings { get { return Settings; } }
 
         protected abstract TSettings CreateDeviceSettings(TConfig configuration);
 

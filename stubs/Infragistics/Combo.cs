@@ -24,7 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout layout = new UltraGridLayout(new PassiveLayoutOwner());
         private readonly ComboValueCore core;
         private object dataSource;
-        private string dataMember = string.Empty, displayMember = string.Empty, valueMember = string.Empty;
+        private string displayMember = string.Empty, valueMember = string.Empty;
 
         public event EventHandler ValueChanged;
 
@@ -36,8 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout DisplayLayout { get { return layout; } }
 
-        public new object DataSource { get { return dataSource; } set { dataSource = value; layout.Build(dataSource, dataMember); Rebuild(); } }
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? string.Empty; layout.Build(dataSource, dataMember); Rebuild(); } }
+        public new object DataSource { get { return dataSource; } set { dataSource = value; layout.Build(dataSource, null); Rebuild(); } }
         public new string DisplayMember { get { return displayMember; } set { displayMember = value ?? string.Empty; Rebuild(); } }
         public new string ValueMember { get { return valueMember; } set { valueMember = value ?? string.Empty; Rebuild(); } }
         public bool LimitToList { get; set; }
@@ -52,7 +51,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void Rebuild()
         {
-            IList list = core.Watch(dataSource, dataMember);
+            IList list = core.Watch(dataSource, null);
             if (list == null) return;
             core.Fill(ListSourceHelper.BuildItems(list, displayMember, valueMember));
         }
@@ -66,15 +65,12 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly UltraGridLayout layout = new UltraGridLayout(new PassiveLayoutOwner());
         private object dataSource;
-        private string dataMember = string.Empty;
 
         public UltraDropDown() { Visible = false; }
 
         public UltraGridLayout DisplayLayout { get { return layout; } }
-        public object DataSource { get { return dataSource; } set { dataSource = value; layout.Build(dataSource, dataMember); } }
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? string.Empty; layout.Build(dataSource, dataMember); } }
+        public object DataSource { get { return dataSource; } set { dataSource = value; layout.Build(dataSource, null); } }
         public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -33,9 +33,6 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Single-line text editor.</summary>
     public class UltraTextEditor : TextBox, ISupportInitialize
     {
-        private readonly AppearanceHolder appearance;
-        public UltraTextEditor() { appearance = new AppearanceHolder(this); }
-        public Appearance Appearance { get { return appearance.Appearance; } set { appearance.Appearance = value; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -43,9 +40,6 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Check box.</summary>
     public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
-        private readonly AppearanceHolder appearance;
-        public UltraCheckEditor() { appearance = new AppearanceHolder(this); }
-        public Appearance Appearance { get { return appearance.Appearance; } set { appearance.Appearance = value; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -81,12 +75,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-
-        public new ValueListItem SelectedItem
-        {
-            get { return base.SelectedItem as ValueListItem; }
-            set { base.SelectedItem = value; }
-        }
 
         public object Value { get { return core.Value; } set { core.Value = value; } }
 
@@ -222,7 +210,6 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly SpinButtons spinPanel = new SpinButtons();
         private readonly EditorButtonsCollection buttonsRight = new EditorButtonsCollection();
         private readonly AppearancesCollection appearances = new AppearancesCollection();
-        private readonly AppearanceHolder appearance;
         private object value;
         private string maskInput = string.Empty;
         private NumericType numericType = NumericType.Integer;
@@ -233,7 +220,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraNumericEditor()
         {
-            appearance = new AppearanceHolder(this);
             textBox.Dock = DockStyle.Fill;
             textBox.TextAlign = HorizontalAlignment.Right;
             spinPanel.Dock = DockStyle.Right;
@@ -251,14 +237,10 @@ namespace Infragistics.Win.UltraWinEditors
             Size = new Size(100, 20);
         }
 
-        public Appearance Appearance { get { return appearance.Appearance; } set { appearance.Appearance = value; } }
         public AppearancesCollection Appearances { get { return appearances; } }
         public EditorButtonsCollection ButtonsRight { get { return buttonsRight; } }
         public object Increment { get; set; }
         public char PromptChar { get; set; }
-        public object MinValue { get; set; }
-        public object MaxValue { get; set; }
-        public bool Nullable { get; set; } = true;
         public MaskedEditTabNavigation TabNavigation { get; set; }
         public bool ReadOnly { get { return textBox.ReadOnly; } set { textBox.ReadOnly = value; } }
 

@@ -42,8 +42,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public string ForceApplyResources { get; set; }
         public string Text { get { return text; } set { text = value ?? string.Empty; Header.Text = text; } }
         public bool Visible { get { return visible; } set { visible = value; Owner?.LayoutGroups(); } }
-        public bool Expanded { get { return expanded; } set { expanded = value; Owner?.LayoutGroups(); } }
-        public int Index { get { return Owner == null ? -1 : Owner.Groups.IndexOf(this); } }
+        internal bool Expanded { get { return expanded; } set { expanded = value; Owner?.LayoutGroups(); } }
 
         public UltraExplorerBarContainerControl Container
         {
@@ -70,8 +69,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 return g;
             }
         }
-        public int IndexOf(UltraExplorerBarGroup group) { return groups.IndexOf(group); }
-        public UltraExplorerBarGroup Add(UltraExplorerBarGroup group) { AddOne(group); owner.LayoutGroups(); return group; }
         public void AddRange(UltraExplorerBarGroup[] newGroups) { foreach (var g in newGroups) AddOne(g); owner.LayoutGroups(); }
         private void AddOne(UltraExplorerBarGroup g) { g.Owner = owner; groups.Add(g); owner.Controls.Add(g.Header); }
         public IEnumerator<UltraExplorerBarGroup> GetEnumerator() { return groups.GetEnumerator(); }

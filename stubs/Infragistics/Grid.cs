@@ -23,9 +23,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class InitializeRowEventArgs : EventArgs
     {
-        public InitializeRowEventArgs(UltraGridRow row, bool reInitialize) { Row = row; ReInitialize = reInitialize; }
+        public InitializeRowEventArgs(UltraGridRow row) { Row = row; }
         public UltraGridRow Row { get; private set; }
-        public bool ReInitialize { get; private set; }
     }
 
     public class CellEventArgs : EventArgs
@@ -36,15 +35,13 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeCellUpdateEventArgs : CancelEventArgs
     {
-        public BeforeCellUpdateEventArgs(UltraGridCell cell, object newValue) { Cell = cell; NewValue = newValue; }
+        public BeforeCellUpdateEventArgs(UltraGridCell cell) { Cell = cell; }
         public UltraGridCell Cell { get; private set; }
-        public object NewValue { get; private set; }
     }
 
     public class AfterSelectChangeEventArgs : EventArgs
     {
-        public AfterSelectChangeEventArgs(Type type) { Type = type; }
-        public Type Type { get; private set; }
+
     }
 
     public class DoubleClickCellEventArgs : EventArgs
@@ -72,8 +69,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Index { get { return GridRow.Index; } }
         public int ListIndex { get { return GridRow.IsNewRow || GridRow.DataBoundItem == null ? -1 : GridRow.Index; } }
-        public object ListObject { get { return GridRow.DataBoundItem; } }
-        public UltraGridBand Band { get { return grid.DisplayLayout.Bands.Count > 0 ? grid.DisplayLayout.Bands[0] : null; } }
+        internal object ListObject { get { return GridRow.DataBoundItem; } }
+        internal UltraGridBand Band { get { return grid.DisplayLayout.Bands.Count > 0 ? grid.DisplayLayout.Bands[0] : null; } }
         public CellsCollection Cells { get { return new CellsCollection(grid, this); } }
 
         public bool Selected
@@ -115,7 +112,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public void Activate() { grid.ActivateRow(this); }
-        public bool Delete() { return Delete(true); }
         public bool Delete(bool displayPrompt) { return grid.DeleteRow(this); }
     }
 
@@ -127,7 +123,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow Row { get; private set; }
         public UltraGridColumn Column { get; private set; }
-        public UltraGridBand Band { get { return Column.Band; } }
         internal DataGridViewCell GridCell { get { return grid.GridCellOf(Row, Column); } }
 
         public object Value
@@ -164,10 +159,8 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGrid grid;
         private readonly UltraGridRow row;
         internal CellsCollection(UltraGrid grid, UltraGridRow row) { this.grid = grid; this.row = row; }
-        public int Count { get { return row.Band == null ? 0 : row.Band.Columns.Count; } }
         public UltraGridCell this[string key] { get { return new UltraGridCell(grid, row, row.Band.Columns[key]); } }
         public UltraGridCell this[int index] { get { return new UltraGridCell(grid, row, row.Band.Columns[index]); } }
-        public UltraGridCell this[UltraGridColumn column] { get { return new UltraGridCell(grid, row, column); } }
     }
 
     /// <summary>The data rows of the grid in shown order (the add-row template excluded).</summary>
@@ -219,6 +212,8 @@ namespace Infragistics.Win.UltraWinGrid
         private object dataSource;
         private string dataMember = string.Empty;
         private bool initializing, building, beforeRaised, inCurrentCellChange;
+        private int quiet;
+        private bool Quiet { get { return building || quiet > 0; } }
         private DataGridViewCellCancelEventArgs beginEditArgs;
         private DataGridViewRow deactivatedRow, lastActiveRow;
         private UIElement lastEntered;
@@ -260,9 +255,10 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellEndEdit += (s, e) => { if (beforeRaised) { beforeRaised = false; RaiseAfterCellUpdate(e.RowIndex, e.ColumnIndex); } };
             view.CellBeginEdit += OnCellBeginEdit;
             view.CurrentCellChanged += OnCurrentCellChanged;
-            view.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+            view.SelectionChanged += (s, e) => { if (!Quiet) AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs()); };
             view.CellDoubleClick += (s, e) => { UltraGridCell c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(c)); };
             view.CellMouseEnter += OnCellMouseEnter;
+            view.CellMouseLeave += (s, e) => lastEntered = null;
             view.CellFormatting += OnCellFormatting;
             view.CellParsing += OnCellParsing;
             view.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -280,7 +276,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UpdateMode UpdateMode { get; set; }
 
         public object DataSource { get { return dataSource; } set { SetDataBinding(value, dataMember); } }
-        public string DataMember { get { return dataMember; } set { SetDataBinding(dataSource, value); } }
 
         public void SetDataBinding(object dataSource, string dataMember)
         {
@@ -334,7 +329,6 @@ namespace Infragistics.Win.UltraWinGrid
                 DataGridViewCell c = view.CurrentCell;
                 return c == null ? null : CellAt(c.RowIndex, c.ColumnIndex);
             }
-            set { if (value == null) SetCurrentCell(null); else ActivateCell(value); }
         }
 
         public bool PerformAction(UltraGridAction action) { return PerformAction(action, false, false); }
@@ -400,8 +394,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataGridViewCell GridCellOf(UltraGridRow row, UltraGridColumn column)
         {
             DataGridViewColumn c;
-            if (!gridColumns.TryGetValue(column, out c) || row.Index < 0) return null;
-            return view.Rows[row.Index].Cells[c.Index];
+            if (!gridColumns.TryGetValue(column, out c) || row.Index < 0 || row.Index >= view.Rows.Count || c.Index < 0) return null;
+            DataGridViewRow r = view.Rows[row.Index];
+            return c.Index < r.Cells.Count ? r.Cells[c.Index] : null;
         }
 
         internal SelectedRowsCollection SelectedRows()
@@ -451,7 +446,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (deactivatedRow == row.GridRow) deactivatedRow = null;
             IList list = ListSourceHelper.Resolve(dataSource, dataMember);
             if (list == null) return false;
+            // The add-row placeholder is switched off meanwhile, so the grid does not move onto it and add an item.
+            bool addRows = view.AllowUserToAddRows;
+            view.AllowUserToAddRows = false;
             list.RemoveAt(row.ListIndex);
+            view.AllowUserToAddRows = addRows;
             NotifyListChanged(list);
             return true;
         }
@@ -461,7 +460,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewCell c = cell.GridCell;
             if (c != null)
             {
-                if (RaiseBeforeCellUpdate(cell, value)) { beforeRaised = false; return; }
+                if (RaiseBeforeCellUpdate(cell)) { beforeRaised = false; return; }
                 c.Value = value;
             }
             else if (cell.Column.Property != null && cell.Row.ListObject != null)
@@ -590,7 +589,7 @@ namespace Infragistics.Win.UltraWinGrid
             UltraDropDown dd = c.ValueList as UltraDropDown;
             var items = new List<ValueListItem>();
             if (vl != null) items.AddRange(vl.ValueListItems);
-            else if (dd != null) items.AddRange(ListSourceHelper.BuildItems(ListSourceHelper.Resolve(dd.DataSource, dd.DataMember), dd.DisplayMember, dd.ValueMember));
+            else if (dd != null) items.AddRange(ListSourceHelper.BuildItems(ListSourceHelper.Resolve(dd.DataSource, null), dd.DisplayMember, null));
             else if (t.IsEnum) foreach (object v in Enum.GetValues(t)) items.Add(new ValueListItem(v, v.ToString()));
             combo.ValueType = typeof(string);
             foreach (ValueListItem i in items) if (!combo.Items.Contains(i.DisplayText)) combo.Items.Add(i.DisplayText);
@@ -682,11 +681,26 @@ namespace Infragistics.Win.UltraWinGrid
             if (layout.HasAppearance && !layout.Appearance.BackColor.IsEmpty) view.BackgroundColor = layout.Appearance.BackColor;
             if (band == null) return;
             foreach (UltraGridColumn c in band.Columns) ApplyColumn(c);
-            int display = 0;
+            // The columns are kept in the grid in the band's order, so shown order and column order agree.
+            var wanted = new List<DataGridViewColumn>();
             foreach (UltraGridColumn c in band.Order)
             {
                 DataGridViewColumn gc;
-                if (gridColumns.TryGetValue(c, out gc) && display < view.Columns.Count) gc.DisplayIndex = display++;
+                if (gridColumns.TryGetValue(c, out gc)) wanted.Add(gc);
+            }
+            bool inOrder = wanted.Count == view.Columns.Count;
+            for (int i = 0; inOrder && i < wanted.Count; i++) inOrder = view.Columns[i] == wanted[i] && wanted[i].DisplayIndex == i;
+            if (!inOrder)
+            {
+                if (view.IsCurrentCellInEditMode) view.EndEdit();
+                quiet++;
+                try
+                {
+                    view.Columns.Clear();
+                    foreach (DataGridViewColumn gc in wanted) view.Columns.Add(gc);
+                }
+                finally { quiet--; }
+                ReinitializeRows();
             }
             DataGridViewColumn last = null;
             foreach (DataGridViewColumn gc in ShownColumns())
@@ -711,7 +725,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void ILayoutOwner.OnColumnChanged(UltraGridColumn column)
         {
-            if (initializing || dataSource == null || column.Band != MainBand) return;
+            if (building || initializing || dataSource == null || column.Band != MainBand) return;
             if (gridColumns.ContainsKey(column) && gridColumns[column].GetType() != GridColumnTypeFor(column))
             {
                 CreateGridColumns();
@@ -776,19 +790,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Makes the grid see a change made straight in a list that does not report its changes.</summary>
+        /// <summary>Makes the grid see a change made straight in a list that does not report its changes (binding sources report their own).</summary>
         private void NotifyListChanged(IList list)
         {
-            BindingSource bs = list as BindingSource;
-            if (bs != null)
-            {
-                if (!(bs.List is IBindingList)) bs.ResetBindings(false);
-            }
-            else if (!(list is IBindingList) && BindingContext != null)
-            {
-                CurrencyManager cm = BindingContext[dataSource, dataMember] as CurrencyManager;
-                if (cm != null) cm.Refresh();
-            }
+            if (list is IBindingList || BindingContext == null) return;
+            CurrencyManager cm = BindingContext[dataSource, dataMember] as CurrencyManager;
+            if (cm != null) cm.Refresh();
         }
 
         private static int CompareValues(object a, object b)
@@ -804,7 +811,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ReinitializeRows()
         {
-            if (building) return;
+            if (Quiet) return;
             for (int i = 0; i < DataRowCount; i++)
             {
                 DataGridViewRow r = view.Rows[i];
@@ -812,20 +819,20 @@ namespace Infragistics.Win.UltraWinGrid
                 r.DefaultCellStyle = new DataGridViewCellStyle();
                 r.HeaderCell.Style = new DataGridViewCellStyle();
                 r.ReadOnly = false;
-                InitializeRow?.Invoke(this, new InitializeRowEventArgs(RowOf(r), false));
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(RowOf(r)));
             }
         }
 
         private void OnRowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            if (building) return;
+            if (Quiet) return;
             for (int i = e.RowIndex; i < e.RowIndex + e.RowCount && i < DataRowCount; i++)
-                InitializeRow?.Invoke(this, new InitializeRowEventArgs(RowOf(view.Rows[i]), false));
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(RowOf(view.Rows[i])));
         }
 
-        private bool RaiseBeforeCellUpdate(UltraGridCell cell, object newValue)
+        private bool RaiseBeforeCellUpdate(UltraGridCell cell)
         {
-            var args = new BeforeCellUpdateEventArgs(cell, newValue);
+            var args = new BeforeCellUpdateEventArgs(cell);
             beforeRaised = true;
             BeforeCellUpdate?.Invoke(this, args);
             return args.Cancel;
@@ -841,7 +848,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (!view.IsCurrentCellDirty || beforeRaised) return;
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
-            if (cell != null && RaiseBeforeCellUpdate(cell, e.FormattedValue))
+            if (cell != null && RaiseBeforeCellUpdate(cell))
             {
                 beforeRaised = false;
                 view.CancelEdit();
@@ -854,7 +861,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewCell current = view.CurrentCell;
             if (!(current is DataGridViewCheckBoxCell) && !(current is DataGridViewComboBoxCell)) return;
             UltraGridCell cell = CellAt(current.RowIndex, current.ColumnIndex);
-            if (cell != null && !beforeRaised && RaiseBeforeCellUpdate(cell, current.EditedFormattedValue))
+            if (cell != null && !beforeRaised && RaiseBeforeCellUpdate(cell))
             {
                 beforeRaised = false;
                 view.CancelEdit();
@@ -867,12 +874,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (building || correctingCombo || e.RowIndex < 0 || e.RowIndex >= DataRowCount) return;
+            if (Quiet || correctingCombo || e.RowIndex < 0 || e.RowIndex >= DataRowCount) return;
             CorrectComboValue(e.RowIndex, e.ColumnIndex);
             if (!beforeRaised)
             {
                 UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
-                if (cell != null) RaiseBeforeCellUpdate(cell, view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                if (cell != null) RaiseBeforeCellUpdate(cell);
             }
             beforeRaised = false;
             RaiseAfterCellUpdate(e.RowIndex, e.ColumnIndex);
@@ -902,6 +909,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {
+            if (Quiet) return;
             DataGridViewRow row = view.CurrentRow;
             if (view.CurrentCell != null) deactivatedRow = null;
             inCurrentCellChange = true;

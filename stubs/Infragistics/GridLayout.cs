@@ -178,7 +178,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; internal set; }
         public int Index { get { return Band == null ? -1 : Band.Columns.IndexOf(this); } }
         public ColumnHeader Header { get { return header; } }
-        public Type DataType { get { return Property == null ? typeof(object) : Property.PropertyType; } }
+        internal Type DataType { get { return Property == null ? typeof(object) : Property.PropertyType; } }
 
         public bool Hidden { get { return hidden; } set { hidden = value; Changed(); } }
         public int Width { get { return width; } set { width = value; Changed(); } }
@@ -255,11 +255,10 @@ namespace Infragistics.Win.UltraWinGrid
                 return c;
             }
         }
-        public bool Exists(string key) { return Find(key) != null; }
         internal UltraGridColumn Find(string key) { return columns.Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }
-        public int IndexOf(UltraGridColumn column) { return columns.IndexOf(column); }
+        internal int IndexOf(UltraGridColumn column) { return columns.IndexOf(column); }
 
-        public UltraGridColumn Add(string key) { var c = new UltraGridColumn(key); AddColumn(c); return c; }
+        internal UltraGridColumn Add(string key) { var c = new UltraGridColumn(key); AddColumn(c); return c; }
 
         public void AddRange(object[] newColumns)
         {
@@ -310,7 +309,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal ILayoutOwner Owner { get { return Layout == null ? null : Layout.Owner; } }
 
         public string Key { get; internal set; }
-        public int Index { get { return Layout == null ? -1 : Layout.Bands.IndexOf(this); } }
         public ColumnsCollection Columns { get { return columns; } }
         public UltraGridOverride Override { get { return overrides; } }
         public SortedColumnsCollection SortedColumns { get { return sortedColumns; } }
@@ -368,7 +366,6 @@ namespace Infragistics.Win.UltraWinGrid
                 return b;
             }
         }
-        public int IndexOf(UltraGridBand band) { return bands.IndexOf(band); }
         internal void Add(UltraGridBand band) { band.Layout = layout; bands.Add(band); }
         internal void Clear() { bands.Clear(); }
         public IEnumerator<UltraGridBand> GetEnumerator() { return bands.GetEnumerator(); }

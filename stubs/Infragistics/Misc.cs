@@ -11,9 +11,6 @@ namespace Infragistics.Win.Misc
     /// <summary>Push button.</summary>
     public class UltraButton : Button, ISupportInitialize
     {
-        private readonly AppearanceHolder appearance;
-        public UltraButton() { appearance = new AppearanceHolder(this); }
-        public Appearance Appearance { get { return appearance.Appearance; } set { appearance.Appearance = value; } }
         public UIElementButtonStyle ButtonStyle { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public void BeginInit() { }
@@ -48,7 +45,6 @@ namespace Infragistics.Win.Misc
     {
         public UltraFlowLayoutManager() { }
         public UltraFlowLayoutManager(IContainer container) { container?.Add(this); }
-        public Control ContainerControl { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -24,12 +24,8 @@ namespace Infragistics.Win.UltraWinTabControl
         private string text = string.Empty;
         private UltraTabPageControl tabPage;
 
-        public UltraTab() { }
-        public UltraTab(string key, string text) { Key = key; Text = text; }
-
         public string Key { get; set; }
         public string ForceApplyResources { get; set; }
-        public int Index { get; internal set; }
 
         public string Text
         {
@@ -62,8 +58,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 return t;
             }
         }
-        public UltraTab Add(UltraTab tab) { tab.Index = tabs.Count; tabs.Add(tab); owner.OnTabsChanged(); return tab; }
-        public void AddRange(UltraTab[] newTabs) { foreach (var t in newTabs) { t.Index = tabs.Count; tabs.Add(t); } owner.OnTabsChanged(); }
+        public void AddRange(UltraTab[] newTabs) { tabs.AddRange(newTabs); owner.OnTabsChanged(); }
         public IEnumerator<UltraTab> GetEnumerator() { return tabs.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return tabs.GetEnumerator(); }
     }
@@ -77,12 +72,6 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public UltraTabsCollection Tabs { get { return tabs; } }
         public UltraTabSharedControlsPage SharedControlsPage { get; set; }
-
-        public UltraTab SelectedTab
-        {
-            get { UltraTabPageControl p = base.SelectedTab as UltraTabPageControl; return p == null ? null : p.Tab; }
-            set { if (value != null && value.TabPage != null) base.SelectedTab = value.TabPage; }
-        }
 
         protected override Control.ControlCollection CreateControlsInstance() { return new PageCollection(this); }
 

@@ -13,7 +13,6 @@ namespace Infragistics.Shared
     public abstract class SubObjectBase
     {
         public event EventHandler Changed;
-        public object Tag { get; set; }
         protected void NotifyChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
 }
@@ -52,9 +51,7 @@ namespace Infragistics.Win
         private readonly FontData fontData = new FontData();
 
         public Appearance() { fontData.Changed += (s, e) => NotifyChanged(); }
-        public Appearance(string key, int hashCode) : this() { Key = key; }
-
-        public string Key { get; set; }
+        public Appearance(string key, int hashCode) : this() { }
 
         public Color BackColor { get { return backColor; } set { backColor = value; NotifyChanged(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; NotifyChanged(); } }
@@ -175,7 +172,7 @@ namespace Infragistics.Win
     }
 
     /// <summary>Ordered items of a value list; owners listen to CollectionChanged to redraw.</summary>
-    public class ValueListItemsCollection : IEnumerable<ValueListItem>, IList
+    public class ValueListItemsCollection : IEnumerable<ValueListItem>
     {
         private readonly List<ValueListItem> items = new List<ValueListItem>();
         internal event EventHandler CollectionChanged;
@@ -185,28 +182,11 @@ namespace Infragistics.Win
 
         public ValueListItem this[int index] { get { return items[index]; } }
         public int Count { get { return items.Count; } }
-        public ValueListItem Add(ValueListItem item) { Hook(item); items.Add(item); Changed(); return item; }
-        public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
-        public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
         public void AddRange(ValueListItem[] newItems) { foreach (var i in newItems) { Hook(i); items.Add(i); } Changed(); }
-        public void Clear() { items.Clear(); Changed(); }
-        public int IndexOf(ValueListItem item) { return items.IndexOf(item); }
+        internal int IndexOf(ValueListItem item) { return items.IndexOf(item); }
         internal void ReplaceAll(IEnumerable<ValueListItem> newItems) { items.Clear(); foreach (var i in newItems) { Hook(i); items.Add(i); } Changed(); }
         public IEnumerator<ValueListItem> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
-
-        object IList.this[int index] { get { return items[index]; } set { throw new NotSupportedException(); } }
-        bool IList.IsReadOnly { get { return false; } }
-        bool IList.IsFixedSize { get { return false; } }
-        int IList.Add(object value) { Add((ValueListItem)value); return items.Count - 1; }
-        bool IList.Contains(object value) { return items.Contains(value as ValueListItem); }
-        int IList.IndexOf(object value) { return items.IndexOf(value as ValueListItem); }
-        void IList.Insert(int index, object value) { Hook((ValueListItem)value); items.Insert(index, (ValueListItem)value); Changed(); }
-        void IList.Remove(object value) { items.Remove(value as ValueListItem); Changed(); }
-        void IList.RemoveAt(int index) { items.RemoveAt(index); Changed(); }
-        object ICollection.SyncRoot { get { return this; } }
-        bool ICollection.IsSynchronized { get { return false; } }
-        void ICollection.CopyTo(Array array, int index) { ((ICollection)items).CopyTo(array, index); }
     }
 
     /// <summary>Something a grid column can offer as its drop-down list.</summary>
@@ -218,7 +198,6 @@ namespace Infragistics.Win
     public class ValueList : SubObjectBase, IValueList
     {
         private readonly ValueListItemsCollection items;
-        public ValueList() : this(new ValueListItemsCollection()) { }
         internal ValueList(ValueListItemsCollection items) { this.items = items; }
         public ValueListItemsCollection ValueListItems { get { return items; } }
     }

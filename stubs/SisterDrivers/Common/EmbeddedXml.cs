@@ -19,6 +19,16 @@ namespace Agilent.LCDrivers.SisterDrivers
             }
         }
 
+        /// <summary>A serializer of capabilities with the given root name; each device capability is a DeviceCapability element.</summary>
+        public static XmlSerializer CreateCapabilitiesSerializer(string rootName)
+        {
+            var overrides = new XmlAttributeOverrides();
+            var listAsElements = new XmlAttributes();
+            listAsElements.XmlElements.Add(new XmlElementAttribute("DeviceCapability"));
+            overrides.Add(typeof(Agilent.DriverBase.DriverBaseBO.Serializer.CapabilitiesBaseType), "DeviceCapability", listAsElements);
+            return new XmlSerializer(typeof(Agilent.LCDrivers.LCBaseBO.Serializer.LCCapabilitiesBaseType), overrides, null, new XmlRootAttribute(rootName), null);
+        }
+
         public static T Deserialize<T>(string xml)
         {
             using (var reader = new StringReader(xml)) return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
@@ -26,12 +36,20 @@ namespace Agilent.LCDrivers.SisterDrivers
 
         public static string Serialize<T>(T value)
         {
-            using (var writer = new StringWriter(CultureInfo.InvariantCulture))
+            using (var writer = new Utf8StringWriter())
             {
                 new XmlSerializer(typeof(T)).Serialize(writer, value);
                 return writer.ToString();
             }
         }
+    }
+
+    /// <summary>Text written as UTF-8 XML (the definition files are saved so).</summary>
+    internal sealed class Utf8StringWriter : StringWriter
+    {
+        public Utf8StringWriter() : base(CultureInfo.InvariantCulture) { }
+
+        public override System.Text.Encoding Encoding { get { return System.Text.Encoding.UTF8; } }
     }
 
     /// <summary>A resource table whose string entries are the embedded files: key "X" is Xml/X.xml (or Xml/X.xsd).</summary>

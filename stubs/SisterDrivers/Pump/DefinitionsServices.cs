@@ -62,7 +62,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
                 t.IsUserDefinedType = false;
                 all.SolventTypeArray.Add(t);
             }
-            string stored = DefinitionStorage.Read(m_storage, StorageName);
+            string stored = m_storage.ReadXml(StorageName);
             if (stored != null) Merge(all, EmbeddedXml.Deserialize<SolventTypeDefinitions>(stored));
             SolventTypes.CopyFrom(all);
         }
@@ -73,7 +73,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             var user = new SolventTypeDefinitions();
             foreach (SolventType t in SolventTypes.SolventTypeArray)
                 if (t.IsUserDefinedType) user.SolventTypeArray.Add(t);
-            DefinitionStorage.Write(m_storage, StorageName, EmbeddedXml.Serialize(user));
+            m_storage.WriteXml(StorageName, EmbeddedXml.Serialize(user));
         }
 
         /// <summary>A copy of the current list with the file's solvent types added as user-defined ones; null when the file is no solvent type file.</summary>
@@ -141,7 +141,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         {
             var all = new ExtendedSolventTypeDefinitions();
             all.CopyFrom(m_shipped);
-            string stored = DefinitionStorage.Read(m_storage, StorageName);
+            string stored = m_storage.ReadXml(StorageName);
             if (stored != null) Merge(all, EmbeddedXml.Deserialize<ExtendedSolventTypeDefinitions>(stored));
             SolventTypes.CopyFrom(all);
         }
@@ -152,7 +152,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
             var user = new ExtendedSolventTypeDefinitions();
             foreach (ExtendedSolventType t in SolventTypes.ExtendedSolventTypeArray)
                 if (IsUserDefined(t.CRC)) user.ExtendedSolventTypeArray.Add(t);
-            DefinitionStorage.Write(m_storage, StorageName, EmbeddedXml.Serialize(user));
+            m_storage.WriteXml(StorageName, EmbeddedXml.Serialize(user));
         }
 
         /// <summary>A copy of the current catalog with the file's entries added; null when the file is no solvent catalog.</summary>
@@ -204,7 +204,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
 
         public void Reload()
         {
-            string stored = DefinitionStorage.Read(m_storage, StorageName);
+            string stored = m_storage.ReadXml(StorageName);
             Calibrations = stored != null ? EmbeddedXml.Deserialize<FlowSensorSolventCalibrations>(stored) : new FlowSensorSolventCalibrations();
         }
     }
@@ -229,24 +229,10 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         {
             Descriptions.Items.Clear();
             Descriptions.Items.AddRange(EmbeddedXml.Deserialize<ISET1SystemDescriptions>(EmbeddedXml.Read("ISET1SystemDescriptions.xml")).Items);
-            string stored = DefinitionStorage.Read(m_storage, StorageName);
+            string stored = m_storage.ReadXml(StorageName);
             if (stored == null) return;
             foreach (ISET1SystemDescription d in EmbeddedXml.Deserialize<ISET1SystemDescriptions>(stored).Items)
                 if (Descriptions.Find(d.Name) == null) Descriptions.Items.Add(d);
-        }
-    }
-
-    /// <summary>Reads and writes the named XML texts of the definition lists.</summary>
-    internal static class DefinitionStorage
-    {
-        public static string Read(IDriverStorageService storage, string name)
-        {
-            return storage.ReadXml(name);
-        }
-
-        public static void Write(IDriverStorageService storage, string name, string xml)
-        {
-            storage.WriteXml(name, xml);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
     /// <summary>The pump modules' capabilities, read from Xml/PumpDeviceCapabilities.xml.</summary>
     internal sealed class PumpDeviceCapabilitiesBO : LCDeviceCapabilitiesBO<PumpCapabilities>
     {
-        private static readonly XmlSerializer s_serializer = new XmlSerializer(typeof(LCSer.LCCapabilitiesBaseType), new XmlRootAttribute("PumpDeviceCapabilities"));
+        private static readonly XmlSerializer s_serializer = EmbeddedXml.CreateCapabilitiesSerializer("PumpDeviceCapabilities");
 
         public PumpDeviceCapabilitiesBO(IBOService service) : base(service) { }
 

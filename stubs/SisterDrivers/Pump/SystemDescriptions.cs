@@ -13,6 +13,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         public double DelayVolume { get; set; }
         /// <summary>Mixer volume in µl.</summary>
         public double MixerVolume { get; set; }
+        /// <summary>True when the emulated system runs curved gradient segments, so timetable curve entries can be emulated.</summary>
+        public bool SupportsTimetableCurveEntries { get; set; }
         public string Comment { get; set; }
     }
 

@@ -59,13 +59,13 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
     /// <summary>The valve modules' capabilities, read from Xml/ValveDeviceCapabilities.xml.</summary>
     internal sealed class ValveDeviceCapabilitiesBO : LCDeviceCapabilitiesBO<ValveCapabilities>
     {
-        private static readonly XmlSerializer s_serializer = new XmlSerializer(typeof(LCSer.LCCapabilitiesBaseType), new XmlRootAttribute("ValveDeviceCapabilities"));
+        private static readonly XmlSerializer s_serializer = EmbeddedXml.CreateCapabilitiesSerializer("ValveDeviceCapabilities");
 
         public ValveDeviceCapabilitiesBO(IBOService service) : base(service) { }
 
         protected override ValveCapabilities CreateCapabilities(IBOService service) { return new ValveCapabilities(service); }
         protected override string GetDeviceCapabilitiesXmlString() { return EmbeddedXml.Read("ValveDeviceCapabilities.xml"); }
-        protected override string GetXmlSchemaString() { return EmbeddedXml.Read("DeviceCapabilities.xsd").Replace("PumpDeviceCapabilities", "ValveDeviceCapabilities"); }
+        protected override string GetXmlSchemaString() { return EmbeddedXml.Read("DeviceCapabilities.xsd"); }
         protected override XmlSerializer CreateXMLSerializer() { return s_serializer; }
     }
 

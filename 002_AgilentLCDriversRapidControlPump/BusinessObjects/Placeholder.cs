@@ -1,2 +1,0 @@
-namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects { internal static class Placeholder {} }
-namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Properties { internal static class Placeholder {} }

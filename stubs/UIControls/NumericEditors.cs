@@ -1,0 +1,15 @@
+// Stands in for the maker's number editors Agilent.LCDrivers.RapidControl.UIControls.AgtNumericEditor and TallalorNumericEditor (one control under two names).
+using Infragistics.Win.UltraWinEditors;
+
+namespace Agilent.LCDrivers.RapidControl.UIControls
+{
+    /// <summary>Number editor of the drivers' screens: value, mask, spin buttons and read-only as the grid editor of the control suite.</summary>
+    public class AgtNumericEditor : UltraNumericEditor
+    {
+    }
+
+    /// <summary>The same editor under its other name.</summary>
+    public class TallalorNumericEditor : AgtNumericEditor
+    {
+    }
+}
