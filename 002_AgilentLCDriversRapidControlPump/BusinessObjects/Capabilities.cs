@@ -9,6 +9,7 @@ using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Properties;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
 
+using SolventTypeSupport = Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport;
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
     /// <summary>The capabilities of the cluster module types, read from the embedded capabilities XML.</summary>

@@ -8,6 +8,7 @@ using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
 
+using SolventTypeSupport = Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport;
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
     /// <summary>A part of the cluster config: knows its config and raises a change for each set value.</summary>

@@ -12,9 +12,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     /// <summary>The pressure unit the pump's values are shown in.</summary>
     public enum PumpSubConfigPressureUnit { bar, psi, kPa }
 
-    /// <summary>Which kind of solvent type definitions the pump works with.</summary>
-    public enum SolventTypeSupport { None, SolventType, ExtendedSolventType }
-
     /// <summary>A pump channel.</summary>
     public enum PumpChannelEnum { A, B, C, D }
 

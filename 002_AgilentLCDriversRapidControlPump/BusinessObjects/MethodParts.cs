@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Globalization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.ISETBase.BusinessObjects;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
@@ -178,60 +179,47 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         }
     }
 
-    /// <summary>The ISET emulation of the method: the emulated system, if any.</summary>
-    public class EmulationModeType : ClusterMethodPart
+    /// <summary>
+    /// The ISET emulation of the method. The emulated method runs the solvent composition entries later (or earlier) by
+    /// the time the emulated system's delay volume takes at the method's flow, and starts with the initial composition held that long.
+    /// </summary>
+    public class EmulationModeType : EmulationModeTypeBase
     {
-        private string m_emulatedSystem = string.Empty;
-        private bool m_timetableCurveEntries;
-
         public EmulationModeType(MethodBaseType root, DataType type) : base(root, type) { }
 
         public EmulationModeType(MethodBaseType root, EmulationModeType lower, EmulationModeType upper, EmulationModeType fullDefault, EmulationModeType defaultData)
             : base(root, lower, upper, fullDefault, defaultData) { }
 
-        /// <summary>The system the pump emulates; empty for none.</summary>
-        public string EmulatedSystem
-        {
-            get { return m_emulatedSystem; }
-            set { if (Set(ref m_emulatedSystem, value ?? string.Empty, "EmulatedSystem")) OnPropertyChanged("SupportsTimetableCurveEntries"); }
-        }
+        [Browsable(false)]
+        [NoLimitCheck(true)]
+        public PumpValveClusterMethod Method { get { return (PumpValveClusterMethod)Root; } }
 
-        /// <summary>The emulated system takes gradient curves in the timetable.</summary>
-        public bool SupportsTimetableCurveEntries
+        protected override LCMethodBaseType OnGenerateEmulationMethod(double emulatedDelayVolume, out string result)
         {
-            get { return m_timetableCurveEntries && !string.IsNullOrEmpty(EmulatedSystem); }
-            set { Set(ref m_timetableCurveEntries, value, "SupportsTimetableCurveEntries"); }
-        }
-
-        /// <summary>The device caption's emulation part: empty while the emulation is not used.</summary>
-        public string GetEmulationDisplayText(bool emulationModeSpecified)
-        {
-            if (!emulationModeSpecified || string.IsNullOrEmpty(EmulatedSystem)) return string.Empty;
-            return string.Format(CultureInfo.CurrentCulture, "Emulating {0}", EmulatedSystem);
-        }
-
-        /// <summary>The ISET system descriptions were reloaded: the emulation's dependent values are announced again.</summary>
-        public void UpdateISETDescriptions()
-        {
-            OnPropertyChanged("EmulatedSystem");
-            OnPropertyChanged("SupportsTimetableCurveEntries");
-        }
-
-        protected override void OnCopyFrom(IBusinessObject src)
-        {
-            base.OnCopyFrom(src);
-            var s = (EmulationModeType)src;
-            EmulatedSystem = s.EmulatedSystem;
-            SupportsTimetableCurveEntries = s.m_timetableCurveEntries;
+            PumpValveClusterMethod original = Method;
+            if (original.Flow <= 0)
+            {
+                result = "The method has no flow, so the delay of the emulated system cannot be converted into time.";
+                return null;
+            }
+            double delay = emulatedDelayVolume / 1000.0 / original.Flow;
+            PumpValveClusterMethod emulated = original.CreateCopy();
+            emulated.EmulationMode.CopyFrom(this);
+            foreach (TimeTableEntryBaseType e in emulated.Timetable.TimetableEntry)
+                if (e is ChangeSolventCompositionType) e.Time = Math.Round(e.Time + delay, 3);
+            result = string.Format(CultureInfo.CurrentCulture, "Solvent composition changes delayed by {0:0.00} min ({1:0} µl at {2:0.000} ml/min).", delay, emulatedDelayVolume, original.Flow);
+            return emulated;
         }
 
         internal void Read(Ser.EmulationMode s)
         {
-            EmulatedSystem = s?.EmulatedSystem;
-            SupportsTimetableCurveEntries = s != null && s.TimetableCurveEntries;
+            if (s == null) return;
+            Mode = s.Mode;
+            SystemDescription = s.SystemDescription;
+            DelayVolume = s.DelayVolume;
         }
 
-        internal Ser.EmulationMode Write() { return new Ser.EmulationMode { EmulatedSystem = ToSerString(EmulatedSystem), TimetableCurveEntries = m_timetableCurveEntries }; }
+        internal Ser.EmulationMode Write() { return new Ser.EmulationMode { Mode = Mode, SystemDescription = ToSerString(SystemDescription), DelayVolume = DelayVolume }; }
     }
 
     #region timetable entries
@@ -312,8 +300,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public double Flow { get { return m_flow; } set { if (m_flow != value) { m_flow = value; OnPropertyChanged("Flow"); } } }
 
+        /// <summary>How the flow is formatted in the entry's parameter text.</summary>
         [NoLimitCheck(true)]
-        public string Flow_FormatString { get { return PumpValveClusterMethod.FlowFormat; } }
+        public string Flow_FormatString { get; set; } = PumpValveClusterMethod.FlowFormat;
         [NoLimitCheck(true)]
         public string Flow_InputMask { get { return PumpValveClusterMethod.FlowMask; } }
         [NoLimitCheck(true)]

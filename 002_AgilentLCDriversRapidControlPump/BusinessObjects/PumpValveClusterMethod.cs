@@ -280,6 +280,16 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         #region copy and XML
 
+        /// <summary>A copy of this method against the same config and limits.</summary>
+        public PumpValveClusterMethod CreateCopy()
+        {
+            PumpValveClusterMethod copy = LowerLimit == null
+                ? new PumpValveClusterMethod(MethodConfiguration, Type)
+                : new PumpValveClusterMethod(MethodConfiguration, (PumpValveClusterMethod)LowerLimit, (PumpValveClusterMethod)UpperLimit, (PumpValveClusterMethod)FullDefault, (PumpValveClusterMethod)Default);
+            copy.CopyFrom(this);
+            return copy;
+        }
+
         protected override object CreateSerializerObject() { return new Ser.PumpValveClusterMethod(); }
 
         protected override void OnCopyFrom(IBusinessObject src)

@@ -5,6 +5,7 @@ using DSer = Agilent.DriverBase.DriverBaseBO.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
 
+using SolventTypeSupport = Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport;
 namespace Agilent.LCDrivers.PumpValveCluster.Serializer
 {
     #region capabilities
@@ -158,8 +159,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.Serializer
 
     public class EmulationMode
     {
-        public string EmulatedSystem { get; set; }
-        public bool TimetableCurveEntries { get; set; }
+        public Agilent.LCDrivers.ISETBase.BusinessObjects.EmulationModeTypeEnum Mode { get; set; }
+        public string SystemDescription { get; set; }
+        public double DelayVolume { get; set; }
     }
 
     public class ChangeSolventCompositionType : DSer.TimeTableEntryBaseType

@@ -34,7 +34,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
 
         protected override IBOService BOService
         {
-            get { return Services.Service; }
+            get { return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service; }
         }
 
 

@@ -10,7 +10,6 @@ using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources;
 using Infragistics.Win.UltraWinEditors;
 using Agilent.LCDrivers.RapidControl.DataHelper;
-using Agilent.LCDrivers.RapidControl.UIServices;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.Valve.BusinessObjects;
 using Agilent.LCDrivers.Valve;

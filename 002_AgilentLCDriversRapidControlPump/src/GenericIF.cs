@@ -24,7 +24,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         #region IBOService BOService { get; }
         protected override IBOService BOService
         {
-            get { return Services.Service; }
+            get { return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service; }
         }
         #endregion
 

@@ -125,13 +125,13 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             // releases along with the designer components.
             var binding = new BindingSource(m_components);
             var errorProvider = new ErrorProvider(m_components);
-            errorProvider.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)errorProvider).BeginInit();
             errorProvider.ContainerControl = this;
             errorProvider.DataSource = binding;
             // The error provider binds to the binding source itself, and an empty DataMember uses
             // its current item; the error provider only works against such a formatted list.
             errorProvider.DataMember = ""; //Error provider can only bind to formatted lists
-            errorProvider.EndInit();
+            ((System.ComponentModel.ISupportInitialize)errorProvider).EndInit();
             // Every error provider made here is kept in this list so that
             // OnNotifyValidationResults can refresh all of them after a validation.
             m_errorProviders.Add(errorProvider);

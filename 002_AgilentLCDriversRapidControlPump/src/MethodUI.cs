@@ -260,12 +260,12 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             if (this.pumpTimeTable.CanSwitchView)
             {
                 this.ultraCheckEditorTTView.Enabled = true;
-                CustomLogger.AddDebugLog("PumpTimeTable: Switch view enabled", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.P2);
+                CustomLogger.AddDebugLog("PumpTimeTable: Switch view enabled", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             }
             else
             {
                 this.ultraCheckEditorTTView.Enabled = false;
-                CustomLogger.AddDebugLog("PumpTimeTable: Switch view disabled", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.P2);
+                CustomLogger.AddDebugLog("PumpTimeTable: Switch view disabled", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             }
         }
 
@@ -291,7 +291,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 this.pumpTimeTable.ResumePumpTimeTableControl();
                 this.timeTableUserCtrl1.Visible = false;
                 this.pumpTimeTable.Visible = true;
-                CustomLogger.AddDebugLog("PumpTimeTable: Showing new TimeTable", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.P2);
+                CustomLogger.AddDebugLog("PumpTimeTable: Showing new TimeTable", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             }
             else if (this.ultraCheckEditorTTView.Checked == true && this.pumpTimeTable.Visible == true) //show classic TimeTable
             {
@@ -302,7 +302,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                     this.pumpTimeTable.SuspendPumpTimeTableControl();
                     this.timeTableUserCtrl1.Visible = true;
                     this.pumpTimeTable.Visible = false;
-                    CustomLogger.AddDebugLog("PumpTimeTable: Showing old TimeTable", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.P2);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Showing old TimeTable", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
                 }
                 else
                 {
@@ -374,7 +374,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         /// </summary>
         protected override IBOService BOService
         {
-            get { return Services.Service; }
+            get { return Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Services.Service; }
         }
         /// <summary>
         /// The called after the user interface is created before any business

@@ -145,7 +145,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                     var strMsg = String.Format("No AuxTrace SampleInterval for Device {0} defined!",
                                                ConfigBO.Config.DeviceCapability.ModuleType + " AuxTrace:" +
                                                temp2.TraceName);
-                    CustomLogger.AddDebugLog(strMsg, LoggingPriorities.Information);
+                    CustomLogger.AddDebugLog(strMsg, LoggingPriorities.Normal);
                     // This exception is logged and then caught below, so the caller receives a
                     // null traceInfo and no exception.
                     throw new Exception(strMsg);

@@ -141,7 +141,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         {
             string strDictKey = Enum.GetName(typeof(PumpTimeTableRowProperty), property) + Enum.GetName(typeof(ErrorType), type);
             string strMessage = "PumpTimeTable: SetError DictKey: " + strDictKey + " Error: " + strError;
-            CustomLogger.AddDebugLog(strMessage, new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Info);
+            CustomLogger.AddDebugLog(strMessage, new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             if (m_dictErrors.ContainsKey(strDictKey))
                 m_dictErrors.Remove(strDictKey);
             m_dictErrors.Add(strDictKey, strError);
@@ -203,7 +203,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             if (m_dictErrors.ContainsKey(strDictKey))
             {
                 string strMessage = "PumpTimeTable: ResetError DictKey: " + strDictKey;
-                CustomLogger.AddDebugLog(strMessage, new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Info);
+                CustomLogger.AddDebugLog(strMessage, new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
                 m_dictErrors.Remove(strDictKey);
                 this.FireNotifyPropertyChanged("Error");
                 switch (property)

@@ -201,7 +201,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                         // MethodBOTimeTableDictionary and goes through the add step.
                         switch (MatchingCandidate.Contact)
                         {
-                            case ExtContactsEnum.contactA:
+                            case ExtContactsEnum.ExtContact_A:
                                 {
                                     if (ChangeContactAGridDictionary.ContainsKey(MethodBOTimeTableEntry.Key))
                                     {
@@ -222,7 +222,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                                     break;
                                 }
 
-                            case ExtContactsEnum.contactB:
+                            case ExtContactsEnum.ExtContact_B:
                                 {
                                     if (ChangeContactBGridDictionary.ContainsKey(MethodBOTimeTableEntry.Key))
                                     {
@@ -240,7 +240,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                                     break;
                                 }
 
-                            case ExtContactsEnum.contactC:
+                            case ExtContactsEnum.ExtContact_C:
                                 {
                                     if (ChangeContactCGridDictionary.ContainsKey(MethodBOTimeTableEntry.Key))
                                     {
@@ -258,7 +258,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                                     break;
                                 }
 
-                            case ExtContactsEnum.contactD:
+                            case ExtContactsEnum.ExtContact_D:
                                 {
                                     if (ChangeContactDGridDictionary.ContainsKey(MethodBOTimeTableEntry.Key))
                                     {

@@ -5,12 +5,10 @@ using Agilent.LCDrivers.RapidControl.DataHelper;
 using Agilent.LCDrivers.Pump.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.PumpValveCluster.ModuleAccess;
-using Agilent.LCDrivers.RapidControl.PumpValveCluster.Properties;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Agilent.LCDrivers.RapidControl.IOModules;
 using System.Drawing;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources;

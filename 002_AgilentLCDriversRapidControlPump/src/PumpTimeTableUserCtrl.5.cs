@@ -295,7 +295,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentB"].CellAppearance.BackColor = timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["Time"].CellAppearance.BackColor;
                     // The debug log records which way each solvent column was set, since the
                     // result depends on method state that is not visible in the grid.
-                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent B Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent B Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
 
                 }
                 else
@@ -304,33 +304,33 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                     // Light gray marks a locked column that is still shown, so the user can tell
                     // it is not editable.
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentB"].CellAppearance.BackColor = Color.LightGray;
-                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent B Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent B Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
 
                 if (PumpTimeTableHelper.IsSolventUsed(MethodBO, 2))
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentC"].CellActivation = Activation.AllowEdit;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentC"].CellAppearance.BackColor = timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["Time"].CellAppearance.BackColor;
-                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent C Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent C Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
                 else
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentC"].CellActivation = Activation.Disabled;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentC"].CellAppearance.BackColor = Color.LightGray;
-                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent C Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent C Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
 
                 if (PumpTimeTableHelper.IsSolventUsed(MethodBO, 3))
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentD"].CellActivation = Activation.AllowEdit;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentD"].CellAppearance.BackColor = timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["Time"].CellAppearance.BackColor;
-                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent D Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent D Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
                 else
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentD"].CellActivation = Activation.Disabled;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentD"].CellAppearance.BackColor = Color.LightGray;
-                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent D Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: Solvent D Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
 
                 // Quick-mix columns follow the same rule as solvents B to D. The used check locks
@@ -340,39 +340,39 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent2"].CellActivation = Activation.AllowEdit;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent2"].CellAppearance.BackColor = timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["Time"].CellAppearance.BackColor;
-                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent2 Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent2 Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
                 else
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent2"].CellActivation = Activation.Disabled;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent2"].CellAppearance.BackColor = Color.LightGray;
-                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent2 Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent2 Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
 
                 if (PumpTimeTableHelper.IsQuickMixSolventUsed(MethodBO, QuickMixSolventEnum.Third))
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent3"].CellActivation = Activation.AllowEdit;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent3"].CellAppearance.BackColor = timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["Time"].CellAppearance.BackColor;
-                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent3 Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent3 Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
                 else
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent3"].CellActivation = Activation.Disabled;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent3"].CellAppearance.BackColor = Color.LightGray;
-                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent3 Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent3 Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
 
                 if (PumpTimeTableHelper.IsQuickMixSolventUsed(MethodBO, QuickMixSolventEnum.Fourth))
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent4"].CellActivation = Activation.AllowEdit;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent4"].CellAppearance.BackColor = timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["Time"].CellAppearance.BackColor;
-                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent4 Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent4 Visibility - AllowEdit", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
                 else
                 {
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent4"].CellActivation = Activation.Disabled;
                     timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent4"].CellAppearance.BackColor = Color.LightGray;
-                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent4 Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.e_Low);
+                    CustomLogger.AddDebugLog("PumpTimeTable: PercentSolvent4 Visibility - ReadOnly", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Low);
                 }
             }
         }

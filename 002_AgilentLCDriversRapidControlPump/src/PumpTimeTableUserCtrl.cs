@@ -9,7 +9,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using Agilent.Controls.GridHelper.Selection;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.RapidControl.DataHelper;
@@ -32,20 +31,6 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         private bool m_bSuspended = true;
 
         private bool m_bCanSwitchView = true;
-
-        private IContainer components;
-        private UltraGrid timeTable;
-        private UltraButton ultraButtonCut;
-        private UltraButton ultraButtonCopy;
-        private UltraButton ultraButtonPaste;
-        private UltraButton ultraButtonAdd;
-        private UltraButton ultraButtonRemove;
-        private UltraButton ultraButtonClearAll;
-        private UltraButton ultraButtonClearEmpty;
-        private UltraButton ultraButtonShiftTimes;
-        private UltraTextEditor ultraTextEditorShiftTime;
-        private UltraLabel ultraLabelTimeShiftUnit;
-        private ErrorProvider errorProviderPumpTimeTable;
 
         public PumpTimeTableUserCtrl()
         {
@@ -85,7 +70,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         /// </summary>
         public void SetMethodBO(PumpValveClusterMethodBO methodBO)
         {
-            CustomLogger.AddDebugLog("PumpTimeTable: SetMethodBO called", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+            CustomLogger.AddDebugLog("PumpTimeTable: SetMethodBO called", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
             // Save methodBO reference locally            
             MethodBO = methodBO;
@@ -125,11 +110,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 errorList.Add(new BOValidationError("TimetableEntry", "Property_Timetable_TimetableEntry", null, 
                     TimeTableResources.Validation_ErrorEmptyTimeTableRow, null, null));
 
-                CustomLogger.AddDebugLog("PumpTimeTable: PerformBusinessValidation - contains errors", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: PerformBusinessValidation - contains errors", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             }
             else
             {
-                CustomLogger.AddDebugLog("PumpTimeTable: PerformBusinessValidation - contains no errors", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: PerformBusinessValidation - contains no errors", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             }
 
             return errorList;
@@ -153,11 +138,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 // this is harmless when SetMethodBO ran while suspended.
                 MethodBO.Method.ObjectChanged -= methodBO_ObjectChanged;
 
-                CustomLogger.AddDebugLog("PumpTimeTable: SuspendPumpTimeTableControl - Control suspended", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: SuspendPumpTimeTableControl - Control suspended", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
             }
             else
             {
-                CustomLogger.AddDebugLog("PumpTimeTable: SuspendPumpTimeTableControl - Control already suspended", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: SuspendPumpTimeTableControl - Control already suspended", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
                 throw new System.Exception("Already suspended!");
             }
         }
@@ -179,7 +164,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 // subscription; a second subscription would rebuild the grid twice per change.
                 MethodBO.Method.ObjectChanged += new System.EventHandler(methodBO_ObjectChanged);
 
-                CustomLogger.AddDebugLog("PumpTimeTable: ResumePumpTimeTableControl - Control resumed", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: ResumePumpTimeTableControl - Control resumed", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                 // The rebuild repeats SetMethodBO's sequence because changes made while suspended
                 // were not tracked, so the grid may be stale.
@@ -203,7 +188,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             }
             else
             {
-                CustomLogger.AddDebugLog("PumpTimeTable: ResumePumpTimeTableControl - Control was not suspended", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: ResumePumpTimeTableControl - Control was not suspended", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
                 throw new System.Exception("Not suspended!");
             }
         }
@@ -234,7 +219,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         /// </summary>
         private void methodBO_ObjectChanged(object sender, System.EventArgs e)
         {
-            CustomLogger.AddDebugLog("PumpTimeTable: methodBO_ObjectChanged", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+            CustomLogger.AddDebugLog("PumpTimeTable: methodBO_ObjectChanged", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
             ConvertMethodBOTimeTableToPumpTimeTableBindingSource();
             UpdateFixedHeaderRow();
@@ -251,19 +236,19 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         /// </summary>
         private void AddEntryToDataSource(TimeTableEntryBaseType entry, int nDataSourceIndex)
         {
-            CustomLogger.AddDebugLog("PumpTimeTable: nDataSourceIndex " + nDataSourceIndex, new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+            CustomLogger.AddDebugLog("PumpTimeTable: nDataSourceIndex " + nDataSourceIndex, new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
             // Update only one value - check BO type
             if (entry is ChangeSolventCompositionType)
             {
-                CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeSolventCompositionType", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeSolventCompositionType", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                 // A row that already has solvent percentages or a curve type counts as occupied
                 // for solvent changes, so two solvent entries at one time never merge into one
                 // row.
                 if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsSolventValues || ((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsCurveType)
                 {
-                    CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeSolventCompositionType - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                    CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeSolventCompositionType - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                     // Add returns the index of the new row, so every write below targets the new
                     // row instead of the occupied one.
@@ -281,11 +266,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             }
             else if (entry is ChangeFlowType)
             {
-                CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeFlowType", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeFlowType", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                 if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsFlowValue)
                 {
-                    CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeFlowType - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                    CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeFlowType - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                     nDataSourceIndex = m_bindingSourcePumpTimeTableRows.Add(new PumpTimeTableRow(MethodBO, entry.Time));
                 }
@@ -295,11 +280,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             }
             else if (entry is ChangePressureType)
             {
-                CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangePressureType", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangePressureType", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                 if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsHighPressureLimitValue)
                 {
-                    CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangePressureType - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                    CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangePressureType - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                     nDataSourceIndex = m_bindingSourcePumpTimeTableRows.Add(new PumpTimeTableRow(MethodBO, entry.Time));
                 }
@@ -314,11 +299,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 switch(((ChangeExternalContacts)entry).Contact)
                 {
                     case ExtContactsEnum.ExtContact_A:
-                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_A", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_A", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                         if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsContactAValue)
                         {
-                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                             nDataSourceIndex = m_bindingSourcePumpTimeTableRows.Add(new PumpTimeTableRow(MethodBO, entry.Time));
                         }
@@ -329,11 +314,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                         break;
 
                     case ExtContactsEnum.ExtContact_B:
-                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_B", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_B", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                         if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsContactBValue)
                         {
-                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                             nDataSourceIndex = m_bindingSourcePumpTimeTableRows.Add(new PumpTimeTableRow(MethodBO, entry.Time));
                         }
@@ -344,11 +329,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                         break;
 
                     case ExtContactsEnum.ExtContact_C:
-                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_C", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_C", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                         if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsContactCValue)
                         {
-                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                             nDataSourceIndex = m_bindingSourcePumpTimeTableRows.Add(new PumpTimeTableRow(MethodBO, entry.Time));
                         }
@@ -359,11 +344,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                         break;
 
                     case ExtContactsEnum.ExtContact_D:
-                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_D", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                        CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - ExtContact_D", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                         if (((PumpTimeTableRow)m_bindingSourcePumpTimeTableRows.List[nDataSourceIndex]).ContainsContactDValue)
                         {
-                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.LOG_NOTICE);
+                            CustomLogger.AddDebugLog("PumpTimeTable: AddEntryToDataSource - ChangeExternalContacts - Same entry already available - add new", new string[] { "PumpTimeTable", "Info" }, LoggingPriorities.Normal);
 
                             nDataSourceIndex = m_bindingSourcePumpTimeTableRows.Add(new PumpTimeTableRow(MethodBO, entry.Time));
                         }

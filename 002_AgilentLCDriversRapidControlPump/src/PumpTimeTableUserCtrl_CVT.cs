@@ -5,11 +5,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Agilent.LCDrivers.LCBaseBO;
-using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Properties;
-using Agilent.LCDrivers.RapidControl.Common;
-using Agilent.LCDrivers.RapidControl.Common.Files.Reporting;
 using Agilent.LCDrivers.RapidControl.Pump.Localization.Resources;
-using Agilent.LCDrivers.RapidControl.PumpValveCluster.Localization.Resources;
 using Agilent.LCDrivers.RapidControl.UIControls;
 using Agilent.LCDrivers.RapidControl.UIControls.MethodEdit;
 using Agilent.LCDrivers.RapidControl.UIControls.MethodEdit.Base;
@@ -234,7 +230,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
 
                                 // All four contacts use the same entry type. The Contact field is
                                 // what tells them apart, so it is set on every write.
-                                ctContact.Contact = ExtContactsEnum.A;
+                                ctContact.Contact = ExtContactsEnum.ExtContact_A;
                                 ctContact.ContactState = this.MapContactState(row.ContactA);
 
                                 //IMPORTANT: Remove CA timnetable entries from "The Table"
@@ -269,7 +265,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                                     ctContact.Time = row.Time.Value;
                                 }
 
-                                ctContact.Contact = ExtContactsEnum.B;
+                                ctContact.Contact = ExtContactsEnum.ExtContact_B;
                                 ctContact.ContactState = this.MapContactState(row.ContactB);
 
                                 //IMPORTANT: Remove CA timnetable entries from "The Table"
@@ -305,7 +301,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                                     ctContact.Time = row.Time.Value;
                                 }
 
-                                ctContact.Contact = ExtContactsEnum.C;
+                                ctContact.Contact = ExtContactsEnum.ExtContact_C;
                                 ctContact.ContactState = this.MapContactState(row.ContactC);
 
                                 //IMPORTANT: Remove CA timnetable entries from "The Table"
@@ -343,7 +339,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                                     ctContact.Time = row.Time.Value;
                                 }
 
-                                ctContact.Contact = ExtContactsEnum.D;
+                                ctContact.Contact = ExtContactsEnum.ExtContact_D;
                                 ctContact.ContactState = this.MapContactState(row.ContactD);
 
                                 //IMPORTANT: Remove CA timnetable entries from "The Table"

@@ -8,7 +8,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
     {
         public static UnitEnum GetDisplayUnit(UnitEnum dataUnit, PumpValveClusterConfigBO configBO)
         {
-            if (ApplicationCustomization.Settings.SignalDataUnitsConfigurable)
+            if (ApplicationCustomization.ApplicationCustomization.Settings.SignalDataUnitsConfigurable)
             {
                 switch (dataUnit)
                 {

@@ -23,21 +23,21 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                 {
                     // Only pressure data units are remapped; any other unit falls through and is
                     // returned as it came in.
-                    case UnitEnum.bar:
-                    case UnitEnum.mbar:
-                    case UnitEnum.Pa:
-                    case UnitEnum.MPa:
-                    case UnitEnum.psi:
+                    case UnitEnum.PressBar:
+                    case UnitEnum.PressMbar:
+                    case UnitEnum.PressPa:
+                    case UnitEnum.PressMpa:
+                    case UnitEnum.PressPsi:
                         // configBO must be a PumpValveClusterConfig, or this cast throws
                         // InvalidCastException.
                         switch (((PumpValveClusterConfig)configBO).PumpConfig.PressureUnit)
                         {
                             case PumpSubConfigPressureUnit.bar:
-                                return UnitEnum.bar;
+                                return UnitEnum.PressBar;
                             case PumpSubConfigPressureUnit.psi:
-                                return UnitEnum.psi;
+                                return UnitEnum.PressPsi;
                             case PumpSubConfigPressureUnit.kPa:
-                                return UnitEnum.mbar;
+                                return UnitEnum.PressKpa;
                             // A configured pressure unit without a mapping throws instead of
                             // falling back to the data unit.
                             default:

@@ -353,7 +353,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             m_instruction = entry;
             InitializeComponent();
 
-            InitializeHelp(helpProviderTTUI, "LC_PumpsValveCluster_Method_TTChangeSolventComposition.htm");
+            InitHelp(helpProviderTTUI, "RC1200PumpValveClusterEnu.chm", "LC_PumpsValveCluster_Method_TTChangeSolventComposition.htm");
             helpProviderTTUI.SetHelpKeyword(tallalorNumericEditorCurve, "LC_BinPump1290ValveCluster_Method_TTChangeCurve.htm");
 
             switch (DeviceCapability.NumberOfPumpChannels)

@@ -317,7 +317,7 @@ namespace Agilent.DriverBase.DriverBaseBO
     }
 
     /// <summary>A part of a method. A value part knows its lower/upper limits and defaults; limit parts are built with their DataType.</summary>
-    public abstract class MethodPart : BusinessObject, IMethodPart
+    public abstract class MethodPart : BusinessObject, IMethodPart, System.ComponentModel.IDataErrorInfo
     {
         public enum DataType
         {
@@ -433,6 +433,32 @@ namespace Agilent.DriverBase.DriverBaseBO
             {
                 inconsistencies.Add(new BOValidationError(propertyName, string.Format("{0}: not supported by the configuration, it is removed.", displayName), this, Root));
                 if (resolutionIfUnnecessary > resolution) resolution = resolutionIfUnnecessary;
+            }
+        }
+
+        /// <summary>The limit error of one value of this part, or an empty text.</summary>
+        [NoLimitCheck(true)]
+        public virtual string this[string columnName]
+        {
+            get
+            {
+                var errors = new List<BOValidationError>();
+                CheckLimits(string.Empty, errors);
+                BOValidationError error = errors.Find(e => e.BusinessObject == this && e.PropertyName == columnName);
+                return error != null ? error.Message : string.Empty;
+            }
+        }
+
+        /// <summary>The limit errors of this part's own values, one per line.</summary>
+        [NoLimitCheck(true)]
+        [IncludeIntoReport(false)]
+        public virtual string Error
+        {
+            get
+            {
+                var errors = new List<BOValidationError>();
+                CheckLimits(string.Empty, errors);
+                return string.Join(Environment.NewLine, errors.FindAll(e => e.BusinessObject == this).ConvertAll(e => e.Message).ToArray());
             }
         }
 

@@ -34,9 +34,23 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
         /// <summary>A child binding source following the member of the parent source's current item.</summary>
         protected BindingSource CreateBindingSource(BindingSource dataSource, string dataMember)
         {
+            // Mono's parent/child binding sources do not follow a parent whose data source changes from a type to an
+            // object (and can throw doing so): the child is pointed at the member's value by hand.
             BindingSource source = CreateBindingSource();
-            source.DataSource = dataSource;
-            source.DataMember = dataMember;
+            Action follow = () =>
+            {
+                object current = dataSource.Position >= 0 && dataSource.Position < dataSource.Count ? dataSource[dataSource.Position] : null;
+                PropertyDescriptor member = current != null
+                    ? TypeDescriptor.GetProperties(current).Find(dataMember, false)
+                    : ListBindingHelper.GetListItemProperties(dataSource).Find(dataMember, false);
+                object value = current != null && member != null ? member.GetValue(current) : null;
+                object wanted = value ?? (member != null ? (object)member.PropertyType : typeof(object));
+                if (!Equals(source.DataSource, wanted)) source.DataSource = wanted;
+            };
+            dataSource.DataSourceChanged += (s, e) => follow();
+            dataSource.CurrentChanged += (s, e) => follow();
+            dataSource.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.Reset) follow(); };
+            follow();
             return source;
         }
 

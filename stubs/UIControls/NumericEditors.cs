@@ -3,7 +3,7 @@ using Infragistics.Win.UltraWinEditors;
 
 namespace Agilent.LCDrivers.RapidControl.UIControls
 {
-    /// <summary>Number editor of the drivers' screens: value, mask, spin buttons and read-only as the grid editor of the control suite.</summary>
+    /// <summary>Number editor of the drivers' screens (value, input mask, spin buttons, read-only), the control suite's numeric editor.</summary>
     public class AgtNumericEditor : UltraNumericEditor
     {
     }

@@ -117,8 +117,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
             get
             {
                 UltraGridRow row = m_grid.ActiveRow;
-                TimeTableRow item = row == null ? null : row.ListObject as TimeTableRow;
-                return item == null ? null : item.Entry;
+                return row == null || row.Index < 0 || row.Index >= m_rows.Count ? null : m_rows[row.Index].Entry;
             }
         }
 
@@ -228,8 +227,9 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
             m_clear.Enabled = canEdit && m_rows.Count > 0;
             m_editorArea.Enabled = !m_readOnly;
             UltraGridBand band = m_grid.DisplayLayout.Bands.Count > 0 ? m_grid.DisplayLayout.Bands[0] : null;
-            if (band != null && band.Columns.Exists("Time"))
-                band.Columns["Time"].CellActivation = m_readOnly ? Activation.NoEdit : Activation.AllowEdit;
+            if (band == null) return;
+            foreach (UltraGridColumn column in band.Columns)
+                if (column.Key == "Time") column.CellActivation = m_readOnly ? Activation.NoEdit : Activation.AllowEdit;
         }
     }
 

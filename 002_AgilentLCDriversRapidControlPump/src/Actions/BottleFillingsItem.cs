@@ -22,8 +22,8 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
                 return false;
             }
 
-            // Only the Idle connection state enables the item; every other state disables it.
-            if (StatusBO.Status.ConnectionState != DeviceConnectionStates.Idle)
+            // Only the Connected state enables the item; every other state disables it.
+            if (StatusBO.Status.ConnectionState != DeviceConnectionStates.Connected)
             {
                 return false;
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
-using Agilent.LCDrivers.RapidControl.PumpValveCluster.UIControls;
+using Agilent.LCDrivers.RapidControl.PumpValveCluster.UIComtrols;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Controls;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.DataRepositories;

@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
 using Infragistics.Win.UltraWinGrid;
-using Resources = Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources.DriverResources;
 
 namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
 {
+    using Resources = Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources.DriverResources;
 	/// <summary>
 	/// Summary description for ControlUI.
 	/// </summary>
@@ -169,14 +169,14 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             // with the same mapping, so both places must change together.
             switch(theStatus.Status.PumpPower)
 			{
-				case PumpPowerEnum.oFF:
+				case PumpPowerEnum.Off:
 					pumpControl.UltraOptionSetControlMode.CheckedItem = pumpControl.UltraOptionSetControlMode.ValueList.ValueListItems[1];
 					break;
                
-				case PumpPowerEnum.oN:
+				case PumpPowerEnum.On:
 					pumpControl.UltraOptionSetControlMode.CheckedItem = pumpControl.UltraOptionSetControlMode.ValueList.ValueListItems[0];
 					break;
-                case PumpPowerEnum.sTANDBY:
+                case PumpPowerEnum.StandBy:
                     pumpControl.UltraOptionSetControlMode.CheckedItem = pumpControl.UltraOptionSetControlMode.ValueList.ValueListItems[2];
                     break;
 				// For any other power state the mode choice is disabled and the group title gets
@@ -253,13 +253,13 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
                 switch (pumpControl.UltraOptionSetControlMode.CheckedIndex)
                 {
                     case 0:
-                        theCommand.State = PumpSwitchType.oN;
+                        theCommand.State = PumpSwitchType.On;
                         break;
                     case 1:
-                        theCommand.State = PumpSwitchType.oFF;
+                        theCommand.State = PumpSwitchType.Off;
                         break;
                     case 2:
-                        theCommand.State = PumpSwitchType.sTANDBY;
+                        theCommand.State = PumpSwitchType.StandBy;
                         break;
                 }
                 DirectControl(theCommand);
@@ -523,10 +523,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.ultraGroupBoxSealWashRunMode = new Infragistics.Win.Misc.UltraGroupBox();
             this.ultraComboSealWashRunMode = new Infragistics.Win.UltraWinGrid.UltraCombo();
-            this.pumpControl = new Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions.PumpControl();
-            this.sealWash = new Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions.SealWash();
+            this.pumpControl = new Agilent.LCDrivers.RapidControl.PumpValveCluster.PumpControl();
+            this.sealWash = new Agilent.LCDrivers.RapidControl.PumpValveCluster.SealWash();
             this.automaticTurnOn = new Agilent.LCDrivers.RapidControl.UIControls.AutomaticTurnOn();
-            this.purge = new Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions.Purge();
+            this.purge = new Agilent.LCDrivers.RapidControl.PumpValveCluster.Purge();
             this.ultraGroupBoxPurge = new Infragistics.Win.Misc.UltraGroupBox();
             this.agtNumericEditorCompositionA = new Agilent.LCDrivers.RapidControl.UIControls.AgtNumericEditor();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();

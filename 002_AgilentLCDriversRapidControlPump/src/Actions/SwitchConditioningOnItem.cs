@@ -26,7 +26,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             if(CommandService==null)
                 return false;
             
-            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.e_connected)
+            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.Connected)
                 return false;
             
             if(((PumpValveClusterStatus)StatusBO.Status).IsConditioningExecutingSpecified==false)
@@ -38,10 +38,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             switch(base.ManualControlMode)
             {
-                case ManualControlModeEnum.e_Forbidden:
+                case ManualControlModeEnum.AllowManualControl:
                     return true;
                 // In local-only mode the item is disabled.
-                case ManualControlModeEnum.e_LocalOnly:
+                case ManualControlModeEnum.DisallowManualControl:
                     return false;
                 // In the other modes the item is enabled only when no acquisition job is running.
                 default:

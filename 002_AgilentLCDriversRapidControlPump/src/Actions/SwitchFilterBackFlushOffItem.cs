@@ -25,7 +25,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             if(CommandService==null)
                 return false;
             
-            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.e_connected)
+            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.Connected)
                 return false;
             
             // Until the device has reported the back-flush state, neither the on nor the off item
@@ -40,11 +40,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             switch(base.ManualControlMode)
             {
-                case ManualControlModeEnum.e_Forbidden:
+                case ManualControlModeEnum.AllowManualControl:
                     return true;
                 // In local-only mode the device is operated at the instrument, so the item is
                 // disabled.
-                case ManualControlModeEnum.e_LocalOnly:
+                case ManualControlModeEnum.DisallowManualControl:
                     return false;
                 // In any other mode the item is disabled while an acquisition job runs.
                 default:

@@ -21,7 +21,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             if(CommandService==null)
                 return false;
             
-            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.e_connected)
+            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.Connected)
                 return false;
             
             // Until the back-flush state has been reported, starting is not offered.
@@ -35,10 +35,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             switch(base.ManualControlMode)
             {
-                case ManualControlModeEnum.e_Forbidden:
+                case ManualControlModeEnum.AllowManualControl:
                     return true;
                 // Local-only mode disables remote operation of this item.
-                case ManualControlModeEnum.e_LocalOnly:
+                case ManualControlModeEnum.DisallowManualControl:
                     return false;
                 // In the remaining modes the item is blocked while an acquisition job runs.
                 default:

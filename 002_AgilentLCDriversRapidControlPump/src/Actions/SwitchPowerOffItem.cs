@@ -24,7 +24,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             // Power state is only meaningful while connected, so the power check runs after this
             // one.
-            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.e_connected)
+            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.Connected)
                 return false;
             
             // Only the Off state disables the item. On, StandBy and Unknown all leave it enabled,
@@ -34,10 +34,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             switch(base.ManualControlMode)
             {
-                case ManualControlModeEnum.e_Forbidden:
+                case ManualControlModeEnum.AllowManualControl:
                     return true;
                 // In local-only mode the item is disabled.
-                case ManualControlModeEnum.e_LocalOnly:
+                case ManualControlModeEnum.DisallowManualControl:
                     return false;
                 // In the other modes the item is disabled while an acquisition job runs.
                 default:

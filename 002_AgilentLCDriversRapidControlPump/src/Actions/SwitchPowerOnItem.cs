@@ -21,7 +21,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             if(CommandService==null)
                 return false;
             
-            if(StatusBO.Status.ConnectionState!=DeviceConnectionStates.e_connected)
+            if(StatusBO.Status.ConnectionState!=DeviceConnectionStates.Connected)
                 return false;
             
             // Unlike the Off and Standby items, this item is also disabled when PumpPower is
@@ -32,10 +32,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             switch(base.ManualControlMode)
             {
-                case ManualControlModeEnum.e_Forbidden:
+                case ManualControlModeEnum.AllowManualControl:
                     return true;
                 // In local-only mode the item is disabled.
-                case ManualControlModeEnum.e_LocalOnly:
+                case ManualControlModeEnum.DisallowManualControl:
                     return false;
                 // In the other modes the item is disabled while an acquisition job runs.
                 default:

@@ -23,7 +23,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
                 return false;
             
             // Connection is checked first so that a stale PumpPower value is never used.
-            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.e_connected)
+            if(StatusBO.Status.ConnectionState!=Agilent.LCDrivers.LCBaseBO.DeviceConnectionStates.Connected)
                 return false;
             
             // Only StandBy disables the item. From On, Off or Unknown, standby can still be
@@ -33,10 +33,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
             
             switch(base.ManualControlMode)
             {
-                case ManualControlModeEnum.e_Forbidden:
+                case ManualControlModeEnum.AllowManualControl:
                     return true;
                 // In local-only mode the item is disabled.
-                case ManualControlModeEnum.e_LocalOnly:
+                case ManualControlModeEnum.DisallowManualControl:
                     return false;
                 // In the other modes the item is enabled only when no acquisition job is running.
                 default:

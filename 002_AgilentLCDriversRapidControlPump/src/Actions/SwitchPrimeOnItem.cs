@@ -100,7 +100,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions
 
         public override EItemCheckState CheckState
         {
-            get { return EItemCheckState.Hide; }
+            get { return EItemCheckState.Invisible; }
         }
 
         public override void Execute()

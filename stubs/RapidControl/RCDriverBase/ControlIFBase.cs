@@ -147,7 +147,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         protected override void OnFirstSetConfigSettings()
         {
             base.OnFirstSetConfigSettings();
-            m_LCDevDrv = new LCDeviceDriver(ModuleType, Services);
+            m_LCDevDrv = new LCDeviceDriver(ModuleType, DriverServices);
             MethodBO = (TMethodBO)((IMethodBOService)BOService).Create(ConfigBO.CurrentConfig);
             StatusBO = (TStatusBO)((IStatusBOService)BOService).Create(ConfigBO);
             ModuleAccess = CreateModuleAccess();

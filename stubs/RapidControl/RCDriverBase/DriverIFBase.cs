@@ -49,6 +49,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     {
         private IServiceProvider m_hostServices;
         private ServiceProvider m_services;
+        private bool m_configSet;
 
         protected DriverIFBase(string moduleType)
         {
@@ -73,7 +74,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         }
 
         /// <summary>The driver's services: the host's plus the ones OnAddServices adds.</summary>
-        protected ServiceProvider Services
+        protected ServiceProvider DriverServices
         {
             get
             {
@@ -105,7 +106,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             var service = BOService as IConfigBOService;
             if (service == null) throw new InvalidOperationException("The business-object service of " + GetType().Name + " creates no configurations.");
-            return (TConfigBO)service.Create(Services);
+            return (TConfigBO)service.Create(DriverServices);
         }
 
         protected static IConfigSettingsBO AsSettings(IGenericConfigBO configBO)
@@ -121,9 +122,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             bool first;
             using (new LockedWriteAccess(DataLock))
             {
-                first = ConfigBO == null;
-                if (first) ConfigBO = CreateConfigBO();
+                first = !m_configSet;
+                if (ConfigBO == null) ConfigBO = CreateConfigBO();
                 ApplyConfigSettings(configSettings, first);
+                m_configSet = true;
             }
             if (first) OnFirstSetConfigSettings();
             OnConfigChanged(first);

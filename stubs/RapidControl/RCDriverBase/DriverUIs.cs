@@ -45,7 +45,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             m_hostServices = hostServices;
         }
 
-        protected ServiceProvider Services
+        protected ServiceProvider DriverServices
         {
             get
             {
@@ -74,7 +74,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             {
                 var service = BOService as IConfigBOService;
                 if (service == null) throw new InvalidOperationException("The business-object service of " + GetType().Name + " creates no configurations.");
-                ConfigBO = service.Create(Services);
+                ConfigBO = service.Create(DriverServices);
             }
             ConfigSettings.DeserializeCurrentConfig(configSettings);
             OnCreateBusinessObjects(first);

@@ -33,7 +33,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         {
             if (ConfigBO == null) throw new InvalidOperationException("The config must be set before the items are created.");
             IGenericLCStatusBO statusBO = GetStatusBO();
-            var provider = new ServiceProvider(Services);
+            var provider = new ServiceProvider(DriverServices);
             if (m_controlIF != null)
             {
                 provider.Add(typeof(IControlIF), m_controlIF);

@@ -186,7 +186,9 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         protected virtual UnitEnum GetDisplayUnit(UnitEnum dataUnit) { return dataUnit; }
 
-        /// <summary>Overridden by drivers that name key slots; the stand-in reads and checks none.</summary>
+        /// <summary>The key slots the driver declares; the stand-in reports them and checks none.</summary>
+        public int[] KeySlots { get { return GetKeySlots(); } }
+
         protected virtual int[] GetKeySlots() { return new int[0]; }
     }
 }
