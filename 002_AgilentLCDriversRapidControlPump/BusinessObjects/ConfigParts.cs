@@ -468,7 +468,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public bool SolventDescriptionSpecified { get { return !GenericModeSpecified; } }
 
-        public static List<EnumerationValue> GetModeValueStringList() { return EnumList(AllOf<ExtendedSolventModeEnum>(), m => m.ToString()); }
+        /// <summary>The modes as the solvent editor offers them: generic first (beside the generic kind), then specific (beside the solvent).</summary>
+        public static List<EnumerationValue> GetModeValueStringList()
+        {
+            return EnumList(new[] { ExtendedSolventModeEnum.Generic, ExtendedSolventModeEnum.Specific }, m => m.ToString());
+        }
 
         public static List<EnumerationValue> GetGenericModeValueStringList() { return EnumList(AllOf<GenericSolventEnum>(), m => m.ToString()); }
 

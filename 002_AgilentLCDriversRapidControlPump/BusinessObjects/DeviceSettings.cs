@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Resources;
 using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
@@ -103,8 +104,14 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     public class BottleSolvent : DeviceSettingsPart, IDataErrorInfoSet
     {
         private readonly Dictionary<string, string> m_errors = new Dictionary<string, string>();
+        private readonly PumpValveClusterConfig m_config;
         private string m_name = string.Empty;
         private double m_bottleFilling, m_bottleMaxFilling;
+
+        public BottleSolvent() { }
+
+        /// <param name="config">The cluster config whose solvent configs name the bottle's solvent.</param>
+        public BottleSolvent(PumpValveClusterConfig config) { m_config = config; }
 
         public void ClearErrors() { m_errors.Clear(); }
 
@@ -119,6 +126,22 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         string IDataErrorInfo.this[string columnName] { get { string e; return m_errors.TryGetValue(columnName, out e) ? e : string.Empty; } }
 
         public string Name { get { return m_name; } set { Set(ref m_name, value ?? string.Empty, "Name"); } }
+
+        /// <summary>The bottle's pump channel as the bottle grid shows it ("Channel A"); a bottle of no channel (the waste) by its name.</summary>
+        public string ChannelDescription { get { return System.Enum.IsDefined(typeof(PumpChannelEnum), Name) ? "Channel " + Name : Name; } }
+
+        /// <summary>The solvent configured on the bottle's channel (its first solvent selection valve inlet, e.g. "A1"); empty if none.</summary>
+        public string SolventName
+        {
+            get
+            {
+                if (m_config == null || Name.Length == 0) return string.Empty;
+                ConfigExtendedSolvent solvent = m_config.SolventConfigs.FirstOrDefault(c => c.Channel == Name)
+                    ?? m_config.SolventConfigs.FirstOrDefault(c => c.Channel.StartsWith(Name, System.StringComparison.Ordinal));
+                return solvent == null ? string.Empty : solvent.SolventName;
+            }
+        }
+
         public double BottleFilling { get { return m_bottleFilling; } set { Set(ref m_bottleFilling, value, "BottleFilling"); } }
         public double BottleMaxFilling { get { return m_bottleMaxFilling; } set { Set(ref m_bottleMaxFilling, value, "BottleMaxFilling"); } }
 
@@ -163,7 +186,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             RegisterNestedObject(WasteBottleNotReadyLimit);
             for (int i = 0; i < Channels; i++)
             {
-                var bottle = new BottleSolvent { Name = ((PumpChannelEnum)i).ToString(), BottleMaxFilling = 1 };
+                var bottle = new BottleSolvent(Config) { Name = ((PumpChannelEnum)i).ToString(), BottleMaxFilling = 1 };
                 RegisterNestedObject(bottle);
                 BottleSolvents.Add(bottle);
             }

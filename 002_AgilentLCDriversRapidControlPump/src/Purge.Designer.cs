@@ -70,9 +70,9 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             resources.ApplyResources(this.ultraOptionSetPurgeMode, "ultraOptionSetPurgeMode");
             this.ultraOptionSetPurgeMode.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
             this.ultraOptionSetPurgeMode.ItemOrigin = new System.Drawing.Point(5, 5);
-            valueListItem1.DataValue = ((decimal)(0m));
+            valueListItem1.DataValue = true;
             resources.ApplyResources(valueListItem1, "valueListItem1");
-            valueListItem2.DataValue = ((decimal)(1m));
+            valueListItem2.DataValue = false;
             resources.ApplyResources(valueListItem2, "valueListItem2");
             this.ultraOptionSetPurgeMode.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem1,

@@ -53,8 +53,8 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
       m_solventDefinitions.CopyFrom(SolventTypeDefinitionsService.SolventTypes);
 
       // Establish the binding to the source of data from the mobileDefinition BO
-      bindingSource1.DataMember = "SolventTypeArray";
       bindingSource1.DataSource = m_solventDefinitions;
+      bindingSource1.DataMember = "SolventTypeArray";
       SolventUltraGrid.DataSource = bindingSource1;
       // Passing true also refreshes the schema, because the designer bound this source to a type
       // rather than an instance.

@@ -40,6 +40,7 @@ namespace Agilent.DriverBase.DriverBaseBO
         private readonly List<BusinessObject> m_nested = new List<BusinessObject>();
         private BusinessObject m_default;
         private int m_suspend;
+        private bool m_changedWhileSuspended;
 
         protected BusinessObject() { }
 
@@ -106,10 +107,20 @@ namespace Agilent.DriverBase.DriverBaseBO
         private void RaisePropertyChanged(string propertyName)
         {
             if (m_suspend == 0) { PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)); ObjectChanged?.Invoke(this, EventArgs.Empty); }
+            else m_changedWhileSuspended = true;
         }
 
         public void SuspendObjectChangedEvents() { m_suspend++; }
-        public void ResumeObjectChangedEvents() { if (m_suspend > 0) m_suspend--; }
+
+        /// <summary>Ends a suspension; the last resume reports the changes held back meanwhile with one ObjectChanged.</summary>
+        public void ResumeObjectChangedEvents()
+        {
+            if (m_suspend > 0 && --m_suspend == 0 && m_changedWhileSuspended)
+            {
+                m_changedWhileSuspended = false;
+                ObjectChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         /// <summary>The public, limit-checked values of this object (not nested objects, not flags).</summary>
         internal IEnumerable<PropertyInfo> CheckedProperties()

@@ -631,7 +631,42 @@ namespace Agilent.DriverBase.DriverBaseBO
         protected MethodBaseTypeTimetable(MethodBaseType root, MethodBaseTypeTimetable lower, MethodBaseTypeTimetable upper, MethodBaseTypeTimetable fullDefault, MethodBaseTypeTimetable defaultData)
             : base(root, lower, upper, fullDefault, defaultData) { }
 
-        public IList<TimeTableEntryBaseType> TimetableEntry { get { return m_entries; } }
+        /// <summary>The entries; one added or removed here directly is registered and reported like AddEntry and Remove do.</summary>
+        public IList<TimeTableEntryBaseType> TimetableEntry { get { return m_entryList ?? (m_entryList = new EntryList(this)); } }
+
+        private EntryList m_entryList;
+
+        private sealed class EntryList : System.Collections.ObjectModel.Collection<TimeTableEntryBaseType>
+        {
+            private readonly MethodBaseTypeTimetable m_owner;
+
+            public EntryList(MethodBaseTypeTimetable owner) : base(owner.m_entries) { m_owner = owner; }
+
+            protected override void InsertItem(int index, TimeTableEntryBaseType item)
+            {
+                base.InsertItem(index, item);
+                m_owner.RegisterNestedObject(item);
+                m_owner.OnPropertyChanged("Entries");
+            }
+
+            protected override void SetItem(int index, TimeTableEntryBaseType item)
+            {
+                m_owner.UnregisterNestedObject(this[index]);
+                base.SetItem(index, item);
+                m_owner.RegisterNestedObject(item);
+                m_owner.OnPropertyChanged("Entries");
+            }
+
+            protected override void RemoveItem(int index)
+            {
+                m_owner.Remove(this[index]);
+            }
+
+            protected override void ClearItems()
+            {
+                m_owner.Clear();
+            }
+        }
         public int Count { get { return m_entries.Count; } }
         public TimeTableEntryBaseType this[int index] { get { return m_entries[index]; } }
 

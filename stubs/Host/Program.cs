@@ -25,13 +25,16 @@ namespace Host
   config | softconfig        the configuration screens; OK prints the saved config XML
   postautoconfig --device ID=FILE ...   post auto-config with device information; OK prints the cluster config
   method                     the method screen; OK prints the saved method XML (a method failing validation is refused)
+  methoditem                 the method screen through the driver's ShowPumpValveClusterMethodUIInternallyItem; OK prints the method XML
   control [--config2 FILE] [--sampler TYPE:SYRINGE:SEAT]   module access, sampler configs, merged config changes
   actions                    the action menu items with their enabled state
   action ITEM                runs an action item (by name or class name); prints the commands sent and the status after
   bottlefillings             the bottle fillings dialog
-  traces                     aux trace run infos and expected trace data of the method
+  traces [--runtime MIN]     aux trace run infos (for the run time the host specifies) and expected trace data of the method
   configinfo                 config XML, sub-modules, options, key slots, display units, trace infos
---auto presses OK on each dialog as soon as it is shown.";
+--auto presses OK on each dialog as soon as it is shown.
+--signalunits true: the host's customization lets signal data show in the configured units (default: false).
+--readonly true: config and softconfig get ReadOnly set (the user may not change the configuration).";
 
         private static readonly Dictionary<string, string> Options = new Dictionary<string, string>();
         private static readonly List<string> Devices = new List<string>();
@@ -52,6 +55,8 @@ namespace Host
             }
             Application.EnableVisualStyles();
             if (Options.ContainsKey("auto")) StartAutoOk();
+            if (Option("signalunits") != null)
+                Agilent.LCDrivers.ApplicationCustomization.ApplicationCustomization.Settings.SignalDataUnitsConfigurable = bool.Parse(Option("signalunits"));
 
             s_module = new PumpValveClusterModule();
             s_services = new ServiceProvider();
@@ -66,6 +71,7 @@ namespace Host
                     case "softconfig": return Config(new SoftConfigUI());
                     case "postautoconfig": return PostAutoConfig();
                     case "method": return Method();
+                    case "methoditem": return MethodItem();
                     case "control": return Control();
                     case "actions": return Actions(null);
                     case "action": return Actions(item);
@@ -122,6 +128,7 @@ namespace Host
         {
             ui.SetHostServices(s_services);
             ui.SetConfigSettings(ConfigXml());
+            if (Option("readonly") != null) ui.ReadOnly = bool.Parse(Option("readonly"));
             bool ok = ShowScreen(ui, ui.GetType().Name, () =>
             {
                 ui.GetConfigSettings(out string xml);
@@ -181,6 +188,20 @@ namespace Host
             return ok ? 0 : 1;
         }
 
+        private static int MethodItem()
+        {
+            var configBO = (PumpValveClusterConfigBO)((IConfigBOService)Services.Service).Create(s_services, "PumpValveCluster");
+            configBO.DeserializeCurrentConfig(ConfigXml());
+            var item = new ShowPumpValveClusterMethodUIInternallyItem();
+            item.Initialize(configBO, null, s_services);
+            if (Option("method") != null) item.MethodSettings = File.ReadAllText(Option("method"));
+            string before = item.MethodSettings;
+            item.Execute();
+            if (item.MethodSettings == before) { Console.WriteLine("no method taken"); return 1; }
+            Console.WriteLine(item.MethodSettings);
+            return 0;
+        }
+
         private static ControlIF ConnectedControlIF()
         {
             var control = new ControlIF();
@@ -193,7 +214,8 @@ namespace Host
         private static void PrintModule()
         {
             foreach (string command in s_module.ReceivedCommands) Console.WriteLine("command: " + command);
-            s_module.ReceivedCommands.Clear();
+            if (s_module.ReceivedCommands.Contains("Update device settings"))
+                Console.WriteLine("module's device settings:\n" + s_module.DeviceSettingsBO.SerializeCurrentSettings());
             Console.WriteLine("module: {0}, pump {1}, priming {2}, purging {3}, conditioning {4}, filter back flush {5}", s_module.ConnectionState,
                 s_module.PumpPower, s_module.IsPriming, s_module.IsExtendedPurging, s_module.IsConditioning, s_module.IsFilterBackFlushing);
         }
@@ -286,6 +308,7 @@ namespace Host
             var process = new ProcessIF();
             process.SetHostServices(s_services);
             process.SetConfigSettings(ConfigXml());
+            if (Option("runtime") != null) process.SpecifiedRuntime = double.Parse(Option("runtime"), System.Globalization.CultureInfo.InvariantCulture);
             if (Option("method") != null) process.SetMethodSettings(File.ReadAllText(Option("method")));
             var config = new ConfigIF();
             config.SetHostServices(s_services);
@@ -345,6 +368,17 @@ namespace Host
             return 0;
         }
 
+        /// <summary>A dialog without an accept button: its visible, enabled button labelled OK, if any.</summary>
+        private static IButtonControl OkButton(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button b && b.Visible && b.Enabled && string.Equals(b.Text, "OK", StringComparison.OrdinalIgnoreCase)) return b;
+                if (OkButton(c) is IButtonControl found) return found;
+            }
+            return null;
+        }
+
         /// <summary>--auto: presses the OK (accept) button of each dialog once it is shown.</summary>
         private static void StartAutoOk()
         {
@@ -354,7 +388,7 @@ namespace Host
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.Visible || !form.Modal || pressed.Contains(form) || !(form.AcceptButton is IButtonControl ok)) continue;
+                    if (!form.Visible || !form.Modal || pressed.Contains(form) || !((form.AcceptButton ?? OkButton(form)) is IButtonControl ok)) continue;
                     pressed.Add(form);
                     ok.PerformClick();
                 }

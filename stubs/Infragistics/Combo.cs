@@ -65,11 +65,29 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly UltraGridLayout layout = new UltraGridLayout(new PassiveLayoutOwner());
         private object dataSource;
+        private IBindingList watched;
 
         public UltraDropDown() { Visible = false; }
 
+        /// <summary>Raised when the items of the data source change, so the grid columns offering this list refill.</summary>
+        internal event EventHandler ItemsChanged;
+
         public UltraGridLayout DisplayLayout { get { return layout; } }
-        public object DataSource { get { return dataSource; } set { dataSource = value; layout.Build(dataSource, null); } }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                if (watched != null) watched.ListChanged -= OnListChanged;
+                dataSource = value;
+                layout.Build(dataSource, null);
+                watched = ListSourceHelper.Resolve(dataSource, null) as IBindingList;
+                if (watched != null) watched.ListChanged += OnListChanged;
+            }
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e) { ItemsChanged?.Invoke(this, EventArgs.Empty); }
         public string DisplayMember { get; set; }
 
         public void BeginInit() { }

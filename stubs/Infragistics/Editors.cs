@@ -33,6 +33,17 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Single-line text editor.</summary>
     public class UltraTextEditor : TextBox, ISupportInitialize
     {
+        public event EventHandler ValueChanged;
+
+        /// <summary>The edited value: the text.</summary>
+        public object Value { get { return Text; } set { Text = value == null ? string.Empty : value.ToString(); } }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -291,7 +302,8 @@ namespace Infragistics.Win.UltraWinEditors
                     for (int i = dot + 1; i < maskInput.Length && (maskInput[i] == 'n' || maskInput[i] == '#'); i++) n++;
                     return n;
                 }
-                return -1;
+                // Digit places without a decimal point (e.g. "nnnnn") take whole numbers.
+                return maskInput.IndexOf('n') >= 0 || maskInput.IndexOf('#') >= 0 ? 0 : -1;
             }
         }
 
@@ -334,7 +346,8 @@ namespace Infragistics.Win.UltraWinEditors
             if (settingText) return;
             string t = textBox.Text.Trim();
             object v = t.Length == 0 ? null : Coerce(t);
-            if (t.Length > 0 && v == null) return;
+            // A box emptied while typing keeps the value (not nullable); leaving it shows the value again.
+            if (v == null) return;
             if (!Equals(v, value))
             {
                 value = v;

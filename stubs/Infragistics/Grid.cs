@@ -589,21 +589,60 @@ namespace Infragistics.Win.UltraWinGrid
             UltraDropDown dd = c.ValueList as UltraDropDown;
             var items = new List<ValueListItem>();
             if (vl != null) items.AddRange(vl.ValueListItems);
-            else if (dd != null) items.AddRange(ListSourceHelper.BuildItems(ListSourceHelper.Resolve(dd.DataSource, null), dd.DisplayMember, null));
+            else if (dd != null)
+            {
+                items.AddRange(ListSourceHelper.BuildItems(ListSourceHelper.Resolve(dd.DataSource, null), dd.DisplayMember, null));
+                if (hookedDropDowns.Add(dd)) dd.ItemsChanged += (s, e) => RefillComboColumns(dd);
+            }
             else if (t.IsEnum) foreach (object v in Enum.GetValues(t)) items.Add(new ValueListItem(v, v.ToString()));
             combo.ValueType = typeof(string);
             foreach (ValueListItem i in items) if (!combo.Items.Contains(i.DisplayText)) combo.Items.Add(i.DisplayText);
             comboItems[combo] = items;
         }
 
+        private readonly HashSet<UltraDropDown> hookedDropDowns = new HashSet<UltraDropDown>();
+
+        /// <summary>The items of a drop-down changed: the columns offering it take the new items.</summary>
+        private void RefillComboColumns(UltraDropDown dd)
+        {
+            UltraGridBand band = MainBand;
+            if (building || band == null) return;
+            foreach (UltraGridColumn c in band.Columns) if (c.ValueList == dd) ApplyColumn(c);
+            view.Invalidate();
+        }
+
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            ShowDataError(e.RowIndex, e.ColumnIndex);
             List<ValueListItem> items;
             if (e.ColumnIndex < 0 || !comboItems.TryGetValue(view.Columns[e.ColumnIndex], out items)) return;
             if (e.Value == null || e.Value is DBNull) { e.Value = string.Empty; e.FormattingApplied = true; return; }
             ValueListItem item = items.Find(i => ListSourceHelper.ValueEquals(i.DataValue, e.Value));
             e.Value = item != null ? item.DisplayText : e.Value.ToString();
             e.FormattingApplied = true;
+        }
+
+        /// <summary>A row and its cells show the IDataErrorInfo texts of the row's item, as the layout's SupportDataErrorInfo asks.</summary>
+        private void ShowDataError(int rowIndex, int columnIndex)
+        {
+            SupportDataErrorInfo support = layout.Override.SupportDataErrorInfo;
+            if (support == SupportDataErrorInfo.Default || support == SupportDataErrorInfo.None || rowIndex < 0 || rowIndex >= DataRowCount) return;
+            DataGridViewRow row = view.Rows[rowIndex];
+            var info = row.DataBoundItem as IDataErrorInfo;
+            if (info == null) return;
+            string text = info.Error ?? string.Empty;
+            if (support != SupportDataErrorInfo.CellsOnly && row.ErrorText != text) row.ErrorText = text;
+            UltraGridColumn column = columnIndex < 0 ? null : ColumnOf(view.Columns[columnIndex]);
+            if (support == SupportDataErrorInfo.RowsOnly || column == null || column.Property == null) return;
+            text = info[column.Property.Name] ?? string.Empty;
+            if (row.Cells[columnIndex].ErrorText != text) row.Cells[columnIndex].ErrorText = text;
+        }
+
+        /// <summary>Invalidating the grid redraws its rows (e.g. to show fresh data errors).</summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            view.Invalidate();
         }
 
         private void OnCellParsing(object sender, DataGridViewCellParsingEventArgs e)

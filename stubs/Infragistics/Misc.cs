@@ -15,6 +15,42 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseFlatMode { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        private static readonly System.Reflection.FieldInfo s_formResult =
+            typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>
+        /// As on .NET, a dialog's button with a DialogResult gives the dialog its result before the Click handlers run and
+        /// the dialog closes after them, so a handler may keep it open by setting DialogResult.None. (Mono's dialog closes
+        /// as soon as its result is set: there the result is given without closing and applied after the handlers.)
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = FindForm();
+            DialogResult result = DialogResult;
+            if (s_formResult == null || result == DialogResult.None || form == null || !form.Modal)
+            {
+                base.OnClick(e);
+                return;
+            }
+            bool closed = false;
+            FormClosedEventHandler onClosed = (s, a) => closed = true;
+            form.FormClosed += onClosed;
+            DialogResult = DialogResult.None;
+            try
+            {
+                s_formResult.SetValue(form, result);
+                base.OnClick(e);
+            }
+            finally
+            {
+                DialogResult = result;
+                form.FormClosed -= onClosed;
+            }
+            if (closed) return;
+            DialogResult kept = (DialogResult)s_formResult.GetValue(form);
+            if (kept != DialogResult.None && form.Visible) form.DialogResult = kept;
+        }
     }
 
     /// <summary>Text label.</summary>

@@ -14,6 +14,9 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
         private readonly IContainer m_bindingComponents = new Container();
         private readonly List<ErrorProvider> m_errorProviders = new List<ErrorProvider>();
         private readonly HelpTopic m_help = new HelpTopic();
+        private readonly HashSet<BindingSource> m_sources = new HashSet<BindingSource>();
+        private readonly Dictionary<Tuple<BindingSource, string>, BindingSource> m_memberSources = new Dictionary<Tuple<BindingSource, string>, BindingSource>();
+        private bool m_bindingMemberPaths;
 
         /// <summary>A binding source over the given type; the data object is set later through DataSource.</summary>
         protected BindingSource CreateBindingSource(Type dataSourceType)
@@ -46,6 +49,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
                 object value = current != null && member != null ? member.GetValue(current) : null;
                 object wanted = value ?? (member != null ? (object)member.PropertyType : typeof(object));
                 if (!Equals(source.DataSource, wanted)) source.DataSource = wanted;
+                BindMemberPaths();
             };
             dataSource.DataSourceChanged += (s, e) => follow();
             dataSource.CurrentChanged += (s, e) => follow();
@@ -57,6 +61,7 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
         private BindingSource CreateBindingSource()
         {
             var source = new BindingSource(m_bindingComponents);
+            m_sources.Add(source);
             var errorProvider = new ErrorProvider(m_bindingComponents);
             errorProvider.ContainerControl = this;
             errorProvider.BindToDataAndErrors(source, string.Empty);
@@ -82,6 +87,52 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
                 binding.ReadValue();
             }
             foreach (Control child in control.Controls) ReadBindings(child, source, property);
+        }
+
+        /// <summary>
+        /// Mono's bindings to a member path of a binding source (e.g. "Definition.Name") never follow the source's item: each
+        /// such binding is bound anew to the path's last member through child binding sources that follow the path.
+        /// </summary>
+        private void BindMemberPaths()
+        {
+            if (m_bindingMemberPaths) return;
+            m_bindingMemberPaths = true;
+            try
+            {
+                var bindings = new List<Binding>();
+                CollectBindings(this, bindings);
+                foreach (Binding b in bindings)
+                {
+                    var source = b.DataSource as BindingSource;
+                    string path = b.BindingMemberInfo.BindingPath;
+                    if (source == null || string.IsNullOrEmpty(path) || !m_sources.Contains(source)) continue;
+                    BindingSource member = source;
+                    foreach (string part in path.Split('.'))
+                    {
+                        var key = Tuple.Create(member, part);
+                        BindingSource child;
+                        if (!m_memberSources.TryGetValue(key, out child)) m_memberSources[key] = child = CreateBindingSource(member, part);
+                        member = child;
+                    }
+                    Control control = b.Control;
+                    control.DataBindings.Remove(b);
+                    control.DataBindings.Add(new Binding(b.PropertyName, member, b.BindingMemberInfo.BindingField, b.FormattingEnabled,
+                        b.DataSourceUpdateMode, b.NullValue, b.FormatString, b.FormatInfo));
+                }
+            }
+            finally { m_bindingMemberPaths = false; }
+        }
+
+        private static void CollectBindings(Control control, List<Binding> bindings)
+        {
+            foreach (Binding binding in control.DataBindings) bindings.Add(binding);
+            foreach (Control child in control.Controls) CollectBindings(child, bindings);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            BindMemberPaths();
         }
 
         /// <summary>The data objects were validated: the error providers read the errors of their sources again.</summary>

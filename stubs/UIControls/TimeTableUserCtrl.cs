@@ -207,7 +207,10 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
                 m_editor = (Control)Activator.CreateInstance(mapping.FunctionEditor, entry, m_grid);
                 m_editor.Location = new Point(2, 2);
                 m_editor.SizeChanged += (s, e) => FitEditorArea();
+                // Placed hidden and then shown, so the editor gets its VisibleChanged when it appears.
+                m_editor.Visible = false;
                 m_editorArea.Controls.Add(m_editor);
+                m_editor.Visible = true;
             }
             FitEditorArea();
             UpdateEnabledState();

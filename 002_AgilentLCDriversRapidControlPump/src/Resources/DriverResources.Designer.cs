@@ -771,7 +771,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Please enter an integer or double within the range {0}..{1}.
+        ///   Looks up a localized string similar to Please enter an integer or double within the range {1}..{2} {3}.
         /// </summary>
         internal static string Validation_ErrorEntryLimit {
             get {

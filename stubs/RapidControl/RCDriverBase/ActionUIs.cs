@@ -10,7 +10,7 @@ using Infragistics.Win.Misc;
 namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base
 {
     /// <summary>The control an action item shows: the item's config, status and command service, help, closing.</summary>
-    public class ActionUIBase : UserControl
+    public class ActionUIBase : UserControl, ISupportInitialize
     {
         private HelpProvider m_helpProvider;
         private string m_helpFile;
@@ -68,6 +68,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base
             Form form = FindForm();
             if (form != null && !form.IsDisposed && form.Visible) form.Close();
         }
+
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void ISupportInitialize.EndInit() { ResumeLayout(false); }
     }
 }
 

@@ -80,7 +80,47 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             OnCreateBusinessObjects(first);
             OnConfigChanged(first);
             OnCreateBindings();
+            FollowBoundObjects();
             OnUpdateReadOnlyState();
+        }
+
+        private readonly List<Action> m_unfollow = new List<Action>();
+
+        /// <summary>
+        /// The screen's bindings to a data object show its changes: when the object raises PropertyChanged the bindings to
+        /// that property read it again (Mono's bindings do not re-read on INotifyPropertyChanged). A focused control that
+        /// writes the value is the one that changed it and is left alone.
+        /// </summary>
+        private void FollowBoundObjects()
+        {
+            foreach (Action unfollow in m_unfollow) unfollow();
+            m_unfollow.Clear();
+            var bindings = new List<Binding>();
+            CollectBindings(this, bindings);
+            var followed = new HashSet<object>();
+            foreach (Binding binding in bindings)
+            {
+                var source = binding.DataSource as INotifyPropertyChanged;
+                if (source == null || source is BindingSource || !followed.Add(source)) continue;
+                PropertyChangedEventHandler handler = (s, e) =>
+                {
+                    foreach (Binding b in bindings)
+                    {
+                        if (!ReferenceEquals(b.DataSource, s)) continue;
+                        if (!string.IsNullOrEmpty(e.PropertyName) && b.BindingMemberInfo.BindingField != e.PropertyName) continue;
+                        if (b.DataSourceUpdateMode != DataSourceUpdateMode.Never && b.Control != null && b.Control.ContainsFocus) continue;
+                        b.ReadValue();
+                    }
+                };
+                source.PropertyChanged += handler;
+                m_unfollow.Add(() => source.PropertyChanged -= handler);
+            }
+        }
+
+        private static void CollectBindings(Control control, List<Binding> bindings)
+        {
+            foreach (Binding binding in control.DataBindings) bindings.Add(binding);
+            foreach (Control child in control.Controls) CollectBindings(child, bindings);
         }
 
         /// <summary>The config as edited on the screen.</summary>
