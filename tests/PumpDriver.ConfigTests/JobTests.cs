@@ -19,7 +19,7 @@ public class JobTests
 {
     internal const string ClusterPsi =
         "<PumpValveClusterConfig><DisplayName>Binary</DisplayName><ModuleType>PumpValveCluster</ModuleType>" +
-        "<ConnectionInfo><ConnectionType>Item0</ConnectionType><IPAddress>10.1.1.7</IPAddress></ConnectionInfo>" +
+        "<ConnectionInfo><ConnectionType>Item0</ConnectionType><IPAddress>127.0.0.7</IPAddress></ConnectionInfo>" +
         "<PumpConfig><ModuleType>G4220B</ModuleType><SerialNumber>DEAB800123</SerialNumber><PressureUnit>psi</PressureUnit>" +
         "<IsSolventSelectionValveInstalled>true</IsSolventSelectionValveInstalled></PumpConfig><ValveConfigs><ValveSubConfig><ModuleType>G1160A</ModuleType><SerialNumber>V1</SerialNumber><ValveDescription>Buffer valve</ValveDescription>" +
         "<ValveVersion>Item13Port12Positions</ValveVersion></ValveSubConfig></ValveConfigs></PumpValveClusterConfig>";
@@ -52,7 +52,7 @@ public class JobTests
         var modules = config.SubModuleDescriptions;
         Assert.Equal(new[] { "G4220B", "G1160A" }, modules.Select(m => m.ModuleID));
         Assert.Equal(new[] { "Pump", "Buffer valve" }, modules.Select(m => m.ModuleDisplayName));
-        Assert.All(modules, m => Assert.True(m.ConnectionInfo.SharedPort && m.ConnectionInfo.Address == "10.1.1.7" && m.ConnectionInfo.Type == "TCPIP"));
+        Assert.All(modules, m => Assert.True(m.ConnectionInfo.SharedPort && m.ConnectionInfo.Address == "127.0.0.7" && m.ConnectionInfo.Type == "TCPIP"));
         Assert.Equal("AgilentPumpValveClusterDriver", config.ConfigOptions.UniqueStorageName);
         Assert.Equal(new[] { 1200 }, config.KeySlots);
 
@@ -223,7 +223,7 @@ public class JobTests
         Assert.Equal(new[] { "p1" }, ids);
         var x = XElement.Parse(settings.Single());
         Assert.Equal(new[] { "G4220B", "DEAB800123", "B.07.20", "psi" }, new[] { "ModuleType", "SerialNumber", "FirmwareRevision", "PressureUnit" }.Select(p => V(x, "PumpConfig/" + p)));
-        Assert.Equal("10.1.1.7", V(x, "ConnectionInfo/IPAddress"));
+        Assert.Equal("127.0.0.7", V(x, "ConnectionInfo/IPAddress"));
         Assert.Equal(new[] { "Valve 1|G1160A|V-1|Item13Port12Positions", "Valve 2|G1170A|V-2|Item10Port2Positions" },
             x.Element("ValveConfigs").Elements().Select(v => string.Join("|", new[] { "ValveDescription", "ModuleType", "SerialNumber", "ValveVersion" }.Select(p => V(v, p)))));
     }

@@ -15,7 +15,7 @@ public class RuleTests
 {
     internal const string Pump =
         "<PumpConfig><SerialNumber>DEAB800123</SerialNumber><ModuleType>G4220B</ModuleType><ConnectionInfo><ConnectionType>Item0</ConnectionType>" +
-        "<IPAddress>10.1.1.7</IPAddress></ConnectionInfo><FirmwareRevision>B.07.20</FirmwareRevision><PressureUnit>psi</PressureUnit><IsSolventSelectionValveInstalled>true</IsSolventSelectionValveInstalled></PumpConfig>";
+        "<IPAddress>127.0.0.7</IPAddress></ConnectionInfo><FirmwareRevision>B.07.20</FirmwareRevision><PressureUnit>psi</PressureUnit><IsSolventSelectionValveInstalled>true</IsSolventSelectionValveInstalled></PumpConfig>";
 
     internal static string Valve(string type, string serial, string version)
     {
