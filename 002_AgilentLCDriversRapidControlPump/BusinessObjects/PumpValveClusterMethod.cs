@@ -52,8 +52,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             StrokeB = new MinimumStrokeType(this, type);
             MixerSelection = new MixerSelectionType(this, type);
             EmulationMode = new EmulationModeType(this, type);
-            StopTime = new StopTimeType(this, type);
-            PostTime = new PostTimeType(this, type);
             ExtContacts = new ExtContactsType(this, type);
             RegisterParts();
         }
@@ -67,8 +65,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             StrokeB = new MinimumStrokeType(this, lower.StrokeB, upper.StrokeB, fullDefault.StrokeB, defaultData.StrokeB);
             MixerSelection = new MixerSelectionType(this, lower.MixerSelection, upper.MixerSelection, fullDefault.MixerSelection, defaultData.MixerSelection);
             EmulationMode = new EmulationModeType(this, lower.EmulationMode, upper.EmulationMode, fullDefault.EmulationMode, defaultData.EmulationMode);
-            StopTime = new StopTimeType(this, lower.StopTime, upper.StopTime, fullDefault.StopTime, defaultData.StopTime);
-            PostTime = new PostTimeType(this, lower.PostTime, upper.PostTime, fullDefault.PostTime, defaultData.PostTime);
             ExtContacts = new ExtContactsType(this, lower.ExtContacts, upper.ExtContacts, fullDefault.ExtContacts, defaultData.ExtContacts);
             RegisterParts();
         }
@@ -82,8 +78,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             RegisterNestedObject(StrokeB);
             RegisterNestedObject(MixerSelection);
             RegisterNestedObject(EmulationMode);
-            RegisterNestedObject(StopTime);
-            RegisterNestedObject(PostTime);
             RegisterNestedObject(ExtContacts);
         }
 
@@ -204,8 +198,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             get { return Configuration.PumpConfig.IsEmulationModeEnabledSpecified && Configuration.PumpConfig.IsEmulationModeEnabled; }
         }
 
-        public StopTimeType StopTime { get; }
-        public PostTimeType PostTime { get; }
         public ExtContactsType ExtContacts { get; }
         public bool ExtContactsSpecified { get { return Configuration.IsExternalContactsBoardInstalled; } }
 
@@ -309,8 +301,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             StrokeB.CopyFrom(s.StrokeB);
             MixerSelection.CopyFrom(s.MixerSelection);
             EmulationMode.CopyFrom(s.EmulationMode);
-            StopTime.CopyFrom(s.StopTime);
-            PostTime.CopyFrom(s.PostTime);
             ExtContacts.CopyFrom(s.ExtContacts);
         }
 
@@ -333,8 +323,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             StrokeA.Read(s.StrokeA);
             StrokeB.Read(s.StrokeB);
             EmulationMode.Read(s.EmulationMode);
-            if (s.StopTime != null) StopTime.FromSerializer(s.StopTime);
-            if (s.PostTime != null) PostTime.FromSerializer(s.PostTime);
             if (s.ExtContacts != null) ExtContacts.FromSerializer(s.ExtContacts);
         }
 
@@ -357,8 +345,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             s.StrokeA = StrokeA.Write();
             s.StrokeB = StrokeBSpecified ? StrokeB.Write() : null;
             s.EmulationMode = EmulationModeSpecified ? EmulationMode.Write() : null;
-            s.StopTime = (LCSer.StopTimeParams)StopTime.ToSerializer();
-            s.PostTime = (LCSer.PostTimeParams)PostTime.ToSerializer();
             s.ExtContacts = ExtContactsSpecified ? (LCSer.LCMethodBaseTypeExtContacts)ExtContacts.ToSerializer() : null;
         }
 

@@ -166,49 +166,51 @@ namespace Agilent.LCDrivers.LCBaseBO
 
     #region method
 
+    /// <summary>An LC method: its stop and post time are parts of its own, with their limits.</summary>
     public abstract class LCMethodBaseType : MethodBaseType, ILCMethod
     {
-        protected LCMethodBaseType(IMethodConfiguration configuration, DataType type) : base(configuration, type) { }
+        protected LCMethodBaseType(IMethodConfiguration configuration, DataType type) : base(configuration, type)
+        {
+            StopTime = new StopTimeType(this, type);
+            PostTime = new PostTimeType(this, type);
+            RegisterNestedObject(StopTime);
+            RegisterNestedObject(PostTime);
+        }
 
         protected LCMethodBaseType(IMethodConfiguration configuration, LCMethodBaseType lower, LCMethodBaseType upper, LCMethodBaseType fullDefault, LCMethodBaseType defaultData)
-            : base(configuration, lower, upper, fullDefault, defaultData) { }
+            : base(configuration, lower, upper, fullDefault, defaultData)
+        {
+            StopTime = new StopTimeType(this, lower.StopTime, upper.StopTime, fullDefault.StopTime, defaultData.StopTime);
+            PostTime = new PostTimeType(this, lower.PostTime, upper.PostTime, fullDefault.PostTime, defaultData.PostTime);
+            RegisterNestedObject(StopTime);
+            RegisterNestedObject(PostTime);
+        }
 
-        [NoLimitCheck(true)]
-        public Ser.StopTimeModeEnum StopTimeMode { get; set; }
-        public double StopTime { get; set; }
-        [NoLimitCheck(true)]
-        public Ser.PostTimeMode PostTimeMode { get; set; }
-        public double PostTime { get; set; }
+        public StopTimeType StopTime { get; }
+        public PostTimeType PostTime { get; }
 
         protected override void OnCopyFrom(IBusinessObject src)
         {
             base.OnCopyFrom(src);
             var s = (LCMethodBaseType)src;
-            StopTimeMode = s.StopTimeMode; StopTime = s.StopTime; PostTimeMode = s.PostTimeMode; PostTime = s.PostTime;
+            StopTime.CopyFrom(s.StopTime);
+            PostTime.CopyFrom(s.PostTime);
         }
 
         protected override void OnCopyFromSerializer(object serObj)
         {
             base.OnCopyFromSerializer(serObj);
             var s = (Ser.LCMethodBaseType)serObj;
-            if (s.StopTime != null)
-            {
-                StopTimeMode = s.StopTime.StopTimeMode;
-                if (s.StopTime.StopTimeValueSpecified) StopTime = s.StopTime.StopTimeValue;
-            }
-            if (s.PostTime != null)
-            {
-                PostTimeMode = s.PostTime.PostTimeMode;
-                if (s.PostTime.PostTimeValueSpecified) PostTime = s.PostTime.PostTimeValue;
-            }
+            if (s.StopTime != null) StopTime.FromSerializer(s.StopTime);
+            if (s.PostTime != null) PostTime.FromSerializer(s.PostTime);
         }
 
         protected override void OnCopyToSerializer(object serObj)
         {
             base.OnCopyToSerializer(serObj);
             var s = (Ser.LCMethodBaseType)serObj;
-            s.StopTime = new Ser.StopTimeParams { StopTimeMode = StopTimeMode, StopTimeValue = StopTime, StopTimeValueSpecified = StopTimeMode == Ser.StopTimeModeEnum.StopTime_Set };
-            s.PostTime = new Ser.PostTimeParams { PostTimeMode = PostTimeMode, PostTimeValue = PostTime, PostTimeValueSpecified = PostTimeMode == Ser.PostTimeMode.PostTime_Set };
+            s.StopTime = (Ser.StopTimeParams)StopTime.ToSerializer();
+            s.PostTime = (Ser.PostTimeParams)PostTime.ToSerializer();
         }
     }
 

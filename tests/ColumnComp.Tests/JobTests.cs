@@ -155,7 +155,7 @@ namespace ColumnComp.Tests
             ColumnCompMethodBO bo = Cc.Method(Cc.Config("G1316A"), upgraded);
             Assert.Equal(45, bo.Method.LeftTemperatureControl.Temperature);
             Assert.Equal(TemperatureControlModeEnum.NotControlled, bo.Method.RightTemperatureControl.TemperatureControlMode);
-            Assert.Equal(5, bo.Method.StopTime);
+            Assert.Equal(5, bo.Method.StopTime.StopTimeValue);
         }
 
         private const string StatusXml =
