@@ -40,6 +40,43 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         }
     }
 
+    /// <summary>The host's services plus the driver's own, made once on first use; shared by the IF and UI bases.</summary>
+    internal sealed class DriverServiceSet
+    {
+        private readonly Action<ServiceProvider> m_addServices;
+        private IServiceProvider m_hostServices;
+        private ServiceProvider m_services;
+
+        public DriverServiceSet(Action<ServiceProvider> addServices) { m_addServices = addServices; }
+
+        public void SetHostServices(IServiceProvider hostServices)
+        {
+            if (m_services != null) throw new InvalidOperationException("The host services must be set before the driver's services are created.");
+            m_hostServices = hostServices;
+        }
+
+        public ServiceProvider Services
+        {
+            get
+            {
+                if (m_services == null)
+                {
+                    var provider = new ServiceProvider(m_hostServices);
+                    m_addServices(provider);
+                    m_services = provider;
+                }
+                return m_services;
+            }
+        }
+
+        /// <summary>Adds a folder-backed driver storage unless the host gave one.</summary>
+        public static void AddDefaultStorage(ServiceProvider provider, string moduleType)
+        {
+            if (provider.GetService(typeof(IDriverStorageService)) == null)
+                provider.Add(typeof(IDriverStorageService), new FolderDriverStorageService(FolderDriverStorageService.GetDefaultFolder(moduleType)));
+        }
+    }
+
     /// <summary>
     /// Common flow of the driver interfaces: the host may hand in its services (e.g. the driver storage), the
     /// driver adds its own in OnAddServices, the config business object is created through the driver's
@@ -47,13 +84,13 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// </summary>
     public abstract class DriverIFBase<TConfigBO> where TConfigBO : class, IGenericConfigBO
     {
-        private IServiceProvider m_hostServices;
-        private ServiceProvider m_services;
+        private readonly DriverServiceSet m_serviceSet;
         private bool m_configSet;
 
         protected DriverIFBase(string moduleType)
         {
             ModuleType = moduleType;
+            m_serviceSet = new DriverServiceSet(OnAddServices);
         }
 
         public string ModuleType { get; }
@@ -69,30 +106,19 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         /// <summary>The services the host offers the driver (e.g. IDriverStorageService); call before the first config.</summary>
         public void SetHostServices(IServiceProvider hostServices)
         {
-            if (m_services != null) throw new InvalidOperationException("The host services must be set before the driver's services are created.");
-            m_hostServices = hostServices;
+            m_serviceSet.SetHostServices(hostServices);
         }
 
         /// <summary>The driver's services: the host's plus the ones OnAddServices adds.</summary>
         protected ServiceProvider DriverServices
         {
-            get
-            {
-                if (m_services == null)
-                {
-                    var provider = new ServiceProvider(m_hostServices);
-                    OnAddServices(provider);
-                    m_services = provider;
-                }
-                return m_services;
-            }
+            get { return m_serviceSet.Services; }
         }
 
         /// <summary>Adds the driver storage service unless the host gave one; derived drivers add theirs after calling the base.</summary>
         protected virtual void OnAddServices(ServiceProvider provider)
         {
-            if (provider.GetService(typeof(IDriverStorageService)) == null)
-                provider.Add(typeof(IDriverStorageService), new FolderDriverStorageService(FolderDriverStorageService.GetDefaultFolder(ModuleType)));
+            DriverServiceSet.AddDefaultStorage(provider, ModuleType);
         }
 
         /// <summary>Called at the very end of SetConfigSettings.</summary>

@@ -21,8 +21,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// </summary>
     public abstract class DriverUIBase : UserControl, ISupportInitialize
     {
-        private IServiceProvider m_hostServices;
-        private ServiceProvider m_services;
+        private readonly DriverServiceSet m_serviceSet;
         private bool m_readOnly;
         private string m_helpFile;
         private string m_helpTopic;
@@ -30,6 +29,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         protected DriverUIBase(string moduleType)
         {
             ModuleType = moduleType;
+            m_serviceSet = new DriverServiceSet(OnAddServices);
         }
 
         public string ModuleType { get; }
@@ -41,29 +41,18 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
         /// <summary>The services the host offers the driver (e.g. IDriverStorageService); call before the first config.</summary>
         public void SetHostServices(IServiceProvider hostServices)
         {
-            if (m_services != null) throw new InvalidOperationException("The host services must be set before the driver's services are created.");
-            m_hostServices = hostServices;
+            m_serviceSet.SetHostServices(hostServices);
         }
 
         protected ServiceProvider DriverServices
         {
-            get
-            {
-                if (m_services == null)
-                {
-                    var provider = new ServiceProvider(m_hostServices);
-                    OnAddServices(provider);
-                    m_services = provider;
-                }
-                return m_services;
-            }
+            get { return m_serviceSet.Services; }
         }
 
         /// <summary>Adds the driver storage service unless the host gave one; derived screens add theirs after calling the base.</summary>
         protected virtual void OnAddServices(ServiceProvider provider)
         {
-            if (provider.GetService(typeof(IDriverStorageService)) == null)
-                provider.Add(typeof(IDriverStorageService), new FolderDriverStorageService(FolderDriverStorageService.GetDefaultFolder(ModuleType)));
+            DriverServiceSet.AddDefaultStorage(provider, ModuleType);
         }
 
         /// <summary>Applies the config XML to the screen's config business object (created by the first call).</summary>
