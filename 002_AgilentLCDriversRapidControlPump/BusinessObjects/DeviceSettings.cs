@@ -100,7 +100,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         }
     }
 
-    /// <summary>A bottle: its name, filling and capacity (l). The bottle grid shows the errors the screen sets on it.</summary>
+    /// <summary>A bottle: its name, filling and capacity (ml, 0 to 100). The bottle grid shows the errors the screen sets on it.</summary>
     public class BottleSolvent : DeviceSettingsPart, IDataErrorInfoSet
     {
         private readonly Dictionary<string, string> m_errors = new Dictionary<string, string>();
@@ -186,7 +186,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             RegisterNestedObject(WasteBottleNotReadyLimit);
             for (int i = 0; i < Channels; i++)
             {
-                var bottle = new BottleSolvent(Config) { Name = ((PumpChannelEnum)i).ToString(), BottleMaxFilling = 1 };
+                var bottle = new BottleSolvent(Config) { Name = ((PumpChannelEnum)i).ToString(), BottleMaxFilling = 100 };
                 RegisterNestedObject(bottle);
                 BottleSolvents.Add(bottle);
             }

@@ -28,13 +28,15 @@ namespace Host
   methoditem                 the method screen through the driver's ShowPumpValveClusterMethodUIInternallyItem; OK prints the method XML
   control [--config2 FILE] [--sampler TYPE:SYRINGE:SEAT]   module access, sampler configs, merged config changes
   actions                    the action menu items with their enabled state
-  action ITEM                runs an action item (by name or class name); prints the commands sent and the status after
+  action ITEM [ITEM...]      runs action items (by name or class name) in order on one module; prints the commands sent and the status after each
   bottlefillings             the bottle fillings dialog
   traces [--runtime MIN]     aux trace run infos (for the run time the host specifies) and expected trace data of the method
   configinfo                 config XML, sub-modules, options, key slots, display units, trace infos
 --auto presses OK on each dialog as soon as it is shown.
 --signalunits true: the host's customization lets signal data show in the configured units (default: false).
---readonly true: config and softconfig get ReadOnly set (the user may not change the configuration).";
+--readonly true: config and softconfig get ReadOnly set (the user may not change the configuration).
+--run true: a run is going (the module's status says an acquisition job is executing).
+--manualcontrol MODE: the control interface's manual-control mode (AllowManualControl, DisallowManualControl, AllowManualControlWhenIdle).";
 
         private static readonly Dictionary<string, string> Options = new Dictionary<string, string>();
         private static readonly List<string> Devices = new List<string>();
@@ -45,13 +47,14 @@ namespace Host
         private static int Main(string[] args)
         {
             if (args.Length == 0) { Console.WriteLine(Usage); return 2; }
-            string job = args[0], item = null;
+            string job = args[0];
+            var names = new List<string>();
             for (int i = 1; i < args.Length; i++)
             {
                 if (args[i] == "--auto") Options["auto"] = "1";
                 else if (args[i] == "--device") Devices.Add(args[++i]);
                 else if (args[i].StartsWith("--")) Options[args[i].Substring(2)] = args[++i];
-                else item = args[i];
+                else names.Add(args[i]);
             }
             Application.EnableVisualStyles();
             if (Options.ContainsKey("auto")) StartAutoOk();
@@ -59,6 +62,7 @@ namespace Host
                 Agilent.LCDrivers.ApplicationCustomization.ApplicationCustomization.Settings.SignalDataUnitsConfigurable = bool.Parse(Option("signalunits"));
 
             s_module = new PumpValveClusterModule();
+            if (Option("run") != null) s_module.SetAcquisitionJobExecuting(bool.Parse(Option("run")));
             s_services = new ServiceProvider();
             string storage = Option("storage") ?? Path.Combine(Environment.CurrentDirectory, "host-storage");
             s_services.Add(typeof(IDriverStorageService), new FolderDriverStorageService(storage));
@@ -74,8 +78,8 @@ namespace Host
                     case "methoditem": return MethodItem();
                     case "control": return Control();
                     case "actions": return Actions(null);
-                    case "action": return Actions(item);
-                    case "bottlefillings": return Actions("BottleFillingsItem");
+                    case "action": return Actions(names);
+                    case "bottlefillings": return Actions(new List<string> { "BottleFillingsItem" });
                     case "traces": return Traces();
                     case "configinfo": return ConfigInfo();
                     default: Console.WriteLine(Usage); return 2;
@@ -207,17 +211,20 @@ namespace Host
             var control = new ControlIF();
             control.SetHostServices(s_services);
             control.SetConfigSettings(ConfigXml());
+            if (Option("manualcontrol") != null) control.ManualControlMode = (ManualControlModeEnum)Enum.Parse(typeof(ManualControlModeEnum), Option("manualcontrol"));
             control.Connect();
             return control;
         }
 
-        private static void PrintModule()
+        /// <summary>The commands the module received (those after the first from), and its state.</summary>
+        private static void PrintModule(int from = 0)
         {
-            foreach (string command in s_module.ReceivedCommands) Console.WriteLine("command: " + command);
-            if (s_module.ReceivedCommands.Contains("Update device settings"))
+            List<string> commands = s_module.ReceivedCommands.Skip(from).ToList();
+            foreach (string command in commands) Console.WriteLine("command: " + command);
+            if (commands.Contains("Update device settings"))
                 Console.WriteLine("module's device settings:\n" + s_module.DeviceSettingsBO.SerializeCurrentSettings());
-            Console.WriteLine("module: {0}, pump {1}, priming {2}, purging {3}, conditioning {4}, filter back flush {5}", s_module.ConnectionState,
-                s_module.PumpPower, s_module.IsPriming, s_module.IsExtendedPurging, s_module.IsConditioning, s_module.IsFilterBackFlushing);
+            Console.WriteLine("module: {0}, pump {1}, priming {2}, purging {3}, conditioning {4}, filter back flush {5}, run {6}", s_module.ConnectionState,
+                s_module.PumpPower, s_module.IsPriming, s_module.IsExtendedPurging, s_module.IsConditioning, s_module.IsFilterBackFlushing, s_module.IsAcquisitionJobExecuting);
         }
 
         private sealed class SamplerConfig : ISamplerConfigParameter
@@ -278,7 +285,7 @@ namespace Host
             }
         }
 
-        private static int Actions(string name)
+        private static int Actions(List<string> names)
         {
             ControlIF control = ConnectedControlIF();
             var generic = new GenericIF();
@@ -287,18 +294,23 @@ namespace Host
             generic.SetControlIF(control);
             List<BaseAction> items = generic.GetItems();
             UpdateEnabledStates(items);
-            if (name == null)
+            if (names == null)
             {
                 PrintItems(items, "");
                 return 0;
             }
-            BaseAction action = Find(items, name);
-            if (action == null) { Console.WriteLine("no item " + name); return 2; }
-            Console.WriteLine("{0}: {1}", action.Name, action.Enabled ? "enabled" : "disabled");
-            if (!action.Enabled) return 1;
-            action.Execute();
-            PrintModule();
-            UpdateEnabledStates(items);
+            int printed = 0;
+            foreach (string name in names)
+            {
+                BaseAction action = Find(items, name);
+                if (action == null) { Console.WriteLine("no item " + name); return 2; }
+                Console.WriteLine("{0}: {1}", action.Name, action.Enabled ? "enabled" : "disabled");
+                if (!action.Enabled) return 1;
+                action.Execute();
+                PrintModule(printed);
+                printed = s_module.ReceivedCommands.Count;
+                UpdateEnabledStates(items);
+            }
             PrintItems(items, "");
             return 0;
         }

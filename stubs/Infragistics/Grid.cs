@@ -622,18 +622,25 @@ namespace Infragistics.Win.UltraWinGrid
             e.FormattingApplied = true;
         }
 
-        /// <summary>A row and its cells show the IDataErrorInfo texts of the row's item, as the layout's SupportDataErrorInfo asks.</summary>
+        /// <summary>
+        /// A row and its cells show the IDataErrorInfo texts of the row's item, as the layout's SupportDataErrorInfo asks;
+        /// a column's own SupportDataErrorInfo (True/False) decides for its cells.
+        /// </summary>
         private void ShowDataError(int rowIndex, int columnIndex)
         {
             SupportDataErrorInfo support = layout.Override.SupportDataErrorInfo;
-            if (support == SupportDataErrorInfo.Default || support == SupportDataErrorInfo.None || rowIndex < 0 || rowIndex >= DataRowCount) return;
+            if (rowIndex < 0 || rowIndex >= DataRowCount) return;
             DataGridViewRow row = view.Rows[rowIndex];
             var info = row.DataBoundItem as IDataErrorInfo;
             if (info == null) return;
             string text = info.Error ?? string.Empty;
-            if (support != SupportDataErrorInfo.CellsOnly && row.ErrorText != text) row.ErrorText = text;
+            if ((support == SupportDataErrorInfo.RowsOnly || support == SupportDataErrorInfo.RowsAndCells) && row.ErrorText != text) row.ErrorText = text;
             UltraGridColumn column = columnIndex < 0 ? null : ColumnOf(view.Columns[columnIndex]);
-            if (support == SupportDataErrorInfo.RowsOnly || column == null || column.Property == null) return;
+            if (column == null || column.Property == null) return;
+            bool cells = column.SupportDataErrorInfo == DefaultableBoolean.Default
+                ? support == SupportDataErrorInfo.CellsOnly || support == SupportDataErrorInfo.RowsAndCells
+                : column.SupportDataErrorInfo == DefaultableBoolean.True;
+            if (!cells) return;
             text = info[column.Property.Name] ?? string.Empty;
             if (row.Cells[columnIndex].ErrorText != text) row.Cells[columnIndex].ErrorText = text;
         }

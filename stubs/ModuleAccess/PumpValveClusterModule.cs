@@ -19,8 +19,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
 
     /// <summary>
     /// A plain stand-in of the pump-and-valve cluster: connection, pump power, the running pump procedures
-    /// (priming, extended purging, conditioning, filter back flush), the device settings and the sampler the
-    /// driver told it about. Every command and request it receives is appended to <see cref="ReceivedCommands"/>;
+    /// (priming, extended purging, conditioning, filter back flush), whether a run of the host is going, the device
+    /// settings and the sampler the driver told it about. Every command and request it receives is appended to <see cref="ReceivedCommands"/>;
     /// <see cref="StatusChanged"/> follows every change of its state.
     /// A host may register its own instance as a service (type PumpValveClusterModule) in the services it gives the
     /// driver; the module access then works on that instance, so the host can watch it.
@@ -49,6 +49,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
         public bool IsExtendedPurging { get; private set; }
         public bool IsConditioning { get; private set; }
         public bool IsFilterBackFlushing { get; private set; }
+        public bool IsAcquisitionJobExecuting { get; private set; }
 
         public bool HasSampler { get; private set; }
         public string SamplerModuleId { get; private set; } = string.Empty;
@@ -95,7 +96,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             OnStatusChanged();
         }
 
-        /// <summary>Takes a command: switch power, prime, purge, conditioning, filter back flush on/off, update device settings.</summary>
+        /// <summary>Takes a command: switch power, prime, purge, conditioning, filter back flush on/off, update device settings (whose extended purge switch the module follows).</summary>
         public void Execute(CommandBaseType command)
         {
             if (command == null) throw new ArgumentNullException("command");
@@ -132,6 +133,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
                     RequireConfig();
                     Log("Update device settings");
                     m_deviceSettingsBO.DeserializeCurrentSettings(update.DeviceSettings);
+                    if (m_deviceSettingsBO.DeviceSettings.ExtendedPurgeSpecified)
+                        IsExtendedPurging = m_deviceSettingsBO.DeviceSettings.ExtendedPurge.PurgeOn;
                 }
                 else
                 {
@@ -168,7 +171,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
                 PumpValveClusterStatus status = m_statusBO.Status;
                 SupportedPumpCapabilitiesType caps = m_configBO.Config.SupportedPumpCapabilities;
                 status.ConnectionState = ConnectionState;
-                status.IsAcquisitionJobExecuting = false;
+                status.IsAcquisitionJobExecuting = IsAcquisitionJobExecuting;
                 status.PumpPower = PumpPower;
                 status.IsPrimingExecutingSpecified = caps.IsPrimingSupported;
                 status.IsPrimingExecuting = IsPriming;
@@ -180,6 +183,16 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
                 status.IsFilterBackFlushExecuting = IsFilterBackFlushing;
                 return m_statusBO.SerializeCurrentStatus();
             }
+        }
+
+        /// <summary>A run of the host starts (true) or ends (false); the status says whether an acquisition job is executing.</summary>
+        public void SetAcquisitionJobExecuting(bool executing)
+        {
+            lock (m_lock)
+            {
+                IsAcquisitionJobExecuting = executing;
+            }
+            OnStatusChanged();
         }
 
         /// <summary>The sampler the driver works with (none: present false, empty id, zero volumes).</summary>

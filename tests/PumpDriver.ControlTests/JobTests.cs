@@ -87,6 +87,8 @@ namespace PumpDriver.ControlTests
                 Assert.Equal(new[] { "Get device settings", "Switch power: On", "Prime: on", "Update device settings" }, d.Module.ReceivedCommands.Skip(1));
                 Assert.Equal(PumpPowerEnum.On, d.Module.PumpPower);
                 Assert.True(d.Module.IsPriming);
+                Assert.True(d.Module.IsExtendedPurging);
+                Assert.True(d.Item<SwitchPurgeOffItem>().Enabled);
                 PumpValveClusterDeviceSettings s = d.Settings;
                 Assert.Equal(Tuple.Create(SealWashOptionEnum.Periodic, 10.0, 2.0, SealWashRunModeEnum.WhilePumpOn), Tuple.Create(s.SealWash.Option, s.SealWash.Period, s.SealWash.PeriodDuration, s.SealWashRunMode));
                 Assert.Equal(Tuple.Create(true, 2.5, 30.0, 40.0, 60.0), Tuple.Create(s.ExtendedPurge.PurgeOn, s.ExtendedPurge.Flow, s.ExtendedPurge.Duration, s.ExtendedPurge.CompositionB, s.ExtendedPurge.CompositionA));

@@ -6,6 +6,7 @@ using Agilent.LCDrivers.RapidControl.PumpValveCluster.Actions;
 using Agilent.LCDrivers.RapidControl.RCDriverBase;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using static PumpDriver.ControlTests.Driver;
 
@@ -69,6 +70,27 @@ namespace PumpDriver.ControlTests
                 Assert.Equal("Please enter an integer or double within the range 0.00..360.00 min", error);
                 Assert.Equal(new[] { "Connect", "Get device settings" }, d.Module.ReceivedCommands);
                 Assert.Equal(0, d.Settings.ExtendedPurge.Duration);
+            }
+        }
+
+        [Fact]
+        public void BottleFillings_RefusesAFillingAboveTheCapacity_AndShowsTheErrorInItsCell()
+        {
+            using (var d = new Driver("G4220B"))
+            {
+                string error = null;
+                bool accepted = RunDialog(d.Item<BottleFillingsItem>(),
+                    form => Find<UltraGrid>(form, "ultraGridBottles").Rows[0].Cells["BottleFilling"].Value = 120.0,
+                    form =>
+                    {
+                        DataGridView view = Find<DataGridView>(Find<UltraGrid>(form, "ultraGridBottles"), v => true);
+                        DataGridViewCell cell = view.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "BottleFilling");
+                        error = cell.ErrorText;
+                    });
+
+                Assert.False(accepted);
+                Assert.Contains("120", error);
+                Assert.Equal(new[] { "Connect", "Get device settings" }, d.Module.ReceivedCommands);
             }
         }
 
