@@ -22,8 +22,8 @@ namespace ColumnCompExample
   status CONFIG [STATUS.xml]            status texts, ID tag states, next valve position
   command CONFIG COMMAND.xml            the command read from XML
   settings CONFIG [SETTINGS.xml]        device settings and their validation
-  diag CONFIG                           run start/stop records
-  tags CONFIG                           column ID tags: defaults, configuration update
+  diag CONFIG [DIAG.xml]                run start/stop records
+  tags CONFIG [TARGET]                  column ID tags: defaults, update to the TARGET config (default G4283A)
   driveritems CONFIG [METHOD.xml]       valve position item, timetable driver items, column tags engine
   report CONFIG [METHOD.xml]            report names and value texts, valve version lists";
 
@@ -42,8 +42,8 @@ namespace ColumnCompExample
                     case "status": Status(Arg(args, 1), Arg(args, 2)); break;
                     case "command": Command(Arg(args, 1), Arg(args, 2)); break;
                     case "settings": Settings(Arg(args, 1), Arg(args, 2)); break;
-                    case "diag": Diag(Arg(args, 1)); break;
-                    case "tags": Tags(Arg(args, 1)); break;
+                    case "diag": Diag(Arg(args, 1), Arg(args, 2)); break;
+                    case "tags": Tags(Arg(args, 1), Arg(args, 2)); break;
                     case "driveritems": DriverItems(Arg(args, 1), Arg(args, 2)); break;
                     case "report": Report(Arg(args, 1), Arg(args, 2)); break;
                     default: Console.WriteLine(Usage); return 2;
@@ -82,7 +82,7 @@ namespace ColumnCompExample
         {
             var list = new List<BOValidationError>(errors);
             Console.WriteLine("{0}: {1}", title, list.Count == 0 ? "none" : list.Count.ToString());
-            foreach (BOValidationError e in list) Console.WriteLine("  {0}: {1}", e.PropertyPath, e.Message);
+            foreach (BOValidationError e in list) Console.WriteLine("  {0}: {1}{2}", e.PropertyPath, e.Message, string.IsNullOrEmpty(e.Unit) ? "" : " (" + e.Unit + ")");
         }
 
         private static void Capabilities()
@@ -110,6 +110,11 @@ namespace ColumnCompExample
         private static void PrintMethod(ColumnCompMethodBO bo)
         {
             Console.WriteLine(bo.SerializeCurrentMethod());
+            PrintTimetable(bo);
+        }
+
+        private static void PrintTimetable(ColumnCompMethodBO bo)
+        {
             foreach (TimeTableEntryBaseType e in bo.Method.Timetable.TimetableEntry)
                 Console.WriteLine("  {0,8} {1}: {2}", e.Time, e.Function, e.Parameter);
         }
@@ -150,10 +155,12 @@ namespace ColumnCompExample
             if (statusFile != null) bo.DeserializeCurrentStatus(File.ReadAllText(statusFile));
             ColumnCompStatus s = bo.Status;
             Console.WriteLine(bo.SerializeCurrentStatus());
+            Console.WriteLine("{0}, {1}, {2}, runtime {3}, {4}, {5}", s.NotReadyState, s.ErrorState, s.RunState, s.Runtime, s.ConnectionState, s.AcquisitionJobState);
             Console.WriteLine("thermostat on: {0}; left {1} {2} (set {3})", s.ThermostatOn, s.LeftTemperature.ActualTemperature,
                 s.LeftTemperature.ActualTemperature_Unit, bo.GetEnumValue(s.LeftTemperature.TemperatureControlMode));
-            if (s.LeftColumnTagSpecified) Console.WriteLine("left column tag: " + bo.GetEnumValue(s.LeftColumnTag.State));
-            if (s.RightColumnTagSpecified) Console.WriteLine("right column tag: " + bo.GetEnumValue(s.RightColumnTag.State));
+            bo.UpdateTagStatusTexts(s);
+            if (s.LeftColumnTagSpecified) Console.WriteLine("left column tag: " + s.LeftColumnTagId);
+            if (s.RightColumnTagSpecified) Console.WriteLine("right column tag: " + s.RightColumnTagId);
             if (configBO.Config.ColumnValveVersionSpecified)
             {
                 Console.WriteLine("valve position: {0}", bo.GetEnumValue(s.ColumnSwitchingValvePosition));
@@ -178,9 +185,10 @@ namespace ColumnCompExample
             PrintErrors("validation errors", bo.Settings.Validate());
         }
 
-        private static void Diag(string config)
+        private static void Diag(string config, string diagFile)
         {
             var bo = (ColumnCompDiagBO)((IDiagBOService)Services.Service).Create(LoadConfig(config));
+            if (diagFile != null) bo.DeserializeCurrentDiag(File.ReadAllText(diagFile));
             bo.Diag.NotifyRunStart();
             Console.WriteLine("after run start:");
             Console.WriteLine(bo.SerializeCurrentDiag());
@@ -195,14 +203,14 @@ namespace ColumnCompExample
             Console.WriteLine("right tag: {0}", tags.RightTagSpecified ? tags.RightTag.State.ToString() : "not supported");
         }
 
-        private static void Tags(string config)
+        private static void Tags(string config, string target)
         {
             ColumnCompConfigBO configBO = LoadConfig(config);
             ColumnTagsBO bo = ((IColumnTagsBOService)Services.Service).Create(configBO.Config);
             bo.SetDefaults();
             Console.WriteLine("defaults for {0}:", configBO.Config.ModuleType);
             PrintTags(bo.Tags);
-            ColumnCompConfigBO other = LoadConfig("G4283A");
+            ColumnCompConfigBO other = LoadConfig(target ?? "G4283A");
             bo.Tags.UpdateConfiguration(other.Config);
             Console.WriteLine("after update to {0}:", other.Config.ModuleType);
             PrintTags(bo.Tags);
@@ -232,6 +240,7 @@ namespace ColumnCompExample
             List<ComplexTimeTableEntryValue> values = timetable.GetValue();
             foreach (ComplexTimeTableEntryValue v in values) Console.WriteLine("  " + v);
             Console.WriteLine("set back: " + timetable.SetValue(values));
+            PrintTimetable(methodBO);
 
             ColumnTagsBO tagsBO = ((IColumnTagsBOService)Services.Service).Create(configBO.Config);
             var engine = new ColumnTagsAutomationEngine(configBO.Config, tagsBO.Tags, tagsBO.Tags, AutomationEngineMode.ReadOnly);

@@ -41,12 +41,23 @@ namespace Agilent.DriverBase.DriverBaseBO
         {
             base.OnCopyFromSerializer(serObj);
             m_deviceCapabilities.Clear();
+            Ser.DeviceUnitsType units = ((Ser.CapabilitiesBaseType)serObj).DeviceUnits;
             foreach (Ser.DeviceCapabilityBaseType serCap in ((Ser.CapabilitiesBaseType)serObj).DeviceCapability ?? new List<Ser.DeviceCapabilityBaseType>())
             {
                 DeviceCapabilityBaseType cap = OnCreateDeviceCapability();
                 cap.FromSerializer(serCap);
+                cap.Units = GetUnits(units, cap.ModuleType);
                 m_deviceCapabilities.Add(cap);
             }
+        }
+
+        /// <summary>The unit definitions of a module type: its own module units, else the default units.</summary>
+        private static List<Ser.UnitDefinitionType> GetUnits(Ser.DeviceUnitsType units, string moduleType)
+        {
+            Ser.UnitDictionaryType dictionary = units?.DefaultUnits;
+            foreach (Ser.DeviceUnitsTypeModuleUnits moduleUnits in units?.ModuleUnits ?? new List<Ser.DeviceUnitsTypeModuleUnits>())
+                if (string.Equals(moduleUnits.ModuleType, moduleType, StringComparison.OrdinalIgnoreCase)) dictionary = moduleUnits;
+            return dictionary?.UnitDefinition ?? new List<Ser.UnitDefinitionType>();
         }
     }
 
@@ -65,6 +76,24 @@ namespace Agilent.DriverBase.DriverBaseBO
         public List<Ser.SignalProperties> AuxTraces { get; set; } = new List<Ser.SignalProperties>();
         public List<Ser.SignalProperties> MonitorTraces { get; set; } = new List<Ser.SignalProperties>();
         public List<Ser.ExpectedTracesProperties> ExpectedTraces { get; set; } = new List<Ser.ExpectedTracesProperties>();
+        public List<Ser.UnitDefinitionType> Units { get; set; } = new List<Ser.UnitDefinitionType>();
+
+        /// <summary>Gives each value of the object and its nested objects that carries a unit (P_Unit) the unit, format string
+        /// and input mask of the unit definition whose property name P ends with (Temperature: ActualTemperature, SetTemperature).</summary>
+        public void ApplyUnits(BusinessObject target)
+        {
+            foreach (PropertyInfo unit in target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
+            {
+                if (!unit.Name.EndsWith("_Unit", StringComparison.Ordinal) || !unit.CanWrite || unit.PropertyType != typeof(string)) continue;
+                string name = unit.Name.Substring(0, unit.Name.Length - "_Unit".Length);
+                Ser.UnitDefinitionType definition = Units.Find(d => d.BaseUnit != null && name.EndsWith(d.PropertyName, StringComparison.Ordinal));
+                if (definition == null) continue;
+                unit.SetValue(target, DriverLibrary.UnitHelper.GetUnitString(definition.BaseUnit.Unit), null);
+                target.GetType().GetProperty(name + "_FormatString")?.SetValue(target, definition.BaseUnit.FormatString, null);
+                target.GetType().GetProperty(name + "_InputMask")?.SetValue(target, definition.BaseUnit.MaskString, null);
+            }
+            foreach (BusinessObject nested in target.NestedObjects) ApplyUnits(nested);
+        }
 
         /// <summary>Creates an empty capability of the same type against another root.</summary>
         protected abstract DeviceCapabilityBaseType CreateDeviceCapability(CapabilitiesBaseType root);
@@ -88,6 +117,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             AuxTraces = s.AuxTraces;
             MonitorTraces = s.MonitorTraces;
             ExpectedTraces = s.ExpectedTraces;
+            Units = s.Units;
         }
 
         protected override void OnCopyFromSerializer(object serObj)
@@ -741,6 +771,7 @@ namespace Agilent.DriverBase.DriverBaseBO
             ((MethodBaseTypeTimetable)FullDefault).FillLimit(defaultData);
             var entry = OnCreateTimeTableEntry(t, Root, lower, upper, fullDefault, defaultData);
             entry.CopyFrom(defaultData);
+            foreach (var e in new[] { lower, upper, fullDefault, defaultData, entry }) Root.Configuration?.DeviceCapability?.ApplyUnits(e);
             return entry;
         }
 

@@ -331,7 +331,15 @@ namespace Agilent.DriverBase.DriverItems
             foreach (XmlElement item in doc.GetElementsByTagName("DriverItem"))
                 foreach (XmlNode section in item.ChildNodes)
                     if (section is XmlElement) Collect(section, string.Empty, paths);
+            paths.RemoveAll(path => !IsSpecified(CurrentDataRoot, path));
             return paths;
+        }
+
+        /// <summary>False when the data root's property a path starts with has a Specified flag that is false, e.g. a tag the module does not support.</summary>
+        private static bool IsSpecified(object root, string path)
+        {
+            PropertyInfo specified = FindProperty(root.GetType(), path.Split('.')[0] + "Specified");
+            return specified == null || specified.PropertyType != typeof(bool) || (bool)specified.GetValue(root, null);
         }
 
         private static void Collect(XmlNode node, string prefix, List<string> paths)

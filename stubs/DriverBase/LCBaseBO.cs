@@ -239,6 +239,7 @@ namespace Agilent.LCDrivers.LCBaseBO
             DefaultMethod = Load(MethodPart.DataType.Default, keys.MethodDefault);
             Method = (TMethod)m_methodConfiguration.CreateMethod(LowerLimit, UpperLimit, FullDefault, DefaultMethod);
             Method.CopyFrom(DefaultMethod);
+            foreach (TMethod method in new[] { LowerLimit, UpperLimit, FullDefault, DefaultMethod, Method }) config.DeviceCapability.ApplyUnits(method);
         }
 
         public TMethod Method { get; }
@@ -336,6 +337,93 @@ namespace Agilent.LCDrivers.LCBaseBO
         protected LCStatusBaseType(ConfigBaseType configuration) : base(configuration) { }
 
         protected LCStatusBaseType(ConfigBaseType configuration, LCStatusBaseType defaultData) : base(configuration, defaultData) { }
+
+        public string SchemaVersion { get; set; }
+        public Ser.DeviceReadyStates NotReadyState { get; set; }
+        public int NotReadyType { get; set; }
+        public string NotReadyText { get; set; }
+        public Ser.DeviceErrorStates ErrorState { get; set; }
+        public string ErrorText { get; set; }
+        public Ser.DeviceRunStates RunState { get; set; }
+        public double Runtime { get; set; }
+        public double Posttime { get; set; }
+        public Ser.DeviceConnectionStates ConnectionState { get; set; }
+        public string ConnectionStateText { get; set; }
+        public double MethodRuntime { get; set; }
+        public double MethodPosttime { get; set; }
+        public Ser.AcquisitionJobStateEnum AcquisitionJobState { get; set; }
+        public int NotifyOnAccessRightsChanged { get; set; }
+        public Ser.EMFStatusType EMFStatus { get; set; }
+        public string FirmwareVersion { get; set; }
+        public bool ErrorMethodDefined { get; set; }
+        public bool ErrorMethodSupported { get; set; }
+
+        /// <summary>The status fields go through a serializer object, so the copy and the XML take the same fields.</summary>
+        protected override void OnCopyFrom(IBusinessObject src)
+        {
+            base.OnCopyFrom(src);
+            var s = new Ser.LCStatusBaseType();
+            ((LCStatusBaseType)src).CopyStatusTo(s);
+            CopyStatusFrom(s);
+        }
+
+        protected override void OnCopyFromSerializer(object serObj)
+        {
+            base.OnCopyFromSerializer(serObj);
+            CopyStatusFrom((Ser.LCStatusBaseType)serObj);
+        }
+
+        protected override void OnCopyToSerializer(object serObj)
+        {
+            base.OnCopyToSerializer(serObj);
+            CopyStatusTo((Ser.LCStatusBaseType)serObj);
+        }
+
+        private void CopyStatusFrom(Ser.LCStatusBaseType s)
+        {
+            SchemaVersion = s.schemaVersion;
+            NotReadyState = s.NotReadyState;
+            NotReadyType = s.NotReadyType;
+            NotReadyText = s.NotReadyText;
+            ErrorState = s.ErrorState;
+            ErrorText = s.ErrorText;
+            RunState = s.RunState;
+            Runtime = s.Runtime;
+            Posttime = s.Posttime;
+            ConnectionState = s.ConnectionState;
+            ConnectionStateText = s.ConnectionStateText;
+            MethodRuntime = s.MethodRuntime;
+            MethodPosttime = s.MethodPosttime;
+            AcquisitionJobState = s.AcquisitionJobState;
+            NotifyOnAccessRightsChanged = s.NotifyOnAccessRightsChanged;
+            EMFStatus = s.EMFStatus;
+            FirmwareVersion = s.FirmwareVersion;
+            ErrorMethodDefined = s.ErrorMethodDefined;
+            ErrorMethodSupported = s.ErrorMethodSupported;
+        }
+
+        private void CopyStatusTo(Ser.LCStatusBaseType s)
+        {
+            s.schemaVersion = SchemaVersion;
+            s.NotReadyState = NotReadyState;
+            s.NotReadyType = NotReadyType;
+            s.NotReadyText = NotReadyText;
+            s.ErrorState = ErrorState;
+            s.ErrorText = ErrorText;
+            s.RunState = RunState;
+            s.Runtime = Runtime;
+            s.Posttime = Posttime;
+            s.ConnectionState = ConnectionState;
+            s.ConnectionStateText = ConnectionStateText;
+            s.MethodRuntime = MethodRuntime;
+            s.MethodPosttime = MethodPosttime;
+            s.AcquisitionJobState = AcquisitionJobState;
+            s.NotifyOnAccessRightsChanged = NotifyOnAccessRightsChanged;
+            s.EMFStatus = EMFStatus;
+            s.FirmwareVersion = FirmwareVersion;
+            s.ErrorMethodDefined = ErrorMethodDefined;
+            s.ErrorMethodSupported = ErrorMethodSupported;
+        }
     }
 
     public abstract class LCStatusBaseBO<TStatus, TConfigBO, TConfig> : DriverBOBase, IGenericStatusBO, IStatusSettingsBO
@@ -351,6 +439,8 @@ namespace Agilent.LCDrivers.LCBaseBO
             if (!string.IsNullOrEmpty(key)) DefaultStatus.FromSerializer(ReadXml(GetXmlResourceString(key)));
             Status = CreateStatus(configBO.Config, DefaultStatus);
             Status.CopyFrom(DefaultStatus);
+            configBO.Config.DeviceCapability.ApplyUnits(DefaultStatus);
+            configBO.Config.DeviceCapability.ApplyUnits(Status);
         }
 
         public TConfigBO ConfigBO { get; }
@@ -382,6 +472,8 @@ namespace Agilent.LCDrivers.LCBaseBO
             ConfigBO = configBO;
             DefaultDiag = CreateDiag(configBO.Config);
             Diag = CreateDiag(configBO.Config, DefaultDiag);
+            configBO.Config.DeviceCapability.ApplyUnits(DefaultDiag);
+            configBO.Config.DeviceCapability.ApplyUnits(Diag);
         }
 
         public TConfigBO ConfigBO { get; }
@@ -576,7 +668,17 @@ namespace Agilent.LCDrivers.LCBaseBO
 
         public virtual string GetEnumValue(Enum value)
         {
-            return m_resourceManager.GetString("Enum_" + value.GetType().Name + "_" + value) ?? value.ToString();
+            return m_resourceManager.GetString("Enum_" + value.GetType().Name + "_" + GetEnumKey(value)) ?? value.ToString();
+        }
+
+        /// <summary>The valve positions' texts are keyed ValvePos_N, ValvePos_UseCurrent and ValvePos_NextAfterRun (ValvePos_Next in the timetable).</summary>
+        private static string GetEnumKey(Enum value)
+        {
+            if (!(value is ValvePositionEnum) && !(value is ValvePositionTTEnum)) return value.ToString();
+            string name = value.ToString();
+            if (name.StartsWith("Position", StringComparison.Ordinal)) return "ValvePos_" + name.Substring("Position".Length);
+            if (name == "CurrentPosition") return "ValvePos_UseCurrent";
+            return value is ValvePositionTTEnum ? "ValvePos_Next" : "ValvePos_NextAfterRun";
         }
 
         public virtual void GetPropertyStrings(string propertyName, object propertyValue, int rowIndex, string formatString, out string localizedName, out string localizedValue)

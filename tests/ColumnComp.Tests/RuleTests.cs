@@ -71,10 +71,11 @@ namespace ColumnComp.Tests
 
             Assert.Equal(expectedErrors, errors.Count);
             if (expectedErrors == 0) return;
+            var texts = new System.Resources.ResourceManager("Agilent.LCDrivers.ColumnComp.BusinessObjects.Resources.ColumnCompMethodResources", typeof(ColumnCompMethodBO).Assembly);
             Assert.Equal(new[]
             {
-                "ColumnValvePosition: Column Valve Position: 'Position" + n + "' is not allowed with the current configuration.",
-                "Timetable_TimetableEntry_ColumnValvePosition: Column Valve Position: 'Position" + n + "' is not allowed with the current configuration.",
+                "ColumnValvePosition: Column Valve Position: '" + texts.GetString("Enum_ValvePositionEnum_ValvePos_" + n) + "' is not allowed with the current configuration.",
+                "Timetable_TimetableEntry_ColumnValvePosition: Column Valve Position: '" + texts.GetString("Enum_ValvePositionTTEnum_ValvePos_" + n) + "' is not allowed with the current configuration.",
             }, errors);
             bo.MakePlausible();
             Assert.Equal(ValvePositionEnum.Position1, bo.Method.ColumnValvePosition);

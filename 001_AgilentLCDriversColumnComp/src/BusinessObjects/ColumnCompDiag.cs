@@ -23,10 +23,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 		public ColumnCompDiag(ColumnCompConfig configuration, ColumnCompDiag defaultData)
 			: base(configuration, defaultData)
 		{
-			// The default data is passed only to the base; the run records here are built without
-			// defaults, unlike RunStartStopType.
-			m_runStart = new RunStartStopType(this);
-			m_runStop = new RunStartStopType(this);
+			// The run records take their defaults from the default records, as RunStartStopType
+			// reads a missing right temperature from its default.
+			m_runStart = new RunStartStopType(this, defaultData.RunStart);
+			m_runStop = new RunStartStopType(this, defaultData.RunStop);
 			RegisterNestedObject(m_runStart);
 			RegisterNestedObject(m_runStop);
 		}
