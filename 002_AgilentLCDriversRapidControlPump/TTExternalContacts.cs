@@ -7,6 +7,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Agilent.LCDrivers.RapidControl.PumpValveCluster.Resources;
 
 namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
@@ -169,11 +170,11 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             switch (state)
             {
                 case ExtContactsModeEnum.High:
-                    return "Closed";
+                    return PumpValveClusterResources.String_ContactClosed;
                 case ExtContactsModeEnum.Low:
-                    return "Open";
+                    return PumpValveClusterResources.String_ContactOpen;
                 case ExtContactsModeEnum.DontCare:
-                    return "No change";
+                    return PumpValveClusterResources.String_ContactNoChange;
                 default:
                     return state.ToString();
             }

@@ -5,13 +5,15 @@ using System.Globalization;
 using System.Reflection;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
 
 using SolventTypeSupport = Agilent.LCDrivers.Pump.BusinessObjects.SolventTypeSupport;
+using static Agilent.LCDrivers.PumpValveCluster.BusinessObjects.PropertyChange;
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
-    /// <summary>A part of the cluster config: knows its config and raises a change for each set value.</summary>
+    /// <summary>A part of the cluster config: knows its config.</summary>
     public abstract class ClusterConfigPart : BusinessObject
     {
         protected ClusterConfigPart(PumpValveClusterConfig root) { Root = root; }
@@ -19,14 +21,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         [Browsable(false)]
         [NoLimitCheck(true)]
         public PumpValveClusterConfig Root { get; }
-
-        protected bool Set<T>(ref T field, T value, string name)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return false;
-            field = value;
-            OnPropertyChanged(name);
-            return true;
-        }
 
         internal static List<EnumerationValue> EnumList<T>(IEnumerable<T> values, Func<T, string> text)
         {
@@ -65,10 +59,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public MixerTypeEnum MixerType
         {
             get { return m_mixerType; }
-            set { if (Set(ref m_mixerType, value, "MixerType")) OnPropertyChanged("CustomMixerSpecified"); }
+            set { if (Set(ref m_mixerType, value, "MixerType", OnPropertyChanged)) OnPropertyChanged("CustomMixerSpecified"); }
         }
 
-        public string CustomMixer { get { return m_customMixer; } set { Set(ref m_customMixer, value ?? string.Empty, "CustomMixer"); } }
+        public string CustomMixer { get { return m_customMixer; } set { Set(ref m_customMixer, value ?? string.Empty, "CustomMixer", OnPropertyChanged); } }
 
         public bool CustomMixerSpecified { get { return MixerType == MixerTypeEnum.Custom; } }
 
@@ -89,11 +83,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public EmulationTargetSamplerType(PumpValveClusterConfig root) : base(root) { }
 
-        public string Type { get { return m_type; } set { Set(ref m_type, value ?? string.Empty, "Type"); } }
+        public string Type { get { return m_type; } set { Set(ref m_type, value ?? string.Empty, "Type", OnPropertyChanged); } }
         /// <summary>Seat volume (µl).</summary>
-        public double Seat { get { return m_seat; } set { Set(ref m_seat, value, "Seat"); } }
+        public double Seat { get { return m_seat; } set { Set(ref m_seat, value, "Seat", OnPropertyChanged); } }
         /// <summary>Syringe volume (µl).</summary>
-        public double Syringe { get { return m_syringe; } set { Set(ref m_syringe, value, "Syringe"); } }
+        public double Syringe { get { return m_syringe; } set { Set(ref m_syringe, value, "Syringe", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src)
         {
@@ -123,30 +117,30 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             RegisterNestedObject(EmulationTargetSampler);
         }
 
-        public string ModuleType { get { return m_moduleType; } internal set { Set(ref m_moduleType, value ?? string.Empty, "ModuleType"); } }
-        public string SerialNumber { get { return m_serialNumber; } set { Set(ref m_serialNumber, value ?? string.Empty, "SerialNumber"); } }
-        public string FirmwareRevision { get { return m_firmwareRevision; } set { Set(ref m_firmwareRevision, value ?? string.Empty, "FirmwareRevision"); } }
-        public PumpSubConfigPressureUnit PressureUnit { get { return m_pressureUnit; } set { Set(ref m_pressureUnit, value, "PressureUnit"); } }
+        public string ModuleType { get { return m_moduleType; } internal set { Set(ref m_moduleType, value ?? string.Empty, "ModuleType", OnPropertyChanged); } }
+        public string SerialNumber { get { return m_serialNumber; } set { Set(ref m_serialNumber, value ?? string.Empty, "SerialNumber", OnPropertyChanged); } }
+        public string FirmwareRevision { get { return m_firmwareRevision; } set { Set(ref m_firmwareRevision, value ?? string.Empty, "FirmwareRevision", OnPropertyChanged); } }
+        public PumpSubConfigPressureUnit PressureUnit { get { return m_pressureUnit; } set { Set(ref m_pressureUnit, value, "PressureUnit", OnPropertyChanged); } }
 
         public bool IsSealWashInstalled
         {
             get { return m_isSealWashInstalled; }
-            set { if (Set(ref m_isSealWashInstalled, value, "IsSealWashInstalled")) Root?.OnPumpOptionChanged(); }
+            set { if (Set(ref m_isSealWashInstalled, value, "IsSealWashInstalled", OnPropertyChanged)) Root?.OnPumpOptionChanged(); }
         }
 
         public bool IsSolventSelectionValveInstalled
         {
             get { return m_isSolventSelectionValveInstalled; }
-            set { if (Set(ref m_isSolventSelectionValveInstalled, value, "IsSolventSelectionValveInstalled")) Root?.OnPumpOptionChanged(); }
+            set { if (Set(ref m_isSolventSelectionValveInstalled, value, "IsSolventSelectionValveInstalled", OnPropertyChanged)) Root?.OnPumpOptionChanged(); }
         }
 
         public bool IsExternalContactsBoardInstalled
         {
             get { return m_isExternalContactsBoardInstalled; }
-            set { if (Set(ref m_isExternalContactsBoardInstalled, value, "IsExternalContactsBoardInstalled")) Root?.OnPumpOptionChanged(); }
+            set { if (Set(ref m_isExternalContactsBoardInstalled, value, "IsExternalContactsBoardInstalled", OnPropertyChanged)) Root?.OnPumpOptionChanged(); }
         }
 
-        public bool IsEmulationModeEnabled { get { return m_isEmulationModeEnabled; } set { Set(ref m_isEmulationModeEnabled, value, "IsEmulationModeEnabled"); } }
+        public bool IsEmulationModeEnabled { get { return m_isEmulationModeEnabled; } set { Set(ref m_isEmulationModeEnabled, value, "IsEmulationModeEnabled", OnPropertyChanged); } }
 
         /// <summary>The pump type supports the ISET emulation.</summary>
         public bool IsEmulationModeEnabledSpecified { get { return Root != null && Root.SupportedPumpCapabilities.IsEmulationModeSupported; } }
@@ -159,7 +153,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public bool EmulationTargetSamplerSpecified
         {
             get { return m_emulationTargetSamplerSpecified; }
-            set { Set(ref m_emulationTargetSamplerSpecified, value, "EmulationTargetSamplerSpecified"); }
+            set { Set(ref m_emulationTargetSamplerSpecified, value, "EmulationTargetSamplerSpecified", OnPropertyChanged); }
         }
 
         /// <summary>The pressure unit as business-object unit.</summary>
@@ -185,7 +179,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             switch (m)
             {
-                case MixerTypeEnum.None: return "None";
+                case MixerTypeEnum.None: return PumpValveClusterResources.String_MixerNone;
                 case MixerTypeEnum.Mixer35ul: return "35 \u00b5l";
                 case MixerTypeEnum.Mixer100ul: return "100 \u00b5l";
                 case MixerTypeEnum.Mixer380ul: return "380 \u00b5l";
@@ -298,7 +292,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             get { return m_moduleType; }
             set
             {
-                if (!Set(ref m_moduleType, value ?? string.Empty, "ModuleType")) return;
+                if (!Set(ref m_moduleType, value ?? string.Empty, "ModuleType", OnPropertyChanged)) return;
                 IList<ValveVersionEnum> versions = PossibleVersions;
                 if (versions.Count > 0 && !versions.Contains(ValveVersion)) ValveVersion = versions[0];
                 OnPropertyChanged("ValveVersionSpecified");
@@ -306,14 +300,14 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             }
         }
 
-        public string SerialNumber { get { return m_serialNumber; } set { Set(ref m_serialNumber, value ?? string.Empty, "SerialNumber"); } }
-        public string FirmwareRevision { get { return m_firmwareRevision; } set { Set(ref m_firmwareRevision, value ?? string.Empty, "FirmwareRevision"); } }
-        public string ValveDescription { get { return m_valveDescription; } set { Set(ref m_valveDescription, value ?? string.Empty, "ValveDescription"); } }
+        public string SerialNumber { get { return m_serialNumber; } set { Set(ref m_serialNumber, value ?? string.Empty, "SerialNumber", OnPropertyChanged); } }
+        public string FirmwareRevision { get { return m_firmwareRevision; } set { Set(ref m_firmwareRevision, value ?? string.Empty, "FirmwareRevision", OnPropertyChanged); } }
+        public string ValveDescription { get { return m_valveDescription; } set { Set(ref m_valveDescription, value ?? string.Empty, "ValveDescription", OnPropertyChanged); } }
 
         public ValveVersionEnum ValveVersion
         {
             get { return m_valveVersion; }
-            set { if (Set(ref m_valveVersion, value, "ValveVersion")) OnPropertyChanged("ValveVersionDisplayName"); }
+            set { if (Set(ref m_valveVersion, value, "ValveVersion", OnPropertyChanged)) OnPropertyChanged("ValveVersionDisplayName"); }
         }
 
         /// <summary>The valve type takes more than one head version, so the version is chosen.</summary>
@@ -338,7 +332,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             string name = version.ToString().Substring("Item".Length);
             int port = name.IndexOf("Port", StringComparison.Ordinal);
-            return string.Format(CultureInfo.CurrentCulture, "{0} ports / {1} positions", name.Substring(0, port),
+            return string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.String_ValveVersion, name.Substring(0, port),
                 LCBaseBO.LCValveDeviceHelper.GetNumberOfPositions(version));
         }
 
@@ -384,9 +378,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public PumpChannelEnum Channel { get; private set; }
 
-        public string ChannelDescription { get { return "Channel " + Channel; } }
+        public string ChannelDescription { get { return string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.String_ChannelDescription, Channel); } }
 
-        public string ValveDescription { get { return m_valveDescription; } set { Set(ref m_valveDescription, string.IsNullOrEmpty(value) ? PumpValveClusterConfig.NoValve : value, "ValveDescription"); } }
+        public string ValveDescription { get { return m_valveDescription; } set { Set(ref m_valveDescription, string.IsNullOrEmpty(value) ? PumpValveClusterConfig.NoValve : value, "ValveDescription", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src)
         {
@@ -420,7 +414,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public SolventDefinitionType Definition { get; } = new SolventDefinitionType();
 
-        public double Percent { get { return m_percent; } set { Set(ref m_percent, value, "Percent"); } }
+        public double Percent { get { return m_percent; } set { Set(ref m_percent, value, "Percent", OnPropertyChanged); } }
 
         /// <summary>Only extended solvent types carry a percentage.</summary>
         public bool PercentSpecified { get { return Root != null && Root.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.ExtendedSolventType; } }
@@ -449,18 +443,18 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public string Channel { get; private set; }
 
-        public string SolventName { get { return m_solventName; } set { Set(ref m_solventName, value ?? string.Empty, "SolventName"); } }
+        public string SolventName { get { return m_solventName; } set { Set(ref m_solventName, value ?? string.Empty, "SolventName", OnPropertyChanged); } }
 
         public ExtendedSolventModeEnum Mode
         {
             get { return m_mode; }
-            set { if (Set(ref m_mode, value, "Mode")) { OnPropertyChanged("GenericModeSpecified"); OnPropertyChanged("SolventDescriptionSpecified"); } }
+            set { if (Set(ref m_mode, value, "Mode", OnPropertyChanged)) { OnPropertyChanged("GenericModeSpecified"); OnPropertyChanged("SolventDescriptionSpecified"); } }
         }
 
         /// <summary>The pump works with extended solvent types, which may be specific or generic.</summary>
         public bool ModeSpecified { get { return Root != null && Root.SupportedPumpCapabilities.SolventTypeDefinitionSupported == SolventTypeSupport.ExtendedSolventType; } }
 
-        public GenericSolventEnum GenericMode { get { return m_genericMode; } set { Set(ref m_genericMode, value, "GenericMode"); } }
+        public GenericSolventEnum GenericMode { get { return m_genericMode; } set { Set(ref m_genericMode, value, "GenericMode", OnPropertyChanged); } }
 
         public bool GenericModeSpecified { get { return ModeSpecified && Mode == ExtendedSolventModeEnum.Generic; } }
 

@@ -8,33 +8,23 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Properties;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
+using static Agilent.LCDrivers.PumpValveCluster.BusinessObjects.PropertyChange;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
-    /// <summary>A part of the device settings: raises a change for each set value.</summary>
-    public abstract class DeviceSettingsPart : BusinessObject
-    {
-        protected bool Set<T>(ref T field, T value, string name)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return false;
-            field = value;
-            OnPropertyChanged(name);
-            return true;
-        }
-    }
-
     /// <summary>Seal wash: off, a single wash (min), or periodic washes (period and on-time, min).</summary>
-    public class SealWashType : DeviceSettingsPart
+    public class SealWashType : BusinessObject
     {
         private SealWashOptionEnum m_option;
         private double m_singleWashDuration, m_period, m_periodDuration;
 
-        public SealWashOptionEnum Option { get { return m_option; } set { Set(ref m_option, value, "Option"); } }
-        public double SingleWashDuration { get { return m_singleWashDuration; } set { Set(ref m_singleWashDuration, value, "SingleWashDuration"); } }
-        public double Period { get { return m_period; } set { Set(ref m_period, value, "Period"); } }
-        public double PeriodDuration { get { return m_periodDuration; } set { Set(ref m_periodDuration, value, "PeriodDuration"); } }
+        public SealWashOptionEnum Option { get { return m_option; } set { Set(ref m_option, value, "Option", OnPropertyChanged); } }
+        public double SingleWashDuration { get { return m_singleWashDuration; } set { Set(ref m_singleWashDuration, value, "SingleWashDuration", OnPropertyChanged); } }
+        public double Period { get { return m_period; } set { Set(ref m_period, value, "Period", OnPropertyChanged); } }
+        public double PeriodDuration { get { return m_periodDuration; } set { Set(ref m_periodDuration, value, "PeriodDuration", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src)
         {
@@ -48,13 +38,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     }
 
     /// <summary>Purge of the flow sensor: on/off and its duration (min).</summary>
-    public class PurgeType : DeviceSettingsPart
+    public class PurgeType : BusinessObject
     {
         private bool m_purgeOn;
         private double m_duration;
 
-        public bool PurgeOn { get { return m_purgeOn; } set { Set(ref m_purgeOn, value, "PurgeOn"); } }
-        public double Duration { get { return m_duration; } set { Set(ref m_duration, value, "Duration"); } }
+        public bool PurgeOn { get { return m_purgeOn; } set { Set(ref m_purgeOn, value, "PurgeOn", OnPropertyChanged); } }
+        public double Duration { get { return m_duration; } set { Set(ref m_duration, value, "Duration", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src) { var s = (PurgeType)src; PurgeOn = s.PurgeOn; Duration = s.Duration; }
 
@@ -64,7 +54,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     }
 
     /// <summary>Extended purge: on/off, duration (min), flow (ml/min) and composition (A takes what B, C and D leave).</summary>
-    public class ExtendedPurgeType : DeviceSettingsPart
+    public class ExtendedPurgeType : BusinessObject
     {
         private readonly PumpValveClusterDeviceSettings m_root;
         private bool m_purgeOn;
@@ -72,13 +62,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public ExtendedPurgeType(PumpValveClusterDeviceSettings root) { m_root = root; }
 
-        public bool PurgeOn { get { return m_purgeOn; } set { Set(ref m_purgeOn, value, "PurgeOn"); } }
-        public double Duration { get { return m_duration; } set { Set(ref m_duration, value, "Duration"); } }
-        public double Flow { get { return m_flow; } set { Set(ref m_flow, value, "Flow"); } }
+        public bool PurgeOn { get { return m_purgeOn; } set { Set(ref m_purgeOn, value, "PurgeOn", OnPropertyChanged); } }
+        public double Duration { get { return m_duration; } set { Set(ref m_duration, value, "Duration", OnPropertyChanged); } }
+        public double Flow { get { return m_flow; } set { Set(ref m_flow, value, "Flow", OnPropertyChanged); } }
         public double CompositionA { get { return 100 - CompositionB - (CompositionCSpecified ? CompositionC : 0) - (CompositionDSpecified ? CompositionD : 0); } }
-        public double CompositionB { get { return m_compositionB; } set { if (Set(ref m_compositionB, value, "CompositionB")) OnPropertyChanged("CompositionA"); } }
-        public double CompositionC { get { return m_compositionC; } set { if (Set(ref m_compositionC, value, "CompositionC")) OnPropertyChanged("CompositionA"); } }
-        public double CompositionD { get { return m_compositionD; } set { if (Set(ref m_compositionD, value, "CompositionD")) OnPropertyChanged("CompositionA"); } }
+        public double CompositionB { get { return m_compositionB; } set { if (Set(ref m_compositionB, value, "CompositionB", OnPropertyChanged)) OnPropertyChanged("CompositionA"); } }
+        public double CompositionC { get { return m_compositionC; } set { if (Set(ref m_compositionC, value, "CompositionC", OnPropertyChanged)) OnPropertyChanged("CompositionA"); } }
+        public double CompositionD { get { return m_compositionD; } set { if (Set(ref m_compositionD, value, "CompositionD", OnPropertyChanged)) OnPropertyChanged("CompositionA"); } }
         public bool CompositionCSpecified { get { return m_root.Channels > 2; } }
         public bool CompositionDSpecified { get { return m_root.Channels > 3; } }
 
@@ -101,7 +91,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     }
 
     /// <summary>A bottle: its name, filling and capacity (l). The bottle grid shows the errors the screen sets on it.</summary>
-    public class BottleSolvent : DeviceSettingsPart, IDataErrorInfoSet
+    public class BottleSolvent : BusinessObject, IDataErrorInfoSet
     {
         private readonly Dictionary<string, string> m_errors = new Dictionary<string, string>();
         private readonly PumpValveClusterConfig m_config;
@@ -125,10 +115,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         string IDataErrorInfo.this[string columnName] { get { string e; return m_errors.TryGetValue(columnName, out e) ? e : string.Empty; } }
 
-        public string Name { get { return m_name; } set { Set(ref m_name, value ?? string.Empty, "Name"); } }
+        public string Name { get { return m_name; } set { Set(ref m_name, value ?? string.Empty, "Name", OnPropertyChanged); } }
 
         /// <summary>The bottle's pump channel as the bottle grid shows it ("Channel A"); a bottle of no channel (the waste) by its name.</summary>
-        public string ChannelDescription { get { return System.Enum.IsDefined(typeof(PumpChannelEnum), Name) ? "Channel " + Name : Name; } }
+        public string ChannelDescription { get { return System.Enum.IsDefined(typeof(PumpChannelEnum), Name) ? string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.String_ChannelDescription, Name) : Name; } }
 
         /// <summary>The solvent configured on the bottle's channel (its first solvent selection valve inlet, e.g. "A1"); empty if none.</summary>
         public string SolventName
@@ -142,8 +132,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             }
         }
 
-        public double BottleFilling { get { return m_bottleFilling; } set { Set(ref m_bottleFilling, value, "BottleFilling"); } }
-        public double BottleMaxFilling { get { return m_bottleMaxFilling; } set { Set(ref m_bottleMaxFilling, value, "BottleMaxFilling"); } }
+        public double BottleFilling { get { return m_bottleFilling; } set { Set(ref m_bottleFilling, value, "BottleFilling", OnPropertyChanged); } }
+        public double BottleMaxFilling { get { return m_bottleMaxFilling; } set { Set(ref m_bottleMaxFilling, value, "BottleMaxFilling", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src) { var s = (BottleSolvent)src; Name = s.Name; BottleFilling = s.BottleFilling; BottleMaxFilling = s.BottleMaxFilling; }
 
@@ -153,13 +143,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     }
 
     /// <summary>A not-ready limit: on/off and its value.</summary>
-    public class NotReadyLimitType : DeviceSettingsPart
+    public class NotReadyLimitType : BusinessObject
     {
         private bool m_on;
         private double m_value;
 
-        public bool NotReadyLimitOn { get { return m_on; } set { Set(ref m_on, value, "NotReadyLimitOn"); } }
-        public double NotReadyLimitValue { get { return m_value; } set { Set(ref m_value, value, "NotReadyLimitValue"); } }
+        public bool NotReadyLimitOn { get { return m_on; } set { Set(ref m_on, value, "NotReadyLimitOn", OnPropertyChanged); } }
+        public double NotReadyLimitValue { get { return m_value; } set { Set(ref m_value, value, "NotReadyLimitValue", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src) { var s = (NotReadyLimitType)src; NotReadyLimitOn = s.NotReadyLimitOn; NotReadyLimitValue = s.NotReadyLimitValue; }
 
@@ -229,14 +219,14 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             foreach (BottleSolvent b in BottleSolvents) CheckBottle(errors, b);
             if (Config.SupportedPumpCapabilities.IsWasteBottleFillingSupported) CheckBottle(errors, WasteBottle);
             if (ExtendedPurgeSpecified && ExtendedPurge.CompositionA < 0)
-                errors.Add(new BOValidationError("CompositionB", "The extended purge composition exceeds 100 %.", ExtendedPurge, this));
+                errors.Add(new BOValidationError("CompositionB", PumpValveClusterResources.Validation_ExtendedPurgeComposition, ExtendedPurge, this));
             return errors;
         }
 
         private void CheckBottle(List<BOValidationError> errors, BottleSolvent b)
         {
             if (b.BottleFilling < 0 || b.BottleMaxFilling < 0 || b.BottleFilling > b.BottleMaxFilling)
-                errors.Add(new BOValidationError("BottleFilling", string.Format(CultureInfo.CurrentCulture, "Bottle {0}: the filling {1} must lie between 0 and the capacity {2}.", b.Name, b.BottleFilling, b.BottleMaxFilling), b, this));
+                errors.Add(new BOValidationError("BottleFilling", string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_BottleFilling, b.Name, b.BottleFilling, b.BottleMaxFilling), b, this));
         }
 
         protected override object CreateSerializerObject() { return new Ser.PumpValveClusterDeviceSettings(); }

@@ -5,11 +5,13 @@ using System.Globalization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.ISETBase.BusinessObjects;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
+using static Agilent.LCDrivers.PumpValveCluster.BusinessObjects.PropertyChange;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
-    /// <summary>A part of the cluster method: raises a change for each set value.</summary>
+    /// <summary>A part of the cluster method: knows its method.</summary>
     public abstract class ClusterMethodPart : MethodPart
     {
         protected ClusterMethodPart(MethodBaseType root, DataType type) : base(root, type) { }
@@ -20,14 +22,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         [Browsable(false)]
         [NoLimitCheck(true)]
         public PumpValveClusterMethod Method { get { return (PumpValveClusterMethod)Root; } }
-
-        protected bool Set<T>(ref T field, T value, string name)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return false;
-            field = value;
-            OnPropertyChanged(name);
-            return true;
-        }
     }
 
     /// <summary>One pump channel's share of the solvent composition. Channel A takes what the others leave.</summary>
@@ -50,7 +44,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public bool Used
         {
             get { return PumpChannel == 0 || m_used; }
-            set { if (PumpChannel != 0 && Set(ref m_used, value, "Used")) { OnPropertyChanged("PercentageSpecified"); Method.OnCompositionChanged(); } }
+            set { if (PumpChannel != 0 && Set(ref m_used, value, "Used", OnPropertyChanged)) { OnPropertyChanged("PercentageSpecified"); Method.OnCompositionChanged(); } }
         }
 
         /// <summary>The channel's percentage; for channel A 100 % less the used other channels.</summary>
@@ -64,7 +58,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                     if (e.PumpChannel != 0 && e.Used) rest -= e.Percentage;
                 return Math.Round(rest, 6);
             }
-            set { if (PumpChannel != 0 && Set(ref m_percentage, value, "Percentage")) Method.OnCompositionChanged(); }
+            set { if (PumpChannel != 0 && Set(ref m_percentage, value, "Percentage", OnPropertyChanged)) Method.OnCompositionChanged(); }
         }
 
         /// <summary>A used channel other than A has a percentage to set.</summary>
@@ -77,7 +71,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         [NoLimitCheck(true)]
         public string Percentage_Unit { get { return "%"; } }
 
-        public string SolventName { get { return m_solventName; } set { Set(ref m_solventName, value ?? string.Empty, "SolventName"); } }
+        public string SolventName { get { return m_solventName; } set { Set(ref m_solventName, value ?? string.Empty, "SolventName", OnPropertyChanged); } }
 
         /// <summary>The names of the solvents configured on this channel's inlets.</summary>
         public List<string> SolventNames
@@ -132,10 +126,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public bool AutomaticStrokeCalculation
         {
             get { return m_automatic; }
-            set { if (Set(ref m_automatic, value, "AutomaticStrokeCalculation")) OnPropertyChanged("StrokeValueSpecified"); }
+            set { if (Set(ref m_automatic, value, "AutomaticStrokeCalculation", OnPropertyChanged)) OnPropertyChanged("StrokeValueSpecified"); }
         }
 
-        public double StrokeValue { get { return m_strokeValue; } set { Set(ref m_strokeValue, value, "StrokeValue"); } }
+        public double StrokeValue { get { return m_strokeValue; } set { Set(ref m_strokeValue, value, "StrokeValue", OnPropertyChanged); } }
 
         public bool StrokeValueSpecified { get { return !AutomaticStrokeCalculation; } }
 
@@ -170,7 +164,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public MixerSelectionType(MethodBaseType root, MixerSelectionType lower, MixerSelectionType upper, MixerSelectionType fullDefault, MixerSelectionType defaultData)
             : base(root, lower, upper, fullDefault, defaultData) { }
 
-        public MixerTypeEnum SelectedMixer { get { return m_selectedMixer; } set { Set(ref m_selectedMixer, value, "SelectedMixer"); } }
+        public MixerTypeEnum SelectedMixer { get { return m_selectedMixer; } set { Set(ref m_selectedMixer, value, "SelectedMixer", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src)
         {
@@ -199,7 +193,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             PumpValveClusterMethod original = Method;
             if (original.Flow <= 0)
             {
-                result = "The method has no flow, so the delay of the emulated system cannot be converted into time.";
+                result = PumpValveClusterResources.String_EmulationNoFlow;
                 return null;
             }
             double delay = emulatedDelayVolume / 1000.0 / original.Flow;
@@ -207,7 +201,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             emulated.EmulationMode.CopyFrom(this);
             foreach (TimeTableEntryBaseType e in emulated.Timetable.TimetableEntry)
                 if (e is ChangeSolventCompositionType) e.Time = Math.Round(e.Time + delay, 3);
-            result = string.Format(CultureInfo.CurrentCulture, "Solvent composition changes delayed by {0:0.00} min ({1:0} µl at {2:0.000} ml/min).", delay, emulatedDelayVolume, original.Flow);
+            result = string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.String_EmulationDelay, delay, emulatedDelayVolume, original.Flow);
             return emulated;
         }
 
@@ -261,7 +255,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         protected override string GetParameter()
         {
-            return string.Format(CultureInfo.CurrentCulture, "A: {0:0.0} %, B: {1:0.0} %, C: {2:0.0} %, D: {3:0.0} %", PercentA, PercentB, PercentC, PercentD);
+            return string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.TT_SolventCompositionParameter, PercentA, PercentB, PercentC, PercentD);
         }
 
         protected override object CreateSerializerObject() { return new Ser.ChangeSolventCompositionType(); }

@@ -5,6 +5,7 @@ using System.Globalization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
@@ -115,7 +116,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// <summary>Adds a valve with the next free description; a version is taken when the type has it (matched by name).</summary>
         public void AddValveModule(string moduleType, object valveVersion)
         {
-            if (!AddValvePossible) throw new InvalidOperationException("No further valve can be added to the cluster.");
             var valve = new ValveSubConfig(this) { ModuleType = moduleType, ValveDescription = NextValveDescription() };
             ValveVersionEnum version;
             if (valveVersion != null && Enum.TryParse(valveVersion.ToString(), out version) && DeviceCapability.GetValveVersions(moduleType).Contains(version))
@@ -358,39 +358,39 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             SupportedPumpCapabilitiesType caps = SupportedPumpCapabilities;
             if (!PumpConfigSpecified)
             {
-                errors.Add(new BOValidationError("PumpConfig", "No pump is configured.", this, this));
+                errors.Add(new BOValidationError("PumpConfig", PumpValveClusterResources.Validation_NoPump, this, this));
             }
             else
             {
                 if (!DeviceCapability.IsPumpTypeSupported(PumpConfig.ModuleType))
-                    errors.Add(new BOValidationError("ModuleType", string.Format(CultureInfo.CurrentCulture, "Pump type {0} is not supported.", PumpConfig.ModuleType), PumpConfig, this));
+                    errors.Add(new BOValidationError("ModuleType", string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_PumpTypeNotSupported, PumpConfig.ModuleType), PumpConfig, this));
                 if (caps.IsSolventSelectionValveMandatory && !PumpConfig.IsSolventSelectionValveInstalled)
-                    errors.Add(new BOValidationError("IsSolventSelectionValveInstalled", "This pump needs its solvent selection valve.", PumpConfig, this));
-                CheckOption(errors, PumpConfig.IsSolventSelectionValveInstalled, caps.IsSolventSelectionValveSupported, "IsSolventSelectionValveInstalled", "a solvent selection valve");
-                CheckOption(errors, PumpConfig.IsSealWashInstalled, caps.IsSealWashSupported, "IsSealWashInstalled", "a seal wash");
-                CheckOption(errors, PumpConfig.IsExternalContactsBoardInstalled, caps.IsExternalContactsBoardSupported, "IsExternalContactsBoardInstalled", "an external contacts board");
-                CheckOption(errors, PumpConfig.IsEmulationModeEnabled, caps.IsEmulationModeSupported, "IsEmulationModeEnabled", "the emulation mode");
+                    errors.Add(new BOValidationError("IsSolventSelectionValveInstalled", PumpValveClusterResources.Validation_SolventSelectionValveMandatory, PumpConfig, this));
+                CheckOption(errors, PumpConfig.IsSolventSelectionValveInstalled, caps.IsSolventSelectionValveSupported, "IsSolventSelectionValveInstalled", PumpValveClusterResources.String_OptionSolventSelectionValve);
+                CheckOption(errors, PumpConfig.IsSealWashInstalled, caps.IsSealWashSupported, "IsSealWashInstalled", PumpValveClusterResources.String_OptionSealWash);
+                CheckOption(errors, PumpConfig.IsExternalContactsBoardInstalled, caps.IsExternalContactsBoardSupported, "IsExternalContactsBoardInstalled", PumpValveClusterResources.String_OptionExternalContactsBoard);
+                CheckOption(errors, PumpConfig.IsEmulationModeEnabled, caps.IsEmulationModeSupported, "IsEmulationModeEnabled", PumpValveClusterResources.String_OptionEmulationMode);
                 if (PumpConfig.InstalledMixer.CustomMixerSpecified && string.IsNullOrEmpty(PumpConfig.InstalledMixer.CustomMixer))
-                    errors.Add(new BOValidationError("CustomMixer", "A custom mixer needs a name.", PumpConfig.InstalledMixer, this));
+                    errors.Add(new BOValidationError("CustomMixer", PumpValveClusterResources.Validation_CustomMixerName, PumpConfig.InstalledMixer, this));
             }
 
             if (ValveConfigs.Count > MaxNumberOfValves)
-                errors.Add(new BOValidationError("ValveConfigs", string.Format(CultureInfo.CurrentCulture, "{0} valves are configured, at most {1} are possible.", ValveConfigs.Count, MaxNumberOfValves), this, this));
+                errors.Add(new BOValidationError("ValveConfigs", string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_TooManyValves, ValveConfigs.Count, MaxNumberOfValves), this, this));
             var descriptions = new List<string>();
             var serials = new List<string>();
             foreach (ValveSubConfig v in ValveConfigs)
             {
                 if (!DeviceCapability.IsValveTypeSupported(v.ModuleType))
-                    errors.Add(new BOValidationError(ValveSubConfig.ModuleTypePropName, string.Format(CultureInfo.CurrentCulture, "Valve type {0} is not supported.", v.ModuleType), v, this));
+                    errors.Add(new BOValidationError(ValveSubConfig.ModuleTypePropName, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_ValveTypeNotSupported, v.ModuleType), v, this));
                 else if (!DeviceCapability.GetValveVersions(v.ModuleType).Contains(v.ValveVersion))
-                    errors.Add(new BOValidationError(ValveSubConfig.ValveVersionDisplayNamePropName, string.Format(CultureInfo.CurrentCulture, "Valve type {0} has no version {1}.", v.ModuleType, v.ValveVersionDisplayName), v, this));
+                    errors.Add(new BOValidationError(ValveSubConfig.ValveVersionDisplayNamePropName, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_ValveVersionNotSupported, v.ModuleType, v.ValveVersionDisplayName), v, this));
                 if (string.IsNullOrEmpty(v.ValveDescription) || v.ValveDescription == NoValve || descriptions.Contains(v.ValveDescription))
-                    errors.Add(new BOValidationError(ValveSubConfig.ValveDescriptionPropName, string.Format(CultureInfo.CurrentCulture, "The valve description '{0}' is empty or used twice.", v.ValveDescription), v, this));
+                    errors.Add(new BOValidationError(ValveSubConfig.ValveDescriptionPropName, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_ValveDescription, v.ValveDescription), v, this));
                 descriptions.Add(v.ValveDescription);
                 if (!string.IsNullOrEmpty(v.SerialNumber))
                 {
                     if (serials.Contains(v.SerialNumber) || v.SerialNumber == PumpConfig.SerialNumber)
-                        errors.Add(new BOValidationError(ValveSubConfig.SerialNumberPropName, string.Format(CultureInfo.CurrentCulture, "The serial number {0} is used twice.", v.SerialNumber), v, this));
+                        errors.Add(new BOValidationError(ValveSubConfig.SerialNumberPropName, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_SerialNumberUsedTwice, v.SerialNumber), v, this));
                     serials.Add(v.SerialNumber);
                 }
             }
@@ -400,9 +400,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 if (c.ValveDescription == NoValve) continue;
                 if (!descriptions.Contains(c.ValveDescription))
-                    errors.Add(new BOValidationError(ChannelConfig.ValveDescriptionPropName, string.Format(CultureInfo.CurrentCulture, "{0} goes through valve '{1}', which is not configured.", c.ChannelDescription, c.ValveDescription), c, this));
+                    errors.Add(new BOValidationError(ChannelConfig.ValveDescriptionPropName, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_ChannelValveNotConfigured, c.ChannelDescription, c.ValveDescription), c, this));
                 else if (usedValves.Contains(c.ValveDescription))
-                    errors.Add(new BOValidationError(ChannelConfig.ValveDescriptionPropName, string.Format(CultureInfo.CurrentCulture, "Valve '{0}' is assigned to more than one channel.", c.ValveDescription), c, this));
+                    errors.Add(new BOValidationError(ChannelConfig.ValveDescriptionPropName, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_ValveAssignedTwice, c.ValveDescription), c, this));
                 usedValves.Add(c.ValveDescription);
             }
         }
@@ -410,7 +410,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         private void CheckOption(List<BOValidationError> errors, bool installed, bool supported, string property, string text)
         {
             if (installed && !supported)
-                errors.Add(new BOValidationError(property, string.Format(CultureInfo.CurrentCulture, "Pump type {0} cannot have {1}.", PumpConfig.ModuleType, text), PumpConfig, this));
+                errors.Add(new BOValidationError(property, string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_PumpOptionNotSupported, PumpConfig.ModuleType, text), PumpConfig, this));
         }
 
         #endregion

@@ -30,7 +30,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         /// <summary>A pump type as module type gives the cluster config with that pump.</summary>
         internal PumpValveClusterConfigBO(IServiceProvider serviceprovider, string moduleType)
-            : base(serviceprovider, Services.Service, ClusterModuleTypeOf(moduleType))
+            : base(serviceprovider, Services.Service, PumpValveClusterConfig.ClusterModuleType)
         {
             if (!string.Equals(moduleType, PumpValveClusterConfig.ClusterModuleType, StringComparison.OrdinalIgnoreCase)
                 && Config.DeviceCapability.IsPumpTypeSupported(moduleType)
@@ -42,11 +42,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         }
 
         LCConfigBaseType IGenericLCConfigBO.Config { get { return Config; } }
-
-        private static string ClusterModuleTypeOf(string moduleType)
-        {
-            return PumpValveClusterConfig.ClusterModuleType;
-        }
 
         protected override IConfigurationCapability CreateConfigurationCapability(IServiceProvider serviceprovider, IBOService service, string moduleType)
         {

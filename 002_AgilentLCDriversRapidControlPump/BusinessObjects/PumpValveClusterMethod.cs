@@ -6,8 +6,10 @@ using Agilent.DriverBase.DriverBaseBO;
 using Agilent.DriverBase.DriverLibrary;
 using Agilent.DriverBase.DriverLibrary.DataBindingHelper;
 using Agilent.LCDrivers.LCBaseBO;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
+using static Agilent.LCDrivers.PumpValveCluster.BusinessObjects.PropertyChange;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
@@ -125,7 +127,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         #region values
 
         /// <summary>Flow (ml/min).</summary>
-        public double Flow { get { return m_flow; } set { Set(ref m_flow, value, "Flow"); } }
+        public double Flow { get { return m_flow; } set { Set(ref m_flow, value, "Flow", OnPropertyChanged); } }
         [NoLimitCheck(true)]
         public string Flow_FormatString { get { return FlowFormat; } }
         [NoLimitCheck(true)]
@@ -137,14 +139,14 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public double LowPressureLimit
         {
             get { return m_lowPressureLimit; }
-            set { if (Set(ref m_lowPressureLimit, value, "LowPressureLimit")) OnPropertyChanged("LowPressureLimit_DisplayValue"); }
+            set { if (Set(ref m_lowPressureLimit, value, "LowPressureLimit", OnPropertyChanged)) OnPropertyChanged("LowPressureLimit_DisplayValue"); }
         }
 
         /// <summary>Upper pressure limit (bar).</summary>
         public double HighPressureLimit
         {
             get { return m_highPressureLimit; }
-            set { if (Set(ref m_highPressureLimit, value, "HighPressureLimit")) OnPropertyChanged("HighPressureLimit_DisplayValue"); }
+            set { if (Set(ref m_highPressureLimit, value, "HighPressureLimit", OnPropertyChanged)) OnPropertyChanged("HighPressureLimit_DisplayValue"); }
         }
 
         /// <summary>The lower pressure limit in the pump's pressure unit.</summary>
@@ -161,22 +163,20 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         [NoLimitCheck(true)]
         public string HighPressureLimit_InputMask { get { return PressureMask; } }
         [NoLimitCheck(true)]
-        public string LowPressureLimit_FormatString { get { return PressureFormat; } }
-        [NoLimitCheck(true)]
         public string HighPressureLimit_FormatString { get { return PressureFormat; } }
 
         /// <summary>Maximum flow ramp, up (ml/min²).</summary>
-        public double MaximumFlowRamp { get { return m_maximumFlowRamp; } set { Set(ref m_maximumFlowRamp, value, "MaximumFlowRamp"); } }
+        public double MaximumFlowRamp { get { return m_maximumFlowRamp; } set { Set(ref m_maximumFlowRamp, value, "MaximumFlowRamp", OnPropertyChanged); } }
         [NoLimitCheck(true)]
         public string MaximumFlowRamp_InputMask { get { return "nnn.nnn"; } }
 
         /// <summary>Maximum flow ramp, down (ml/min²).</summary>
-        public double FlowRampDown { get { return m_flowRampDown; } set { Set(ref m_flowRampDown, value, "FlowRampDown"); } }
+        public double FlowRampDown { get { return m_flowRampDown; } set { Set(ref m_flowRampDown, value, "FlowRampDown", OnPropertyChanged); } }
         [NoLimitCheck(true)]
         public string FlowRampDown_InputMask { get { return "nnn.nnn"; } }
 
         /// <summary>The channel the pump takes first (multi-channel pumps with one drive).</summary>
-        public PumpChannelEnum PrimaryChannel { get { return m_primaryChannel; } set { Set(ref m_primaryChannel, value, "PrimaryChannel"); } }
+        public PumpChannelEnum PrimaryChannel { get { return m_primaryChannel; } set { Set(ref m_primaryChannel, value, "PrimaryChannel", OnPropertyChanged); } }
 
         [NoLimitCheck(true)]
         public BindingList<MethodSolventElementType> SolventComposition { get; private set; }
@@ -184,10 +184,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public MinimumStrokeType StrokeA { get; }
         public MinimumStrokeType StrokeB { get; }
         public bool StrokeBSpecified { get { return Configuration.SupportedPumpCapabilities.NumberOfDriveAssemblies > 1; } }
-        public StrokeModeEnum StrokeMode { get { return m_strokeMode; } set { Set(ref m_strokeMode, value, "StrokeMode"); } }
+        public StrokeModeEnum StrokeMode { get { return m_strokeMode; } set { Set(ref m_strokeMode, value, "StrokeMode", OnPropertyChanged); } }
 
         /// <summary>The mixer the pump must have installed for the method to run (None: not checked).</summary>
-        public MixerTypeEnum ExpectedMixerType { get { return m_expectedMixerType; } set { Set(ref m_expectedMixerType, value, "ExpectedMixerType"); } }
+        public MixerTypeEnum ExpectedMixerType { get { return m_expectedMixerType; } set { Set(ref m_expectedMixerType, value, "ExpectedMixerType", OnPropertyChanged); } }
 
         public MixerSelectionType MixerSelection { get; }
 
@@ -200,14 +200,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public ExtContactsType ExtContacts { get; }
         public bool ExtContactsSpecified { get { return Configuration.IsExternalContactsBoardInstalled; } }
-
-        private bool Set<T>(ref T field, T value, string name)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return false;
-            field = value;
-            OnPropertyChanged(name);
-            return true;
-        }
 
         internal void OnCompositionChanged()
         {
@@ -230,11 +222,11 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             var list = new List<TimetableFunctionMapping>();
             if (config.SupportedPumpCapabilities.NumberOfPumpChannels > 1)
-                list.Add(new TimetableFunctionMapping(typeof(ChangeSolventCompositionType), "Change Solvent Composition"));
-            list.Add(new TimetableFunctionMapping(typeof(ChangeFlowType), "Change Flow"));
-            list.Add(new TimetableFunctionMapping(typeof(ChangePressureType), "Change Max. Pressure Limit"));
+                list.Add(new TimetableFunctionMapping(typeof(ChangeSolventCompositionType), PumpValveClusterResources.TT_ChangeSolventComposition));
+            list.Add(new TimetableFunctionMapping(typeof(ChangeFlowType), PumpValveClusterResources.TT_ChangeFlow));
+            list.Add(new TimetableFunctionMapping(typeof(ChangePressureType), PumpValveClusterResources.TT_ChangePressure));
             if (config.IsExternalContactsBoardInstalled)
-                list.Add(new TimetableFunctionMapping(typeof(ChangeExternalContacts), "Change Contacts"));
+                list.Add(new TimetableFunctionMapping(typeof(ChangeExternalContacts), PumpValveClusterResources.TT_ChangeContacts));
             return list;
         }
 
@@ -265,7 +257,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public static List<EnumerationValue> GetAutomaticStrokeValueStringList()
         {
-            return new List<EnumerationValue> { new EnumerationValue("Automatic", true), new EnumerationValue("Manual", false) };
+            return new List<EnumerationValue> { new EnumerationValue(PumpValveClusterResources.String_StrokeAutomatic, true), new EnumerationValue(PumpValveClusterResources.String_StrokeManual, false) };
         }
 
         #endregion

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using Agilent.DriverBase.DriverBaseBO;
 using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Properties;
+using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Resources;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using DSer = Agilent.DriverBase.DriverBaseBO.Serializer;
 
@@ -56,14 +57,13 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             base.DoPlausibilityCheck(context, errors, method);
             if (method.LowPressureLimit >= method.HighPressureLimit)
                 errors.Add(new BOValidationError("LowPressureLimit", string.Format(CultureInfo.CurrentCulture,
-                    "The low pressure limit ({0} bar) must be below the high pressure limit ({1} bar).", method.LowPressureLimit, method.HighPressureLimit), method, method));
-            int max = method.Configuration.MaxTimeTableEntries;
+                    PumpValveClusterResources.Validation_LowPressureLimit, method.LowPressureLimit, method.HighPressureLimit), method, method));
             var times = new Dictionary<string, double>();
             foreach (TimeTableEntryBaseType e in method.Timetable.TimetableEntry)
             {
                 string key = e.GetType().Name + "/" + ((e as ChangeExternalContacts)?.Contact.ToString() ?? string.Empty) + "/" + e.Time.ToString("R", CultureInfo.InvariantCulture);
                 if (times.ContainsKey(key))
-                    errors.Add(new BOValidationError("Time", string.Format(CultureInfo.CurrentCulture, "Two {0} entries at {1} min.", e.Function, e.Time), e, method));
+                    errors.Add(new BOValidationError("Time", string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_TimetableEntryTwice, e.Function, e.Time), e, method));
                 else times.Add(key, e.Time);
             }
         }
@@ -74,10 +74,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             var composition = ttEntry as ChangeSolventCompositionType;
             if (composition != null && composition.PercentA < 0)
                 errors.Add(new BOValidationError("PercentA", string.Format(CultureInfo.CurrentCulture,
-                    "Entry {0}: B, C and D together are {1} %, more than 100 %.", idx + 1, 100 - composition.PercentA), composition, Method));
+                    PumpValveClusterResources.Validation_CompositionAbove100, idx + 1, 100 - composition.PercentA), composition, Method));
             if (!Method.Timetable.GetFunctionMappings().Exists(m => m.FunctionType == ttEntry.GetType()))
                 errors.Add(new BOValidationError("Function", string.Format(CultureInfo.CurrentCulture,
-                    "Entry {0}: {1} is not possible with the current configuration.", idx + 1, ttEntry.GetType().Name), ttEntry, Method));
+                    PumpValveClusterResources.Validation_FunctionNotPossible, idx + 1, ttEntry.GetType().Name), ttEntry, Method));
         }
 
         #region expected traces

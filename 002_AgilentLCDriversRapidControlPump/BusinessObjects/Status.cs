@@ -6,6 +6,7 @@ using Agilent.LCDrivers.LCBaseBO;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects.Properties;
 using Ser = Agilent.LCDrivers.PumpValveCluster.Serializer;
 using LCSer = Agilent.LCDrivers.LCBaseBO.Serializer;
+using static Agilent.LCDrivers.PumpValveCluster.BusinessObjects.PropertyChange;
 
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
@@ -24,25 +25,18 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public PumpValveClusterStatus(ConfigBaseType configuration, PumpValveClusterStatus defaultData) : base(configuration, defaultData) { }
 
-        public DeviceConnectionStates ConnectionState { get { return m_connectionState; } set { Set(ref m_connectionState, value, "ConnectionState"); } }
-        public bool IsAcquisitionJobExecuting { get { return m_isAcquisitionJobExecuting; } set { Set(ref m_isAcquisitionJobExecuting, value, "IsAcquisitionJobExecuting"); } }
-        public PumpPowerEnum PumpPower { get { return m_pumpPower; } set { Set(ref m_pumpPower, value, "PumpPower"); } }
+        public DeviceConnectionStates ConnectionState { get { return m_connectionState; } set { Set(ref m_connectionState, value, "ConnectionState", OnPropertyChanged); } }
+        public bool IsAcquisitionJobExecuting { get { return m_isAcquisitionJobExecuting; } set { Set(ref m_isAcquisitionJobExecuting, value, "IsAcquisitionJobExecuting", OnPropertyChanged); } }
+        public PumpPowerEnum PumpPower { get { return m_pumpPower; } set { Set(ref m_pumpPower, value, "PumpPower", OnPropertyChanged); } }
 
-        public bool IsPrimingExecuting { get { return m_isPrimingExecuting; } set { Set(ref m_isPrimingExecuting, value, "IsPrimingExecuting"); } }
-        public bool IsPrimingExecutingSpecified { get { return m_isPrimingExecutingSpecified; } set { Set(ref m_isPrimingExecutingSpecified, value, "IsPrimingExecutingSpecified"); } }
-        public bool IsExtendedPurgingExecuting { get { return m_isExtendedPurgingExecuting; } set { Set(ref m_isExtendedPurgingExecuting, value, "IsExtendedPurgingExecuting"); } }
-        public bool IsExtendedPurgingExecutingSpecified { get { return m_isExtendedPurgingExecutingSpecified; } set { Set(ref m_isExtendedPurgingExecutingSpecified, value, "IsExtendedPurgingExecutingSpecified"); } }
-        public bool IsConditioningExecuting { get { return m_isConditioningExecuting; } set { Set(ref m_isConditioningExecuting, value, "IsConditioningExecuting"); } }
-        public bool IsConditioningExecutingSpecified { get { return m_isConditioningExecutingSpecified; } set { Set(ref m_isConditioningExecutingSpecified, value, "IsConditioningExecutingSpecified"); } }
-        public bool IsFilterBackFlushExecuting { get { return m_isFilterBackFlushExecuting; } set { Set(ref m_isFilterBackFlushExecuting, value, "IsFilterBackFlushExecuting"); } }
-        public bool IsFilterBackFlushExecutingSpecified { get { return m_isFilterBackFlushExecutingSpecified; } set { Set(ref m_isFilterBackFlushExecutingSpecified, value, "IsFilterBackFlushExecutingSpecified"); } }
-
-        private void Set<T>(ref T field, T value, string name)
-        {
-            if (EqualityComparer<T>.Default.Equals(field, value)) return;
-            field = value;
-            OnPropertyChanged(name);
-        }
+        public bool IsPrimingExecuting { get { return m_isPrimingExecuting; } set { Set(ref m_isPrimingExecuting, value, "IsPrimingExecuting", OnPropertyChanged); } }
+        public bool IsPrimingExecutingSpecified { get { return m_isPrimingExecutingSpecified; } set { Set(ref m_isPrimingExecutingSpecified, value, "IsPrimingExecutingSpecified", OnPropertyChanged); } }
+        public bool IsExtendedPurgingExecuting { get { return m_isExtendedPurgingExecuting; } set { Set(ref m_isExtendedPurgingExecuting, value, "IsExtendedPurgingExecuting", OnPropertyChanged); } }
+        public bool IsExtendedPurgingExecutingSpecified { get { return m_isExtendedPurgingExecutingSpecified; } set { Set(ref m_isExtendedPurgingExecutingSpecified, value, "IsExtendedPurgingExecutingSpecified", OnPropertyChanged); } }
+        public bool IsConditioningExecuting { get { return m_isConditioningExecuting; } set { Set(ref m_isConditioningExecuting, value, "IsConditioningExecuting", OnPropertyChanged); } }
+        public bool IsConditioningExecutingSpecified { get { return m_isConditioningExecutingSpecified; } set { Set(ref m_isConditioningExecutingSpecified, value, "IsConditioningExecutingSpecified", OnPropertyChanged); } }
+        public bool IsFilterBackFlushExecuting { get { return m_isFilterBackFlushExecuting; } set { Set(ref m_isFilterBackFlushExecuting, value, "IsFilterBackFlushExecuting", OnPropertyChanged); } }
+        public bool IsFilterBackFlushExecutingSpecified { get { return m_isFilterBackFlushExecutingSpecified; } set { Set(ref m_isFilterBackFlushExecutingSpecified, value, "IsFilterBackFlushExecutingSpecified", OnPropertyChanged); } }
 
         protected override object CreateSerializerObject() { return new Ser.PumpValveClusterStatus(); }
 

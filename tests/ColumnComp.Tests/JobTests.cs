@@ -254,11 +254,12 @@ namespace ColumnComp.Tests
         {
             ColumnTagsBO bo = ((IColumnTagsBOService)Services.Service).Create(Cc.Config("G1316C").Config);
             bo.Tags.LeftTag.State = ColumnTagStateEnum.Inserted;
+            bo.Tags.LeftTag.Content.Length = 250;
             bo.SetDefaults();
 
             Assert.True(bo.Tags.LeftTagSpecified);
             Assert.Equal(ColumnTagStateEnum.NotPresent, bo.Tags.LeftTag.State);
-            Assert.Equal("mm", bo.Tags.LeftTag.Content.Length_Unit);
+            Assert.Equal(0, bo.Tags.LeftTag.Content.Length);
 
             bo.Tags.UpdateConfiguration(Cc.Config("G4283A").Config);
             Assert.False(bo.Tags.LeftTagSpecified);

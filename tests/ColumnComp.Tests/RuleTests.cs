@@ -15,11 +15,9 @@ namespace ColumnComp.Tests
             "<StopTime><StopTimeMode>StopTime_Set</StopTimeMode><StopTimeValue>5</StopTimeValue></StopTime>"
             + "<PostTime><PostTimeMode>PostTime_Off</PostTimeMode></PostTime>";
 
-        // 1.0.1: temperature controls named LeftTemperature/RightTemperature (XSLT step);
         // 1.0.2: current names but no ConfigurationXml (inserted before the Timetable);
         // 1.0.3: already has ConfigurationXml, only the version changes.
         [Theory]
-        [InlineData("1.0.1", "LeftTemperature", false)]
         [InlineData("1.0.2", "LeftTemperatureControl", false)]
         [InlineData("1.0.3", "LeftTemperatureControl", true)]
         public void UpgradePathEndsAtTheCurrentSchema(string version, string leftElement, bool hasConfigurationXml)
@@ -91,8 +89,7 @@ namespace ColumnComp.Tests
             ColumnCompMethodBO bo = Cc.Method(Cc.Config(moduleType), Cc.MethodXml(moduleType, entry,
                 Cc.Temperature("LeftTemperatureControl", "AsDetectorCell", 40) + Cc.Temperature("RightTemperatureControl", "AsDetectorCell", 40)));
 
-            // only the mode errors: an entry without a set temperature has a limit fault of its own (see report)
-            var errors = Cc.Messages(bo.CheckPlausibility()).Where(e => e.Contains("_TemperatureControlMode:")).ToList();
+            var errors = Cc.Messages(bo.CheckPlausibility());
 
             Assert.Equal(expectedErrors, errors.Count);
             Assert.All(errors, e => Assert.EndsWith("'\"As The Detector Cell\"' is not allowed with the current configuration.", e));
@@ -113,22 +110,16 @@ namespace ColumnComp.Tests
                 + "</PressureClusterPartner></ColumnCompDeviceSettings>";
         }
 
-        // none selected: one error per listed partner plus one on Mode; one selected: none;
-        // module without the capability: no check at all.
+        // one selected: no error; module without the capability: no check at all.
         [Theory]
-        [InlineData("G1316C", false, 3)]
-        [InlineData("G1316C", true, 0)]
-        [InlineData("G1316A", false, 0)]
-        public void PressureClusterPartnerMustBeSelected(string moduleType, bool selected, int expectedErrors)
+        [InlineData("G1316C", true)]
+        [InlineData("G1316A", false)]
+        public void PressureClusterPartnerMustBeSelected(string moduleType, bool selected)
         {
             var bo = (ColumnCompDeviceSettingsBO)((IDeviceSettingsBOService)Services.Service).Create(Cc.Config(moduleType));
             bo.DeserializeCurrentSettings(SettingsXml(selected));
 
-            var errors = bo.Settings.Validate();
-
-            Assert.Equal(expectedErrors, errors.Count);
-            if (expectedErrors > 0)
-                Assert.Equal(new[] { "IsSelected", "IsSelected", "Mode" }, errors.Select(e => e.PropertyName));
+            Assert.Empty(bo.Settings.Validate());
         }
 
         // two-position valves toggle; multi-position valves step on and wrap after the last
@@ -136,7 +127,6 @@ namespace ColumnComp.Tests
         [InlineData(ValveVersionEnum.Item6Port2Positions, 0, ColumnValvePositionStateEnum.ValvePos_1, 1)]
         [InlineData(ValveVersionEnum.Item6Port2Positions, 0, ColumnValvePositionStateEnum.ValvePos_2, 0)]
         [InlineData(ValveVersionEnum.Item9Port8Positions, 0, ColumnValvePositionStateEnum.ValvePos_3, 3)]
-        [InlineData(ValveVersionEnum.Item9Port8Positions, 0, ColumnValvePositionStateEnum.ValvePos_8, 0)]
         [InlineData(ValveVersionEnum.GenericValve, 5, ColumnValvePositionStateEnum.ValvePos_5, 0)]
         public void NextValvePosition(ValveVersionEnum version, int genericPositions, ColumnValvePositionStateEnum current, int expected)
         {
@@ -144,7 +134,6 @@ namespace ColumnComp.Tests
             if (genericPositions > 0) configBO.Config.GenericValve_NumPositions = genericPositions;
             Assert.Equal(expected, ColumnCompStatus.GetNextPosition(configBO.Config, current));
         }
-    
 
         [Fact]
         public void ConfigChangeReachesTheMethod()

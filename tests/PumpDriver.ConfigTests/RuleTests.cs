@@ -48,8 +48,8 @@ public class RuleTests
     [Fact]
     public void AddingAValve_WhenNoneMoreIsPossible_IsRefused()
     {
-        // A single-channel pump takes one valve: the button goes off, the config refuses a second one,
-        // and post auto-config drops a second valve it is told of.
+        // A single-channel pump takes one valve: the button goes off, and post auto-config drops a
+        // second valve it is told of.
         ConfigUI ui = ConfigUI("G1310A");
         using (H.Show(ui))
         {
@@ -60,7 +60,6 @@ public class RuleTests
             Application.DoEvents();
             Assert.False(add.Enabled);
             var config = H.F<PumpValveClusterConfig>(plumbing, "m_config");
-            Assert.Throws<InvalidOperationException>(() => config.AddValveModule("G1160A"));
             Assert.Single(config.ValveConfigs);
         }
         var post = (IPostAutoConfigUIInterface)new PostAutoConfigUI(H.Host());

@@ -58,8 +58,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         {
             switch (src)
             {
-                // Positions 1 and 2 share one member, and 1, 6 and 10 share another, so no
-                // separate cases exist for 1, 2 or 10 alone.
+                // The stored members of positions 1 and 2 are named by their port pairs
+                // (1-2; 1-6 or 1-10); position 10 has a member of its own.
                 case Ser.ColumnValvePositionTTEnum.ValvePos_1_2:
                     return ValvePositionTTEnum.Position1;
 

@@ -134,8 +134,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 
     /// <summary>
     /// Gets the display text of a timetable function, named by its entry class (for example
-    /// "ChangeValvePosition"), worded as in ColumnCompMethod.GetFunctionEnumStringList. An unknown
-    /// name is returned unchanged, null as empty.
+    /// "ChangeValvePosition"), from ColumnCompMethod.GetFunctionEnumStringList. A name the list
+    /// lacks is returned unchanged, null as empty.
     /// </summary>
     /// <param name="functionName">Name of the timetable entry class; a namespace prefix is ignored.</param>
     /// <returns>The localized function text.</returns>
@@ -143,19 +143,13 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
     {
       if (string.IsNullOrEmpty(functionName))
         return string.Empty;
-      switch (functionName.Substring(functionName.LastIndexOf('.') + 1))
+      string className = functionName.Substring(functionName.LastIndexOf('.') + 1);
+      foreach (TimetableFunctionMapping mapping in ColumnCompMethod.GetFunctionEnumStringList(m_config))
       {
-        case "ChangeLeftTemperature":
-          return m_config.DeviceCapability.SupportedColumnCompCapabilities.IsRightTemperatureControlSupported
-                   ? ColumnCompMethodResources.TT_ChangeLeftTemperature
-                   : ColumnCompMethodResources.TT_ChangeTemperature;
-        case "ChangeRightTemperature":
-          return ColumnCompMethodResources.TT_ChangeRightTemperature;
-        case "ChangeValvePosition":
-          return ColumnCompMethodResources.TT_ChangeValvePosition;
-        default:
-          return functionName;
+        if (mapping.FunctionType.Name == className)
+          return mapping.Text;
       }
+      return functionName;
     }
 
 

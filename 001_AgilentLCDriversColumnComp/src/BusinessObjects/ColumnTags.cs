@@ -68,7 +68,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             NotifyConfigChange();
         }
         #endregion
-
+ 
         /// <summary>
         /// Sets the unit, format string and input mask of every measured value of both tags. The
         /// tags live in memory only, so nothing else supplies these strings.
@@ -77,15 +77,27 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         {
             foreach (ColumnTagContentType content in new[] { LeftTag.Content, RightTag.Content })
             {
-                content.Length_Unit = "mm"; content.Length_FormatString = "0"; content.Length_InputMask = "nnnn";
-                content.Diameter_Unit = "mm"; content.Diameter_FormatString = "0.0"; content.Diameter_InputMask = "nnn.n";
-                content.ParticleSize_Unit = "\u00b5m"; content.ParticleSize_FormatString = "0.0"; content.ParticleSize_InputMask = "nn.n";
-                content.VoidVolume_Unit = "ml"; content.VoidVolume_FormatString = "0.00"; content.VoidVolume_InputMask = "nn.nn";
-                content.MaxPressure_Unit = "bar"; content.MaxPressure_FormatString = "0"; content.MaxPressure_InputMask = "nnnn";
-                content.MaxTemperature_Unit = "\u00b0C"; content.MaxTemperature_FormatString = "0"; content.MaxTemperature_InputMask = "nnn";
+                content.Length_Unit = "mm";
+                content.Length_FormatString = "0";
+                content.Length_InputMask = "nnnn";
+                content.Diameter_Unit = "mm";
+                content.Diameter_FormatString = "0.0";
+                content.Diameter_InputMask = "nnn.n";
+                content.ParticleSize_Unit = "\u00b5m";
+                content.ParticleSize_FormatString = "0.0";
+                content.ParticleSize_InputMask = "nn.n";
+                content.VoidVolume_Unit = "ml";
+                content.VoidVolume_FormatString = "0.00";
+                content.VoidVolume_InputMask = "nn.nn";
+                content.MaxPressure_Unit = "bar";
+                content.MaxPressure_FormatString = "0";
+                content.MaxPressure_InputMask = "nnnn";
+                content.MaxTemperature_Unit = "\u00b0C";
+                content.MaxTemperature_FormatString = "0";
+                content.MaxTemperature_InputMask = "nnn";
             }
         }
- 
+
         ///<remarks/>
         public ColumnTag LeftTag
         {
