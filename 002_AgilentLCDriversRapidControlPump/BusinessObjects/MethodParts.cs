@@ -251,6 +251,19 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             get { var m = Root as PumpValveClusterMethod; return m != null && m.EmulationModeSpecified && m.EmulationMode.SupportsTimetableCurveEntries; }
         }
 
+        /// <summary>Beyond the limit errors, B, C and D each answer when together they exceed 100 %.</summary>
+        [NoLimitCheck(true)]
+        public override string this[string columnName]
+        {
+            get
+            {
+                string error = base[columnName];
+                if (error.Length == 0 && PercentA < 0 && (columnName == "PercentB" || columnName == "PercentC" || columnName == "PercentD"))
+                    error = string.Format(CultureInfo.CurrentCulture, "Entry {0}: B, C and D together are {1} %, more than 100 %.", Root.Timetable.TimetableEntry.IndexOf(this) + 1, 100 - PercentA);
+                return error;
+            }
+        }
+
         private void SetPercent(ref double field, double value, string name)
         {
             if (field == value) return;

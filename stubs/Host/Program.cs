@@ -379,7 +379,7 @@ namespace Host
             return null;
         }
 
-        /// <summary>--auto: presses the OK (accept) button of each dialog once it is shown.</summary>
+        /// <summary>--auto: presses the OK (accept) button of each dialog once it is shown; a dialog that refuses OK is closed (Abort).</summary>
         private static void StartAutoOk()
         {
             var pressed = new HashSet<Form>();
@@ -391,6 +391,7 @@ namespace Host
                     if (!form.Visible || !form.Modal || pressed.Contains(form) || !((form.AcceptButton ?? OkButton(form)) is IButtonControl ok)) continue;
                     pressed.Add(form);
                     ok.PerformClick();
+                    if (form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Abort;
                 }
             };
             timer.Start();

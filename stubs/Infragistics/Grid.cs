@@ -1027,6 +1027,15 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 return base.ProcessDialogKey(keyData);
             }
+
+            /// <summary>Under Mono, ending the edit while the focus moves on selects the grid again and leaves the control clicked without the focus: it gets it back.</summary>
+            protected override void OnLeave(EventArgs e)
+            {
+                bool editing = IsCurrentCellInEditMode;
+                base.OnLeave(e);
+                Form form = FindForm();
+                if (editing && form != null) BeginInvoke((Action)(() => { if (form.ActiveControl != null && !form.ActiveControl.Focused) form.ActiveControl.Focus(); }));
+            }
         }
     }
 }

@@ -172,7 +172,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         protected BindingSource CreateBindingSource(BindingSource parent, string dataMember)
         {
-            return new BindingSource(parent, dataMember);
+            var child = new BindingSource(parent, dataMember);
+            // Under Mono the child keeps the list it read first: setting its member again makes it follow the parent's data source.
+            parent.DataSourceChanged += (s, e) => { child.DataMember = string.Empty; child.DataMember = dataMember; };
+            return child;
         }
 
         void ISupportInitialize.BeginInit() { SuspendLayout(); }
@@ -349,7 +352,7 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
         }
     }
 
-    /// <summary>An item that shows the driver's method screen in a window of its own, OK taking the edited method.</summary>
+    /// <summary>An item that shows the driver's method screen in a window of its own, OK taking the edited method once it passes validation (the errors are shown, the dialog stays open).</summary>
     public abstract class ShowMethodUIInternallyItem : ActionItemBase
     {
         protected abstract MethodUIBase CreateMethodUI();
@@ -377,9 +380,17 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls
 
                 var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
                 var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Enabled = !ReadOnlyMode };
+                var ok = new Button { Text = "OK", Enabled = !ReadOnlyMode };
+                var errorText = new Label { AutoSize = true, MaximumSize = new Size(Math.Max(methodUI.Width, 400) - 180, 0), ForeColor = Color.Red };
+                ok.Click += (s, e) =>
+                {
+                    List<BOValidationError> errors = methodUI.PerformBusinessValidation();
+                    if (errors.Count == 0) form.DialogResult = DialogResult.OK;
+                    else errorText.Text = string.Join(Environment.NewLine, errors.ConvertAll(x => x.PropertyPath + ": " + x.Message).ToArray());
+                };
                 buttons.Controls.Add(cancel);
                 buttons.Controls.Add(ok);
+                buttons.Controls.Add(errorText);
                 methodUI.Dock = DockStyle.Fill;
                 form.Text = Name.TrimEnd('.');
                 form.ClientSize = new Size(Math.Max(methodUI.Width, 400), methodUI.Height + 40);
