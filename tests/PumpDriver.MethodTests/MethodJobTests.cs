@@ -187,16 +187,23 @@ namespace PumpDriver.MethodTests
                 var item = new ShowPumpValveClusterMethodUIInternallyItem { MethodSettings = Method(config, Comp(3, 20, 10, 5)) };
                 item.Initialize(configBO, null, host);
                 var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                bool refused = false;
                 timer.Tick += (o, e) =>
                 {
                     Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<MethodUI>().Any());
                     if (form == null) return;
                     timer.Stop();
+                    var flow = form.Controls.Find("ultraNumericEditorFlow", true).OfType<UltraNumericEditor>().First();
+                    flow.Value = 12.0;
+                    form.AcceptButton.PerformClick();
+                    refused = form.DialogResult == DialogResult.None;
+                    flow.Value = 1.0;
                     form.Controls.Find("solventsPump4", true)[0].Controls.Find("UltraNumericEditorSolventD", true).OfType<UltraNumericEditor>().First().Value = 12.0;
                     form.AcceptButton.PerformClick();
                 };
                 timer.Start();
                 item.Execute();
+                Assert.True(refused);
                 XElement m = XElement.Parse(item.MethodSettings);
                 Assert.Equal("12", (string)m.Element("SolventComposition").Elements().Last().Element("Percentage"));
                 Assert.Single(Entries(m, "ChangeSolventCompositionType"));
@@ -358,6 +365,7 @@ namespace PumpDriver.MethodTests
                     Assert.True(s.F<Control>("solventsPump4").Visible);
                     Assert.Equal(65.0, s.Cell(1, "PercentA"));
                     s.Set(1, "PercentD", 75.0);
+                    Assert.Equal("Entry 1: B, C and D together are 105 %, more than 100 %.", s.Error(1, "PercentD"));
                     Assert.Contains("Entry 1: B, C and D together are 105 %, more than 100 %.", s.Errors);
                 }
             });
