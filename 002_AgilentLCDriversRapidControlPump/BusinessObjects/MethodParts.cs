@@ -253,7 +253,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             {
                 string error = base[columnName];
                 if (error.Length == 0 && PercentA < 0 && (columnName == "PercentB" || columnName == "PercentC" || columnName == "PercentD"))
-                    error = string.Format(CultureInfo.CurrentCulture, "Entry {0}: B, C and D together are {1} %, more than 100 %.", Root.Timetable.TimetableEntry.IndexOf(this) + 1, 100 - PercentA);
+                    error = string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_CompositionAbove100, Root.Timetable.TimetableEntry.IndexOf(this) + 1, 100 - PercentA);
                 return error;
             }
         }
