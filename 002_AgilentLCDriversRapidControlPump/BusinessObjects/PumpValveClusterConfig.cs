@@ -90,8 +90,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         /// <summary>Configures a pump of the given type: its capabilities, channels and solvent inlets follow it.</summary>
         public void AddPumpModule(string moduleType)
         {
-            if (!DeviceCapability.IsPumpTypeSupported(moduleType))
-                throw new ArgumentException(string.Format(CultureInfo.InvariantCulture, "Pump type {0} is not supported by the cluster.", moduleType));
             DeviceCapability.GetPumpCapabilities(moduleType, SupportedPumpCapabilities);
             m_pumpConfigSpecified = true;
             PumpConfig.Reset(moduleType);

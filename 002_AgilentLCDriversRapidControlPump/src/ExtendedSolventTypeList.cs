@@ -292,7 +292,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Title = DriverResources.String_ExportSolventCatalogTitle;
-            saveFileDialog.Filter = DriverResources.String_SolventFilter;
+            saveFileDialog.Filter = DriverResources.String_SolventCatalogFilter;
 
             saveFileDialog.RestoreDirectory = true;
 

@@ -31,7 +31,8 @@ namespace Host
   action ITEM                runs an action item (by name or class name); prints the commands sent and the status after
   bottlefillings             the bottle fillings dialog
   traces [--runtime MIN]     aux trace run infos (for the run time the host specifies) and expected trace data of the method
-  configinfo                 config XML, sub-modules, options, key slots, display units, trace infos
+  configinfo [--autoconfig FILE]   config XML (from FILE, an auto-config read-out, when given), consistency errors,
+                             sub-modules, options, key slots, display units, trace infos
 --auto presses OK on each dialog as soon as it is shown.
 --signalunits true: the host's customization lets signal data show in the configured units (default: false).
 --readonly true: config and softconfig get ReadOnly set (the user may not change the configuration).";
@@ -350,6 +351,9 @@ namespace Host
             else config.SetConfigSettings(ConfigXml());
             config.GetConfigSettings(out string xml);
             Console.WriteLine(xml);
+            var configBO = (PumpValveClusterConfigBO)((IConfigBOService)Services.Service).Create(s_services, "PumpValveCluster");
+            configBO.DeserializeCurrentConfig(xml);
+            foreach (BOValidationError error in configBO.Config.Validate()) Console.WriteLine("consistency error: " + error.Message);
             foreach (ConfigModuleDescriptionHelper module in config.SubModuleDescriptions)
                 Console.WriteLine("sub-module {0} \"{1}\" serial {2} firmware {3} at {4}{5}", module.ModuleID, module.ModuleDisplayName, module.SerialNumber,
                     module.FirmwareRevision, module.ConnectionInfo.Address, module.ConnectionInfo.SharedPort ? " (shared port)" : "");

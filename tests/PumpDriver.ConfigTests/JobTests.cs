@@ -143,7 +143,7 @@ public class JobTests
     [Fact]
     public void P2_ConfigUI_IsetOptions_And_ExtendedSolventCatalog()
     {
-        string import = Temp("user.p2bk_pmp_solventcatalog", RuleTests.UserCatalog), export = Temp("all.p2bk_pmp_solventcatalog", null);
+        string import = Temp("user.p2bk_pmp_solventcatalog", RuleTests.UserCatalog), export = Temp("all", null);
         var ui = new ConfigUI();
         ui.SetHostServices(H.Host(out string storage));
         ui.SetConfigSettings(H.Config("G4220B"));
@@ -181,7 +181,7 @@ public class JobTests
         string stored = File.ReadAllText(Path.Combine(storage, "ExtendedSolventTypeDefinitions.xml"));
         Assert.Contains("Ammonium acetate", stored);
         Assert.DoesNotContain("Ethanol", stored);
-        Assert.Equal(5, XElement.Load(export).Descendants("SolventType").Count());
+        Assert.Equal(5, XElement.Load(export + ".p2bk_pmp_solventcatalog").Descendants("SolventType").Count());
     }
 
     [Fact]
@@ -202,6 +202,7 @@ public class JobTests
             grid.Rows[2].Cells["SolventType"].Activate();
             H.F<UltraCombo>(editor, "ultraComboExtSolventType").Value = "Acetonitrile";
             H.F<UltraNumericEditor>(editor, "ultraNumericEditorPercent").Value = 80.0;
+            grid.Rows[1].Cells["SolventType"].Activate();
             grid.Rows[0].Cells["SolventName"].Activate();
             Assert.Equal("Acetonitrile (80 %)", grid.Rows[2].Cells["SolventType"].Text);
 
@@ -217,14 +218,14 @@ public class JobTests
     {
         var ui = new PostAutoConfigUI(H.Host());
         var host = (IPostAutoConfigUIInterface)ui;
-        host.SetDeviceInformation(new[] { "1b", "10", "10" }, new[] { RuleTests.Pump, RuleTests.Valve("G1160A", "V-1", "Item13Port12Positions"), RuleTests.Valve("G1170A", "V-2", "Item10Port2Positions") });
+        host.SetDeviceInformation(new[] { "1b", "10", "10" }, new[] { RuleTests.Pump, RuleTests.Valve("G1158A", "V-1", "Item6Port2Positions"), RuleTests.Valve("G1170A", "V-2", "Item7Port6Positions") });
         Assert.True(host.ValidateConfigSettings());
         host.GetDeviceInformation(out string[] ids, out string[] settings);
         Assert.Equal(new[] { "p1" }, ids);
         var x = XElement.Parse(settings.Single());
         Assert.Equal(new[] { "G4220B", "DEAB800123", "B.07.20", "psi" }, new[] { "ModuleType", "SerialNumber", "FirmwareRevision", "PressureUnit" }.Select(p => V(x, "PumpConfig/" + p)));
         Assert.Equal("127.0.0.7", V(x, "ConnectionInfo/IPAddress"));
-        Assert.Equal(new[] { "Valve 1|G1160A|V-1|Item13Port12Positions", "Valve 2|G1170A|V-2|Item10Port2Positions" },
+        Assert.Equal(new[] { "Valve 1|G1158A|V-1|Item6Port2Positions", "Valve 2|G1170A|V-2|Item7Port6Positions" },
             x.Element("ValveConfigs").Elements().Select(v => string.Join("|", new[] { "ValveDescription", "ModuleType", "SerialNumber", "ValveVersion" }.Select(p => V(v, p)))));
     }
 }

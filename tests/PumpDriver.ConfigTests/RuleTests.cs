@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
 using Agilent.LCDrivers.RapidControl.PumpValveCluster;
 using Agilent.LCDrivers.RapidControl.PumpValveCluster.UserControls;
@@ -124,7 +125,18 @@ public class RuleTests
             });
             Assert.True(nameEnabled);
             Assert.True(openAfterOk);
-            Assert.Equal(MixerTypeEnum.Standard, H.F<PumpValveClusterConfig>(plumbing, "m_config").PumpConfig.InstalledMixer.MixerType);
+            var config = H.F<PumpValveClusterConfig>(plumbing, "m_config");
+            Assert.Equal(MixerTypeEnum.Standard, config.PumpConfig.InstalledMixer.MixerType);
+
+            // The config screen: OK with a valve of the pump's serial number is refused, the error shown.
+            config.PumpConfig.SerialNumber = "DEAB800123";
+            config.AddValveModule("G1160A");
+            config.ValveConfigs[0].SerialNumber = "DEAB800123";
+            string shown = null;
+            RCDriverException refused = null;
+            H.Dialogs(() => refused = Assert.Throws<RCDriverException>(() => ui.GetConfigSettings(out _)), m => { shown = m.GetType().Name; m.Close(); });
+            Assert.Contains("MessageBox", shown);
+            Assert.Contains("DEAB800123", refused.Message);
         }
     }
 

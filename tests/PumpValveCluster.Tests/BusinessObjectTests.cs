@@ -111,6 +111,9 @@ namespace PumpValveCluster.Tests
             config.RemovePumpModule();
             Assert.Contains(config.Validate(), e => e.PropertyName == "PumpConfig");
             Assert.False(configBO.IsConfigConsistent());
+
+            config.AddPumpModule("G7104C");
+            Assert.Contains(config.Validate(), e => e.BusinessObject == config.PumpConfig && e.PropertyName == "ModuleType");
         }
 
         [Fact]

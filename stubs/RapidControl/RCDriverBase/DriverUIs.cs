@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls;
 using Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base;
 using Infragistics.Win.Misc;
@@ -112,10 +113,31 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             foreach (Control child in control.Controls) CollectBindings(child, bindings);
         }
 
-        /// <summary>The config as edited on the screen.</summary>
+        /// <summary>
+        /// The config as edited on the screen. It is validated first: the screen's controls are notified of the results,
+        /// and an inconsistent config is refused: its errors are shown and an RCDriverException names them.
+        /// </summary>
         public void GetConfigSettings(out string configSettings)
         {
+            List<BOValidationError> errors = ConfigBO.CurrentConfig.Validate();
+            NotifyValidationResults(this);
+            if (errors.Count > 0)
+            {
+                string text = string.Join(Environment.NewLine, errors.ConvertAll(e => e.Message));
+                MessageBox.Show(this, text, ModuleType, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw new RCDriverException(text);
+            }
             configSettings = ConfigSettings.SerializeCurrentConfig();
+        }
+
+        private static void NotifyValidationResults(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                var client = child as IValidationResultClient;
+                if (client != null) client.NotifyValidationResults();
+                NotifyValidationResults(child);
+            }
         }
 
         private IConfigSettingsBO ConfigSettings

@@ -15,7 +15,7 @@ namespace Agilent.LCDrivers.Valve.BusinessObjects
     {
         Item6Port2Positions,
         Item10Port2Positions,
-        Item14Port6Positions,
+        Item7Port6Positions,
         Item13Port12Positions
     }
 }
