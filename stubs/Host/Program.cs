@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Agilent.DriverBase.DriverBaseBO;
+using Agilent.DriverBase.DriverLibrary;
 using Agilent.LCDrivers.PumpValveCluster.BusinessObjects;
 using Agilent.LCDrivers.PumpValveCluster.ModuleAccess;
 using Agilent.LCDrivers.RapidControl.PumpValveCluster;
@@ -136,9 +137,17 @@ namespace Host
             if (Option("readonly") != null) ui.ReadOnly = bool.Parse(Option("readonly"));
             bool ok = ShowScreen(ui, ui.GetType().Name, () =>
             {
-                ui.GetConfigSettings(out string xml);
-                Console.WriteLine(xml);
-                return true;
+                try
+                {
+                    ui.GetConfigSettings(out string xml);
+                    Console.WriteLine(xml);
+                    return true;
+                }
+                catch (RCDriverException e)
+                {
+                    Console.WriteLine("config refused:" + Environment.NewLine + e.Message);
+                    return false;
+                }
             });
             return ok ? 0 : 1;
         }
@@ -406,8 +415,11 @@ namespace Host
                 {
                     if (!form.Visible || !form.Modal || pressed.Contains(form) || !((form.AcceptButton ?? OkButton(form)) is IButtonControl ok)) continue;
                     pressed.Add(form);
-                    ok.PerformClick();
-                    if (form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Abort;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        ok.PerformClick();
+                        if (form.Visible && form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Abort;
+                    }));
                 }
             };
             timer.Start();
