@@ -14,13 +14,31 @@ using static Agilent.LCDrivers.PumpValveCluster.BusinessObjects.PropertyChange;
 namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 {
     /// <summary>A part of the cluster config: knows its config.</summary>
-    public abstract class ClusterConfigPart : BusinessObject
+    public abstract class ClusterConfigPart : BusinessObject, IDataErrorInfo
     {
         protected ClusterConfigPart(PumpValveClusterConfig root) { Root = root; }
 
         [Browsable(false)]
         [NoLimitCheck(true)]
         public PumpValveClusterConfig Root { get; }
+
+        /// <summary>The config's consistency errors on this part's property; the config grids show them.</summary>
+        public string this[string columnName]
+        {
+            get
+            {
+                var texts = new List<string>();
+                foreach (BOValidationError e in Root.Validate())
+                {
+                    if (e.BusinessObject == this && e.PropertyName == columnName) texts.Add(e.Message);
+                }
+                return string.Join(Environment.NewLine, texts);
+            }
+        }
+
+        [Browsable(false)]
+        [NoLimitCheck(true)]
+        public string Error { get { return string.Empty; } }
 
         internal static List<EnumerationValue> EnumList<T>(IEnumerable<T> values, Func<T, string> text)
         {

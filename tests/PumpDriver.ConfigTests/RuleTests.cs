@@ -136,6 +136,7 @@ public class RuleTests
             H.Dialogs(() => refused = Assert.Throws<RCDriverException>(() => ui.GetConfigSettings(out _)), m => { shown = m.GetType().Name; m.Close(); });
             Assert.Contains("MessageBox", shown);
             Assert.Contains("DEAB800123", refused.Message);
+            Assert.Contains("DEAB800123", ((System.ComponentModel.IDataErrorInfo)config.ValveConfigs[0])[ValveSubConfig.SerialNumberPropName]);
         }
     }
 
