@@ -525,7 +525,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         private string m_hostname = string.Empty;
         private string m_ipAddress = string.Empty;
 
-        public LCSer.ConnectionTypeEnum ConnectionType { get { return m_connectionType; } set { if (m_connectionType != value) { m_connectionType = value; OnPropertyChanged("ConnectionType"); } } }
+        public LCSer.ConnectionTypeEnum ConnectionType { get { return m_connectionType; } set { Set(ref m_connectionType, value, "ConnectionType", OnPropertyChanged); } }
         public string Hostname { get { return m_hostname; } set { if (m_hostname != (value ?? string.Empty)) { m_hostname = value ?? string.Empty; OnPropertyChanged("Hostname"); OnPropertyChanged("Address"); } } }
         public string IPAddress { get { return m_ipAddress; } set { if (m_ipAddress != (value ?? string.Empty)) { m_ipAddress = value ?? string.Empty; OnPropertyChanged("IPAddress"); OnPropertyChanged("Address"); } } }
 

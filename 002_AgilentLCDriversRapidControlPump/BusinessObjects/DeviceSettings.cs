@@ -189,7 +189,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         internal int Channels { get { return Config.SupportedPumpCapabilities.NumberOfPumpChannels; } }
 
         public SealWashType SealWash { get; } = new SealWashType();
-        public SealWashRunModeEnum SealWashRunMode { get { return m_sealWashRunMode; } set { if (m_sealWashRunMode != value) { m_sealWashRunMode = value; OnPropertyChanged("SealWashRunMode"); } } }
+        public SealWashRunModeEnum SealWashRunMode { get { return m_sealWashRunMode; } set { Set(ref m_sealWashRunMode, value, "SealWashRunMode", OnPropertyChanged); } }
         public PurgeType Purge { get; } = new PurgeType();
         public ExtendedPurgeType ExtendedPurge { get; }
         public bool ExtendedPurgeSpecified { get { return Config.SupportedPumpCapabilities.IsExtendedPurgingSupported; } }
@@ -197,10 +197,10 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         public BindingList<BottleSolvent> BottleSolvents { get; } = new BindingList<BottleSolvent>();
         public NotReadyLimitType BottleSolventNotReadyLimit { get; } = new NotReadyLimitType();
-        public bool BottleSolventLimitErrorOn { get { return m_bottleSolventLimitErrorOn; } set { if (m_bottleSolventLimitErrorOn != value) { m_bottleSolventLimitErrorOn = value; OnPropertyChanged("BottleSolventLimitErrorOn"); } } }
+        public bool BottleSolventLimitErrorOn { get { return m_bottleSolventLimitErrorOn; } set { Set(ref m_bottleSolventLimitErrorOn, value, "BottleSolventLimitErrorOn", OnPropertyChanged); } }
         public BottleSolvent WasteBottle { get; } = new BottleSolvent();
         public NotReadyLimitType WasteBottleNotReadyLimit { get; } = new NotReadyLimitType();
-        public bool WasteBottleLimitErrorOn { get { return m_wasteBottleLimitErrorOn; } set { if (m_wasteBottleLimitErrorOn != value) { m_wasteBottleLimitErrorOn = value; OnPropertyChanged("WasteBottleLimitErrorOn"); } } }
+        public bool WasteBottleLimitErrorOn { get { return m_wasteBottleLimitErrorOn; } set { Set(ref m_wasteBottleLimitErrorOn, value, "WasteBottleLimitErrorOn", OnPropertyChanged); } }
 
         public static List<EnumerationValue> GetSealWashModeEnumStringList()
         {

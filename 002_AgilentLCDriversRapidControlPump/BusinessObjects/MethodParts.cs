@@ -237,7 +237,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public double PercentC { get { return m_percentC; } set { SetPercent(ref m_percentC, value, "PercentC"); } }
         public double PercentD { get { return m_percentD; } set { SetPercent(ref m_percentD, value, "PercentD"); } }
 
-        public int CurveType { get { return m_curveType; } set { if (m_curveType != value) { m_curveType = value; OnPropertyChanged("CurveType"); } } }
+        public int CurveType { get { return m_curveType; } set { Set(ref m_curveType, value, "CurveType", OnPropertyChanged); } }
 
         /// <summary>Only an emulated system with curve support takes the curve.</summary>
         public bool CurveTypeSpecified
@@ -305,7 +305,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public ChangeFlowType(MethodBaseType root, TimeTableEntryBaseType lower, TimeTableEntryBaseType upper, TimeTableEntryBaseType fullDefault, TimeTableEntryBaseType defaultData)
             : base(root, lower, upper, fullDefault, defaultData) { }
 
-        public double Flow { get { return m_flow; } set { if (m_flow != value) { m_flow = value; OnPropertyChanged("Flow"); } } }
+        public double Flow { get { return m_flow; } set { Set(ref m_flow, value, "Flow", OnPropertyChanged); } }
 
         /// <summary>How the flow is formatted in the entry's parameter text.</summary>
         [NoLimitCheck(true)]
@@ -339,7 +339,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         public double HighPressureLimit
         {
             get { return m_highPressureLimit; }
-            set { if (m_highPressureLimit != value) { m_highPressureLimit = value; OnPropertyChanged("HighPressureLimit"); } }
+            set { Set(ref m_highPressureLimit, value, "HighPressureLimit", OnPropertyChanged); }
         }
 
         protected override string GetParameter() { return HighPressureLimit.ToString("0", CultureInfo.CurrentCulture) + " bar"; }
