@@ -936,6 +936,33 @@ namespace Agilent.DriverBase.DriverBaseBO
 
         [NoLimitCheck(true)]
         public DiagBaseType Root { get { return this; } }
+
+        public string SchemaVersion { get; set; }
+        public bool MethodChangeExpected { get; set; }
+
+        protected override void OnCopyFrom(IBusinessObject src)
+        {
+            base.OnCopyFrom(src);
+            var s = (DiagBaseType)src;
+            SchemaVersion = s.SchemaVersion;
+            MethodChangeExpected = s.MethodChangeExpected;
+        }
+
+        protected override void OnCopyFromSerializer(object serObj)
+        {
+            base.OnCopyFromSerializer(serObj);
+            var s = (Ser.DiagBaseType)serObj;
+            SchemaVersion = s.schemaVersion;
+            MethodChangeExpected = s.MethodChangeExpected;
+        }
+
+        protected override void OnCopyToSerializer(object serObj)
+        {
+            base.OnCopyToSerializer(serObj);
+            var s = (Ser.DiagBaseType)serObj;
+            s.schemaVersion = SchemaVersion;
+            s.MethodChangeExpected = MethodChangeExpected;
+        }
     }
 
     public abstract class DiagPart : BusinessObject, IDiagPart
