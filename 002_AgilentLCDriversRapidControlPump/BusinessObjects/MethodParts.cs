@@ -252,9 +252,19 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
             get
             {
                 string error = base[columnName];
-                if (error.Length == 0 && PercentA < 0 && (columnName == "PercentB" || columnName == "PercentC" || columnName == "PercentD"))
-                    error = string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_CompositionAbove100, Root.Timetable.TimetableEntry.IndexOf(this) + 1, 100 - PercentA);
+                if (error.Length == 0 && (columnName == "PercentB" || columnName == "PercentC" || columnName == "PercentD"))
+                    error = CompositionAbove100Error;
                 return error;
+            }
+        }
+
+        /// <summary>The error text when B, C and D together exceed 100 % (A below 0), else empty.</summary>
+        internal string CompositionAbove100Error
+        {
+            get
+            {
+                if (PercentA >= 0) return string.Empty;
+                return string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_CompositionAbove100, Root.Timetable.TimetableEntry.IndexOf(this) + 1, 100 - PercentA);
             }
         }
 

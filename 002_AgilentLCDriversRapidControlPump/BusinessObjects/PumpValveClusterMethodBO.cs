@@ -72,9 +72,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         {
             base.DoPlausibilityCheck(context, errors, ttEntry, idx);
             var composition = ttEntry as ChangeSolventCompositionType;
-            if (composition != null && composition.PercentA < 0)
-                errors.Add(new BOValidationError("PercentA", string.Format(CultureInfo.CurrentCulture,
-                    PumpValveClusterResources.Validation_CompositionAbove100, idx + 1, 100 - composition.PercentA), composition, Method));
+            if (composition != null && composition.CompositionAbove100Error.Length > 0)
+                errors.Add(new BOValidationError("PercentA", composition.CompositionAbove100Error, composition, Method));
             if (!Method.Timetable.GetFunctionMappings().Exists(m => m.FunctionType == ttEntry.GetType()))
                 errors.Add(new BOValidationError("Function", string.Format(CultureInfo.CurrentCulture,
                     PumpValveClusterResources.Validation_FunctionNotPossible, idx + 1, ttEntry.GetType().Name), ttEntry, Method));
