@@ -105,6 +105,14 @@ namespace Host
             return bo.SerializeCurrentConfig();
         }
 
+        /// <summary>The cluster's config business object holding the config XML.</summary>
+        private static PumpValveClusterConfigBO LoadConfigBO(string xml)
+        {
+            var configBO = (PumpValveClusterConfigBO)((IConfigBOService)Services.Service).Create(s_services, "PumpValveCluster");
+            configBO.DeserializeCurrentConfig(xml);
+            return configBO;
+        }
+
         /// <summary>Shows a screen in a dialog with OK and Cancel; OK runs onOk, which says whether the dialog may close.</summary>
         private static bool ShowScreen(Control screen, string title, Func<bool> onOk)
         {
@@ -204,8 +212,7 @@ namespace Host
 
         private static int MethodItem()
         {
-            var configBO = (PumpValveClusterConfigBO)((IConfigBOService)Services.Service).Create(s_services, "PumpValveCluster");
-            configBO.DeserializeCurrentConfig(ConfigXml());
+            PumpValveClusterConfigBO configBO = LoadConfigBO(ConfigXml());
             var item = new ShowPumpValveClusterMethodUIInternallyItem();
             item.Initialize(configBO, null, s_services);
             if (Option("method") != null) item.MethodSettings = File.ReadAllText(Option("method"));
@@ -372,9 +379,7 @@ namespace Host
             else config.SetConfigSettings(ConfigXml());
             config.GetConfigSettings(out string xml);
             Console.WriteLine(xml);
-            var configBO = (PumpValveClusterConfigBO)((IConfigBOService)Services.Service).Create(s_services, "PumpValveCluster");
-            configBO.DeserializeCurrentConfig(xml);
-            foreach (BOValidationError error in configBO.Config.Validate()) Console.WriteLine("consistency error: " + error.Message);
+            foreach (BOValidationError error in LoadConfigBO(xml).Config.Validate()) Console.WriteLine("consistency error: " + error.Message);
             foreach (ConfigModuleDescriptionHelper module in config.SubModuleDescriptions)
                 Console.WriteLine("sub-module {0} \"{1}\" serial {2} firmware {3} at {4}{5}", module.ModuleID, module.ModuleDisplayName, module.SerialNumber,
                     module.FirmwareRevision, module.ConnectionInfo.Address, module.ConnectionInfo.SharedPort ? " (shared port)" : "");
