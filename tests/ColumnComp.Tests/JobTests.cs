@@ -206,7 +206,7 @@ namespace ColumnComp.Tests
             var on = Assert.IsType<ColumnCompCommand_TemperatureControlType>(
                 bo.CreateCommand(head + "\"ColumnCompCommand_TemperatureControlType\"><SwitchOn>true</SwitchOn></CommandBaseType>"));
             var off = Assert.IsType<ColumnCompCommand_TemperatureControlType>(
-                bo.CreateCommand(head + "\"ColumnCompCommand_TemperatureControlType\"><SwitchOn>false</SwitchOn></CommandBaseType>"));
+                bo.CreateCommand("<ColumnCompCommand_TemperatureControlType><SwitchOn>false</SwitchOn></ColumnCompCommand_TemperatureControlType>"));
 
             Assert.Equal(3, valve.Position);
             Assert.True(on.SwitchOn);
