@@ -70,32 +70,13 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         #endregion
  
         /// <summary>
-        /// Sets the unit, format string and input mask of every measured value of both tags. The
-        /// tags live in memory only, so nothing else supplies these strings.
+        /// Sets the unit, format string and input mask of every measured value of both tags, from
+        /// the device units of the configuration's capability, as the status tags get them.
         /// </summary>
         internal void SetupUnits()
         {
             foreach (ColumnTagContentType content in new[] { LeftTag.Content, RightTag.Content })
-            {
-                content.Length_Unit = "mm";
-                content.Length_FormatString = "0";
-                content.Length_InputMask = "nnnn";
-                content.Diameter_Unit = "mm";
-                content.Diameter_FormatString = "0.0";
-                content.Diameter_InputMask = "nnn.n";
-                content.ParticleSize_Unit = "\u00b5m";
-                content.ParticleSize_FormatString = "0.0";
-                content.ParticleSize_InputMask = "nn.n";
-                content.VoidVolume_Unit = "ml";
-                content.VoidVolume_FormatString = "0.00";
-                content.VoidVolume_InputMask = "nn.nn";
-                content.MaxPressure_Unit = "bar";
-                content.MaxPressure_FormatString = "0";
-                content.MaxPressure_InputMask = "nnnn";
-                content.MaxTemperature_Unit = "\u00b0C";
-                content.MaxTemperature_FormatString = "0";
-                content.MaxTemperature_InputMask = "nnn";
-            }
+                m_Configuration.DeviceCapability.ApplyUnits(content);
         }
 
         ///<remarks/>
