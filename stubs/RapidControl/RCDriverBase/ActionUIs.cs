@@ -9,13 +9,41 @@ using Infragistics.Win.Misc;
 
 namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base
 {
-    /// <summary>The control an action item shows: the item's config, status and command service, help, closing.</summary>
-    public class ActionUIBase : UserControl, ISupportInitialize
+    /// <summary>What the driver's screens and dialogs share: their help topic, binding sources over a type, designer initialization.</summary>
+    public abstract class DriverControlBase : UserControl, ISupportInitialize
     {
-        private HelpProvider m_helpProvider;
         private string m_helpFile;
         private string m_helpTopic;
 
+        protected void InitHelp(HelpProvider helpProvider, string helpFile, string helpTopic)
+        {
+            m_helpFile = helpFile;
+            m_helpTopic = helpTopic;
+            helpProvider.HelpNamespace = helpFile;
+            helpProvider.SetHelpNavigator(this, HelpNavigator.Topic);
+            helpProvider.SetHelpKeyword(this, helpTopic);
+            helpProvider.SetShowHelp(this, true);
+        }
+
+        /// <summary>Opens the help topic of the control.</summary>
+        public void ShowHelp()
+        {
+            if (m_helpFile != null) Help.ShowHelp(this, m_helpFile, HelpNavigator.Topic, m_helpTopic);
+        }
+
+        protected BindingSource CreateBindingSource(Type dataType)
+        {
+            return new BindingSource { DataSource = dataType };
+        }
+
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+
+        void ISupportInitialize.EndInit() { ResumeLayout(false); }
+    }
+
+    /// <summary>The control an action item shows: the item's config, status and command service, help, closing.</summary>
+    public class ActionUIBase : DriverControlBase
+    {
         protected IGenericLCConfigBO ConfigBO { get; private set; }
         protected IGenericLCStatusBO StatusBO { get; private set; }
         protected IServiceProvider ServiceProvider { get; private set; }
@@ -37,28 +65,6 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base
             ServiceProvider = serviceProvider;
         }
 
-        protected void InitHelp(HelpProvider helpProvider, string helpFile, string helpTopic)
-        {
-            m_helpProvider = helpProvider;
-            m_helpFile = helpFile;
-            m_helpTopic = helpTopic;
-            helpProvider.HelpNamespace = helpFile;
-            helpProvider.SetHelpNavigator(this, HelpNavigator.Topic);
-            helpProvider.SetHelpKeyword(this, helpTopic);
-            helpProvider.SetShowHelp(this, true);
-        }
-
-        /// <summary>Opens the help topic of the dialog.</summary>
-        public void ShowHelp()
-        {
-            if (m_helpFile != null) Help.ShowHelp(this, m_helpFile, HelpNavigator.Topic, m_helpTopic);
-        }
-
-        protected BindingSource CreateBindingSource(Type dataType)
-        {
-            return new BindingSource { DataSource = dataType };
-        }
-
         /// <summary>Closes the dialog: raises Close and closes the window showing it.</summary>
         public void DoClose()
         {
@@ -68,10 +74,6 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase.UIControls.Base
             Form form = FindForm();
             if (form != null && !form.IsDisposed && form.Visible) form.Close();
         }
-
-        void ISupportInitialize.BeginInit() { SuspendLayout(); }
-
-        void ISupportInitialize.EndInit() { ResumeLayout(false); }
     }
 }
 

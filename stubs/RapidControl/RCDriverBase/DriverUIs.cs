@@ -20,12 +20,10 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
     /// (OnAddServices), the config business object is created through the driver's business-object service,
     /// each SetConfigSettings applies the XML, then OnConfigChanged, OnCreateBindings and OnUpdateReadOnlyState follow.
     /// </summary>
-    public abstract class DriverUIBase : UserControl, ISupportInitialize
+    public abstract class DriverUIBase : DriverControlBase
     {
         private readonly DriverServiceSet m_serviceSet;
         private bool m_readOnly;
-        private string m_helpFile;
-        private string m_helpTopic;
 
         protected DriverUIBase(string moduleType)
         {
@@ -171,27 +169,6 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
 
         protected virtual void OnUpdateReadOnlyState() { }
 
-        protected void InitHelp(HelpProvider helpProvider, string helpFile, string helpTopic)
-        {
-            m_helpFile = helpFile;
-            m_helpTopic = helpTopic;
-            helpProvider.HelpNamespace = helpFile;
-            helpProvider.SetHelpNavigator(this, HelpNavigator.Topic);
-            helpProvider.SetHelpKeyword(this, helpTopic);
-            helpProvider.SetShowHelp(this, true);
-        }
-
-        /// <summary>Opens the help topic of the screen.</summary>
-        public void ShowHelp()
-        {
-            if (m_helpFile != null) Help.ShowHelp(this, m_helpFile, HelpNavigator.Topic, m_helpTopic);
-        }
-
-        protected BindingSource CreateBindingSource(Type dataType)
-        {
-            return new BindingSource { DataSource = dataType };
-        }
-
         protected BindingSource CreateBindingSource(BindingSource parent, string dataMember)
         {
             var child = new BindingSource(parent, dataMember);
@@ -199,10 +176,6 @@ namespace Agilent.LCDrivers.RapidControl.RCDriverBase
             parent.DataSourceChanged += (s, e) => { child.DataMember = string.Empty; child.DataMember = dataMember; };
             return child;
         }
-
-        void ISupportInitialize.BeginInit() { SuspendLayout(); }
-
-        void ISupportInitialize.EndInit() { ResumeLayout(false); }
     }
 
     /// <summary>
