@@ -413,7 +413,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
     {
         private string m_name = string.Empty;
 
-        public string Name { get { return m_name; } set { if (m_name != (value ?? string.Empty)) { m_name = value ?? string.Empty; OnPropertyChanged("Name"); } } }
+        public string Name { get { return m_name; } set { Set(ref m_name, value ?? string.Empty, "Name", OnPropertyChanged); } }
 
         protected override void OnCopyFrom(IBusinessObject src) { Name = ((SolventDefinitionType)src).Name; }
 
@@ -526,8 +526,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
         private string m_ipAddress = string.Empty;
 
         public LCSer.ConnectionTypeEnum ConnectionType { get { return m_connectionType; } set { Set(ref m_connectionType, value, "ConnectionType", OnPropertyChanged); } }
-        public string Hostname { get { return m_hostname; } set { if (m_hostname != (value ?? string.Empty)) { m_hostname = value ?? string.Empty; OnPropertyChanged("Hostname"); OnPropertyChanged("Address"); } } }
-        public string IPAddress { get { return m_ipAddress; } set { if (m_ipAddress != (value ?? string.Empty)) { m_ipAddress = value ?? string.Empty; OnPropertyChanged("IPAddress"); OnPropertyChanged("Address"); } } }
+        public string Hostname { get { return m_hostname; } set { if (Set(ref m_hostname, value ?? string.Empty, "Hostname", OnPropertyChanged)) OnPropertyChanged("Address"); } }
+        public string IPAddress { get { return m_ipAddress; } set { if (Set(ref m_ipAddress, value ?? string.Empty, "IPAddress", OnPropertyChanged)) OnPropertyChanged("Address"); } }
 
         /// <summary>The IP address, else the host name.</summary>
         public string Address { get { return !string.IsNullOrEmpty(IPAddress) ? IPAddress : Hostname; } }
