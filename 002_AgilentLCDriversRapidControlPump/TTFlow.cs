@@ -12,7 +12,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             : base(entry, timeTableUltraGrid)
         {
             UltraLabel unitLabel;
-            AgtNumericEditor editor = InitializeSingleValueEditor("Flow", TimeTableResources.String_TableHeader_Flow, 90, 0.1D, "nn.nnn", "ml/min",
+            AgtNumericEditor editor = InitializeSingleValueEditor("Flow", TimeTableResources.String_TableHeader_Flow, 90, 0.1D, "nn.nnn", DriverResources.String_FlowUnit_mlmin,
                 "LC_PumpsValveCluster_Method_TTChangeFlow.htm", out unitLabel);
 
             // The mask comes first, so the value is shown with the entry's digits from the start.

@@ -233,9 +233,9 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
 
         [NoLimitCheck(true)]
         public double PercentA { get { return Math.Round(100 - PercentB - PercentC - PercentD, 6); } }
-        public double PercentB { get { return m_percentB; } set { SetPercent(ref m_percentB, value, "PercentB"); } }
-        public double PercentC { get { return m_percentC; } set { SetPercent(ref m_percentC, value, "PercentC"); } }
-        public double PercentD { get { return m_percentD; } set { SetPercent(ref m_percentD, value, "PercentD"); } }
+        public double PercentB { get { return m_percentB; } set { if (Set(ref m_percentB, value, "PercentB", OnPropertyChanged)) OnPropertyChanged("PercentA"); } }
+        public double PercentC { get { return m_percentC; } set { if (Set(ref m_percentC, value, "PercentC", OnPropertyChanged)) OnPropertyChanged("PercentA"); } }
+        public double PercentD { get { return m_percentD; } set { if (Set(ref m_percentD, value, "PercentD", OnPropertyChanged)) OnPropertyChanged("PercentA"); } }
 
         public int CurveType { get { return m_curveType; } set { Set(ref m_curveType, value, "CurveType", OnPropertyChanged); } }
 
@@ -266,14 +266,6 @@ namespace Agilent.LCDrivers.PumpValveCluster.BusinessObjects
                 if (PercentA >= 0) return string.Empty;
                 return string.Format(CultureInfo.CurrentCulture, PumpValveClusterResources.Validation_CompositionAbove100, Root.Timetable.TimetableEntry.IndexOf(this) + 1, 100 - PercentA);
             }
-        }
-
-        private void SetPercent(ref double field, double value, string name)
-        {
-            if (field == value) return;
-            field = value;
-            OnPropertyChanged(name);
-            OnPropertyChanged("PercentA");
         }
 
         protected override string GetParameter()

@@ -34,7 +34,8 @@ namespace Host
   traces [--runtime MIN]     aux trace run infos (for the run time the host specifies) and expected trace data of the method
   configinfo [--autoconfig FILE]   config XML (from FILE, an auto-config read-out, when given), consistency errors,
                              sub-modules, options, key slots, display units, trace infos
---auto presses OK on each dialog as soon as it is shown; a dialog that refuses OK is closed (exit code 1).
+--auto presses OK on each dialog as soon as it is shown; a dialog that refuses OK is closed: config, softconfig, postautoconfig,
+  method and methoditem then exit with code 1; action and bottlefillings go on (exit code 0).
 --signalunits true: the host's customization lets signal data show in the configured units (default: false).
 --readonly true: config read-only (the user may not change the configuration); softconfig has no read-only state.
 --run true: a run is going (the module's status says an acquisition job is executing).

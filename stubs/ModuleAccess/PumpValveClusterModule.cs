@@ -96,7 +96,7 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
             OnStatusChanged();
         }
 
-        /// <summary>Takes a command: switch power, prime, purge, conditioning, filter back flush on/off, update device settings (whose extended purge switch the module follows).</summary>
+        /// <summary>Takes a command: switch power, prime, purge, conditioning, filter back flush on/off, update device settings (whose extended purge switch the module follows, and which the purge command keeps in step).</summary>
         public void Execute(CommandBaseType command)
         {
             if (command == null) throw new ArgumentNullException("command");
@@ -117,6 +117,8 @@ namespace Agilent.LCDrivers.PumpValveCluster.ModuleAccess
                 {
                     Log("Purge: " + OnOff(purge.PurgeOn));
                     IsExtendedPurging = purge.PurgeOn;
+                    if (m_deviceSettingsBO != null && m_deviceSettingsBO.DeviceSettings.ExtendedPurgeSpecified)
+                        m_deviceSettingsBO.DeviceSettings.ExtendedPurge.PurgeOn = purge.PurgeOn;
                 }
                 else if (command is PumpValveClusterCommand_ConditioningType conditioning)
                 {

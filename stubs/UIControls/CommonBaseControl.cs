@@ -116,8 +116,8 @@ namespace Agilent.LCDrivers.RapidControl.UIControls
                     }
                     Control control = b.Control;
                     control.DataBindings.Remove(b);
-                    // An empty control writes null into the path's member, as the framework's bindings do for a member of
-                    // reference type (Mono's default, DBNull, cannot be set into a string property).
+                    // Every rebound binding writes null, not Mono's default DBNull, into the path's member when its control
+                    // is empty (DBNull cannot be set into a string property).
                     control.DataBindings.Add(new Binding(b.PropertyName, member, b.BindingMemberInfo.BindingField, b.FormattingEnabled,
                         b.DataSourceUpdateMode, b.NullValue, b.FormatString, b.FormatInfo) { DataSourceNullValue = null });
                 }

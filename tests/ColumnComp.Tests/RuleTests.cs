@@ -115,7 +115,7 @@ namespace ColumnComp.Tests
         [Theory]
         [InlineData("G1316C", true)]
         [InlineData("G1316A", false)]
-        public void PressureClusterPartnerMustBeSelected(string moduleType, bool selected)
+        public void PressureClusterPartner_IsValid_WhenOneIsSelected_OrTheModuleHasNoPartnerCapability(string moduleType, bool selected)
         {
             var bo = (ColumnCompDeviceSettingsBO)((IDeviceSettingsBOService)Services.Service).Create(Cc.Config(moduleType));
             bo.DeserializeCurrentSettings(SettingsXml(selected));

@@ -80,7 +80,12 @@ namespace PumpDriver.ControlTests
             {
                 string error = null;
                 bool accepted = RunDialog(d.Item<BottleFillingsItem>(),
-                    form => Find<UltraGrid>(form, "ultraGridBottles").Rows[0].Cells["BottleFilling"].Value = 120.0,
+                    form =>
+                    {
+                        UltraGrid grid = Find<UltraGrid>(form, "ultraGridBottles");
+                        grid.Rows[0].Cells["BottleMaxFilling"].Value = 50.0;
+                        grid.Rows[0].Cells["BottleFilling"].Value = 75.0;
+                    },
                     form =>
                     {
                         DataGridView view = Find<DataGridView>(Find<UltraGrid>(form, "ultraGridBottles"), v => true);
@@ -89,7 +94,7 @@ namespace PumpDriver.ControlTests
                     });
 
                 Assert.False(accepted);
-                Assert.Contains("120", error);
+                Assert.Equal("Data error: Volume times for column 75 must be among 50", error);
                 Assert.Equal(new[] { "Connect", "Get device settings" }, d.Module.ReceivedCommands);
             }
         }
