@@ -103,19 +103,6 @@ namespace Agilent.DriverBase.DriverBaseBO.Serializer
 
     public class SpectrumProperties : global::Agilent.DriverBase.DriverBaseBO.Serializer.SignalProperties
     {
-        public int RawdataChannel { get; set; }
-        [System.Xml.Serialization.XmlIgnore] public bool TraceTypeSpecified { get; set; }
-        public int TraceType { get; set; }
-        public string DetectorName { get; set; }
-        public string TraceName { get; set; }
-        public global::Agilent.DriverBase.DriverBaseBO.Serializer.UnitEnum YAxisUnit { get; set; }
-        public double YAxisMultiplier { get; set; }
-        [System.Xml.Serialization.XmlIgnore] public bool CollectTraceSpecified { get; set; }
-        public bool CollectTrace { get; set; }
-        [System.Xml.Serialization.XmlIgnore] public bool SampleIntervalSpecified { get; set; }
-        public double SampleInterval { get; set; }
-        [System.Xml.Serialization.XmlIgnore] public bool SignalIndexSpecified { get; set; }
-        public int SignalIndex { get; set; }
         public global::Agilent.DriverBase.DriverBaseBO.Serializer.UnitEnum XAxisUnit { get; set; }
         public double XAxisMultiplier { get; set; }
         [System.Xml.Serialization.XmlIgnore] public bool X2AxisUnitSpecified { get; set; }
