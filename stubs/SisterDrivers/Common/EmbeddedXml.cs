@@ -34,6 +34,19 @@ namespace Agilent.LCDrivers.SisterDrivers
             using (var reader = new StringReader(xml)) return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
         }
 
+        /// <summary>The file's content as T; null when the file cannot be read or holds no T.</summary>
+        public static T ReadFile<T>(string fileName) where T : class
+        {
+            try
+            {
+                return Deserialize<T>(File.ReadAllText(fileName));
+            }
+            catch (Exception ex) when (ex is IOException || ex is InvalidOperationException || ex is UnauthorizedAccessException)
+            {
+                return null;
+            }
+        }
+
         public static string Serialize<T>(T value)
         {
             using (var writer = new Utf8StringWriter())

@@ -79,15 +79,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// <summary>A copy of the current list with the file's solvent types added as user-defined ones; null when the file is no solvent type file.</summary>
         public SolventTypeDefinitions ImportXml(string fileName, SolventTypeDefinitions current)
         {
-            SolventTypeDefinitions imported;
-            try
-            {
-                imported = EmbeddedXml.Deserialize<SolventTypeDefinitions>(File.ReadAllText(fileName));
-            }
-            catch (Exception ex) when (ex is IOException || ex is InvalidOperationException || ex is UnauthorizedAccessException)
-            {
-                return null;
-            }
+            SolventTypeDefinitions imported = EmbeddedXml.ReadFile<SolventTypeDefinitions>(fileName);
+            if (imported == null) return null;
             var result = new SolventTypeDefinitions();
             result.CopyFrom(current);
             Merge(result, imported);
@@ -158,15 +151,8 @@ namespace Agilent.LCDrivers.Pump.BusinessObjects
         /// <summary>A copy of the current catalog with the file's entries added; null when the file is no solvent catalog.</summary>
         public ExtendedSolventTypeDefinitions ImportXml(string fileName, ExtendedSolventTypeDefinitions current)
         {
-            ExtendedSolventTypeDefinitions imported;
-            try
-            {
-                imported = EmbeddedXml.Deserialize<ExtendedSolventTypeDefinitions>(File.ReadAllText(fileName));
-            }
-            catch (Exception ex) when (ex is IOException || ex is InvalidOperationException || ex is UnauthorizedAccessException)
-            {
-                return null;
-            }
+            ExtendedSolventTypeDefinitions imported = EmbeddedXml.ReadFile<ExtendedSolventTypeDefinitions>(fileName);
+            if (imported == null) return null;
             var result = new ExtendedSolventTypeDefinitions();
             result.CopyFrom(current);
             Merge(result, imported);
