@@ -1124,10 +1124,10 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 
             target.IsColumnSwitchingValveInstalled = IsColumnSwitchingValveInstalled;
             target.ColumnValveVersion = MapValveVersion(ColumnValveVersion);
-            // MaxPressure is always written with its "specified" flag cleared, even though the
-            // derived value is filled in. Whether the XML serializer emits it depends only on that
+            // MaxPressure is written together with its own "specified" flag, and the derived value
+            // is filled in. Whether the XML serializer emits it depends only on that
             // flag.
-            target.MaxPressureSpecified = false;
+            target.MaxPressureSpecified = MaxPressureSpecified;
             // This is the derived limit from the MaxPressure property, for example 1200 for
             // Item9Port8Positions1200Bar, or the user value for GenericValve.
             target.MaxPressure = MaxPressure;
