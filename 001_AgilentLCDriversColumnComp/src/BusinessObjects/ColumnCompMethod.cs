@@ -1354,7 +1354,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 				if (m_readyWhenFrontDoorOpen != value)
 				{
 					m_readyWhenFrontDoorOpen = value;
-					OnPropertyChanged("NotReadyWhenFrontDoorOpen");
+					OnPropertyChanged("ReadyWhenFrontDoorOpen");
 				}
 			}
 		}
@@ -1561,7 +1561,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 			m_rightTemperatureControlValid = srcMethod.m_rightTemperatureControlValid;
 
 			ReadyWhenFrontDoorOpen = srcMethod.ReadyWhenFrontDoorOpen;
-			m_readyWhenFrontDoorOpenValid = srcMethod.ReadyWhenFrontDoorOpenSpecified;
+			m_readyWhenFrontDoorOpenValid = srcMethod.m_readyWhenFrontDoorOpenValid;
 		}
 
 		/// <summary>
