@@ -361,8 +361,8 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
         {
             base.OnCopyToSerializer(serObj);
             LCBaseBO.Serializer.ColumnCompTemperatureControlType temp = (LCBaseBO.Serializer.ColumnCompTemperatureControlType)serObj;
-            // The limit is always written, whether or not the configuration supports it.
-            temp.NotReadyLimit = ToSerObject<LCBaseBO.Serializer.ColumnCompNotReadyLimitType>(NotReadyLimit);
+            // The limit is written only when it is present in the method data.
+            temp.NotReadyLimit = ToSerObject<LCBaseBO.Serializer.ColumnCompNotReadyLimitType>(NotReadyLimit, this.m_notReadyLimitValid);
             temp.TemperatureControlMode = MapTemperatureControlMode(TemperatureControlMode);
             temp.TemperatureSpecified = TemperatureSpecified;
             temp.Temperature = Temperature;
@@ -435,7 +435,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
             else
             {
                 // When the limit is not supported, only the presence flag is cleared; the nested
-                // values remain and are still serialized.
+                // values remain but are no longer serialized.
                 if (this.m_notReadyLimitValid)
                 {
                     this.m_notReadyLimitValid = false;
