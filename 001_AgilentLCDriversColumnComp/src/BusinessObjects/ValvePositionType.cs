@@ -36,9 +36,7 @@ namespace Agilent.LCDrivers.ColumnComp.BusinessObjects
 				if (m_number != value)
 				{
 					m_number = value;
-					// The change event is raised as "Position", not "Number", so listeners bound
-					// to "Number" are not notified.
-					OnPropertyChanged("Position");
+					OnPropertyChanged("Number");
 				}
 			}
 		}
