@@ -83,9 +83,10 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
              *************************************************************************/
             m_solventTypeDefinitionsService.Reload();
 
-            // Only these two services are reloaded; the calibration and system description
-            // services keep their state.
+            // The calibration and system description services are reloaded as well.
             m_extendedSolventTypeDefinitionsService.Reload();
+            m_flowSensorSolventCalibrationService.Reload();
+            m_iSET1SystemDescriptionsService.Reload();
         }
 
         #region AutoConfig
