@@ -386,7 +386,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
 
                 // Every column, visible or hidden, is disabled for editing, so the grid is
                 // view-only and rows change only through Remove and Import.
-                column.CellActivation = Activation.Disabled;
+                column.CellActivation = Activation.NoEdit;
             }
 
             // Set columns caption.
