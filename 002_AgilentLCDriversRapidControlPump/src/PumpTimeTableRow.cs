@@ -1077,14 +1077,14 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
         #region Public functions
 
         /// <summary>
-        /// The clone starts as a row from the one-argument constructor and is filled through the
+        /// The clone starts as a row from the fixed-flag constructor and is filled through the
         /// public setters, so derived values, IsEmpty and notifications are recomputed rather than
         /// copied. It gets a new ObjectID. The change-object IDs and recorded errors are not
         /// copied, and Modified is true.
         /// </summary>
         public Object Clone()
         {
-            PumpTimeTableRow clone = new PumpTimeTableRow(this.MethodBO);
+            PumpTimeTableRow clone = new PumpTimeTableRow(this.MethodBO, this.IsFixed);
             clone.Time = this.Time;
             clone.PercentA = this.PercentA;
             // PercentA is recomputed as B–D are copied, so the clone's PercentA is the remainder
@@ -1103,9 +1103,6 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             clone.ContactB = this.ContactB;
             clone.ContactC = this.ContactC;
             clone.ContactD = this.ContactD;
-            // IsFixed is copied after the values, so the clone's empty-row error is decided while
-            // it is still a non-fixed row.
-            clone.IsFixed = this.IsFixed;
             return clone;
         }
 
