@@ -199,7 +199,12 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
             this.MethodBO.Method.ResumeObjectChangedEvents();
 
             // RemoveRow deletes the active cell's row if one is active, otherwise the selected
-            // rows, so what it deletes can differ from what was put into the clip list.
+            // rows, so the active cell is left first and the clipped selected rows are deleted.
+            if (this.timeTable.ActiveCell != null)
+            {
+                this.timeTable.PerformAction(UltraGridAction.DeactivateCell);
+            }
+
             this.RemoveRow();
 
             this.MethodBO.Method.SuspendObjectChangedEvents();
@@ -429,6 +434,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
                     // Tab in the last visible column of the last row adds a new row instead of
                     // leaving the grid; the key is swallowed even when the control is read-only.
                     if (!e.Shift && !e.Alt && !e.Control &&
+                        this.timeTable.ActiveRow != null && this.timeTable.ActiveCell != null &&
                         this.timeTable.ActiveRow.Index == this.timeTable.Rows.Count - 1 &&
                         this.timeTable.ActiveCell.Column.Index == this.timeTable.ActiveCell.Column.GetRelatedVisibleColumn(VisibleRelation.Last).Index)
                     {
