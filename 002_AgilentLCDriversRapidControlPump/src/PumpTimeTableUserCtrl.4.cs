@@ -152,7 +152,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
 			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentB"].Format = "##0.00";
 			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentC"].Format = "##0.00";
 			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentD"].Format = "##0.00";
-			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentB"].Format = "####0";
+			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["CurveType"].Format = "####0";
 			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent1"].Format = "##0.00";
 			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent2"].Format = "##0.00";
 			timeTable.DisplayLayout.Bands["PumpTimeTableRow"].Columns["PercentSolvent3"].Format = "##0.00";
