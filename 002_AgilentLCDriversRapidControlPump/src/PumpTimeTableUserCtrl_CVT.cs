@@ -93,7 +93,6 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
 										row.SetError(PumpTimeTableRowProperty.PercentB, ErrorType.TimeTableEntryLimit, string.Format(TimeTableResources.Validation_ErrorTimeTableEntryLimit, this.MethodBO.Method.Configuration.MaxTimeTableEntries));
 										row.SetError(PumpTimeTableRowProperty.PercentC, ErrorType.TimeTableEntryLimit, string.Format(TimeTableResources.Validation_ErrorTimeTableEntryLimit, this.MethodBO.Method.Configuration.MaxTimeTableEntries));
 										row.SetError(PumpTimeTableRowProperty.PercentD, ErrorType.TimeTableEntryLimit, string.Format(TimeTableResources.Validation_ErrorTimeTableEntryLimit, this.MethodBO.Method.Configuration.MaxTimeTableEntries));
-										row.SetError(PumpTimeTableRowProperty.QuickMixSolvent, ErrorType.TimeTableEntryLimit, string.Format(TimeTableResources.Validation_ErrorTimeTableEntryLimit, this.MethodBO.Method.Configuration.MaxTimeTableEntries));
 										row.SetError(PumpTimeTableRowProperty.CurveType, ErrorType.TimeTableEntryLimit, string.Format(TimeTableResources.Validation_ErrorTimeTableEntryLimit, this.MethodBO.Method.Configuration.MaxTimeTableEntries));
                                     }
                                 }
@@ -344,6 +343,13 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
 
                                 //IMPORTANT: Remove CA timnetable entries from "The Table"
                                 m_dictTimeTableRowToRemove.Remove((row.ChangeContactDObjectID.ToString()));
+                            }
+
+                            // The QuickMix entry is not written here, but it is still in use by
+                            // the row and must survive the removal loop.
+                            if (row.ChangeQuickMixSolventObjectIDSpecified)
+                            {
+                                m_dictTimeTableRowToRemove.Remove(row.ChangeQuickMixSolventObjectID.ToString());
                             }
 
                             // The flag is set only once and logged only once, no matter how many
