@@ -276,6 +276,19 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
       UpdateUI();
     }
 
+    //Don't allow deleting the predefined solvents in the grid
+    private void SolventUltraGrid_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
+    {
+      foreach (UltraGridRow row in e.Rows)
+      {
+        if (Equals(row.Cells["IsUserDefinedType"].Value, false))
+        {
+          e.Cancel = true;
+          return;
+        }
+      }
+    }
+
     /// <summary>
     /// Pending cell edits are committed to the working copy here, so OK copies what the user typed.
     /// </summary>
@@ -534,6 +547,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster
       this.SolventUltraGrid.AfterEnterEditMode += new System.EventHandler(this.SolventUltraGrid_AfterEnterEditMode);
       this.SolventUltraGrid.AfterRowActivate += new System.EventHandler(this.SolventUltraGrid_AfterRowActivate);
       this.SolventUltraGrid.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.SolventUltraGrid_AfterSelectChange);
+      this.SolventUltraGrid.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.SolventUltraGrid_BeforeRowsDeleted);
       this.SolventUltraGrid.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.SolventUltraGrid_DoubleClickCell);
       this.SolventUltraGrid.Validated += new System.EventHandler(this.SolventUltraGrid_Validated);
       // 

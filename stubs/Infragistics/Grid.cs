@@ -50,12 +50,19 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell Cell { get; private set; }
     }
 
+    public class BeforeRowsDeletedEventArgs : CancelEventArgs
+    {
+        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows) { Rows = rows; }
+        public UltraGridRow[] Rows { get; private set; }
+    }
+
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public delegate void BeforeCellUpdateEventHandler(object sender, BeforeCellUpdateEventArgs e);
     public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);
     public delegate void DoubleClickCellEventHandler(object sender, DoubleClickCellEventArgs e);
+    public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
 
     /// <summary>One shown row of the grid (a data item).</summary>
     public class UltraGridRow
@@ -224,6 +231,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event BeforeCellUpdateEventHandler BeforeCellUpdate;
         public event AfterSelectChangeEventHandler AfterSelectChange;
         public event DoubleClickCellEventHandler DoubleClickCell;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event EventHandler AfterCellActivate;
         public event EventHandler AfterRowActivate;
         public event EventHandler AfterEnterEditMode;
@@ -441,7 +449,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal bool DeleteRow(UltraGridRow row)
         {
-            if (row.Index < 0 || row.GridRow.IsNewRow) return false;
+            if (row.Index < 0 || row.GridRow.IsNewRow || RaiseBeforeRowsDeleted(new[] { row })) return false;
             if (view.IsCurrentCellInEditMode) view.CancelEdit();
             if (deactivatedRow == row.GridRow) deactivatedRow = null;
             IList list = ListSourceHelper.Resolve(dataSource, dataMember);
@@ -453,6 +461,14 @@ namespace Infragistics.Win.UltraWinGrid
             view.AllowUserToAddRows = addRows;
             NotifyListChanged(list);
             return true;
+        }
+
+        /// <summary>Raises BeforeRowsDeleted for the rows about to be deleted; true when a handler cancels it.</summary>
+        internal bool RaiseBeforeRowsDeleted(UltraGridRow[] rows)
+        {
+            var e = new BeforeRowsDeletedEventArgs(rows);
+            BeforeRowsDeleted?.Invoke(this, e);
+            return e.Cancel;
         }
 
         internal void SetCellValue(UltraGridCell cell, object value)
@@ -1022,6 +1038,18 @@ namespace Infragistics.Win.UltraWinGrid
                     if (e.Handled) return;
                 }
                 base.OnKeyDown(e);
+            }
+
+            /// <summary>The Delete key deletes the selected rows only when no BeforeRowsDeleted handler cancels it.</summary>
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Delete && AllowUserToDeleteRows && !IsCurrentCellInEditMode && SelectedRows.Count > 0)
+                {
+                    var rows = new List<UltraGridRow>();
+                    foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(owner.RowOf(r));
+                    if (owner.RaiseBeforeRowsDeleted(rows.ToArray())) return true;
+                }
+                return base.ProcessDataGridViewKey(e);
             }
 
             protected override bool ProcessDialogKey(Keys keyData)
