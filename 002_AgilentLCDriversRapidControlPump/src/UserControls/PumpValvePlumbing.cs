@@ -174,7 +174,7 @@ namespace Agilent.LCDrivers.RapidControl.PumpValveCluster.UserControls
       // Runs on every value change, including the one SetData makes itself; the comparison stops
       // that initial assignment from removing and re-adding the pump module already held in the
       // config.
-      if (ultraComboType.Text != m_config.PumpConfig.ModuleType)
+      if (!m_config.PumpConfigSpecified || ultraComboType.Text != m_config.PumpConfig.ModuleType)
       {
         m_config.RemovePumpModule();
         m_config.AddPumpModule(ultraComboType.Text);
