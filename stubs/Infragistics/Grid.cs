@@ -354,7 +354,11 @@ namespace Infragistics.Win.UltraWinGrid
                     if (current == null) return false;
                     view.EndEdit();
                     DataGridViewRow row = view.CurrentRow;
+                    // Leaving the cell keeps the selected rows selected.
+                    var selectedRows = new DataGridViewRow[view.SelectedRows.Count];
+                    view.SelectedRows.CopyTo(selectedRows, 0);
                     SetCurrentCell(null);
+                    foreach (DataGridViewRow selectedRow in selectedRows) selectedRow.Selected = true;
                     deactivatedRow = row;
                     return true;
                 case UltraGridAction.AboveCell:
@@ -977,7 +981,7 @@ namespace Infragistics.Win.UltraWinGrid
             inCurrentCellChange = true;
             try
             {
-                if (row != null && row != lastActiveRow && row.Index >= 0 && !row.IsNewRow) { lastActiveRow = row; AfterRowActivate?.Invoke(this, EventArgs.Empty); }
+                if (row != null && row != lastActiveRow && row.Index >= 0 && !row.IsNewRow && row.DataBoundItem != null) { lastActiveRow = row; AfterRowActivate?.Invoke(this, EventArgs.Empty); }
                 if (row == null) lastActiveRow = null;
                 if (view.CurrentCell != null) AfterCellActivate?.Invoke(this, EventArgs.Empty);
             }

@@ -49,6 +49,7 @@ namespace ColumnComp.Tests
             Assert.Equal("1290 Infinity Column Compartment", Cc.Config("G1316C").FullDeviceName);
 
             ColumnCompConfigBO valve = Cc.Valve();
+            Assert.Contains("<MaxPressure>600</MaxPressure>", valve.SerializeCurrentConfig());
             ColumnCompConfigBO read = Cc.Config("G1316A");
             read.DeserializeCurrentConfig(valve.SerializeCurrentConfig());
             Assert.Equal("G1316C", read.Config.ModuleType);
@@ -111,6 +112,11 @@ namespace ColumnComp.Tests
             Assert.DoesNotContain("ColumnValvePosition", bo.SerializeCurrentMethod());
             inconsistencies.Clear();
             bo.Method.IsConsistentWithConfig(inconsistencies);
+            Assert.Empty(inconsistencies);
+
+            ColumnCompMethodBO oven = Cc.Method(Cc.Config("G4283A"), Cc.Method(Cc.Config("G1316C")).SerializeCurrentMethod());   // no not-ready limit
+            oven.Method.AdaptToConfig();
+            Cc.Method(Cc.Config("G4283A"), oven.SerializeCurrentMethod()).Method.IsConsistentWithConfig(inconsistencies);
             Assert.Empty(inconsistencies);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Agilent.DriverBase.DriverLibrary;
@@ -172,6 +173,8 @@ public class RuleTests
                 Application.DoEvents();
                 removable = H.F<Button>(f, "ultraButtonRemove").Enabled;
                 H.Dialogs(() => H.Click(f, "ultraButtonImport"), d => H.File(d, bad), m => { message = m.GetType().Name; m.Close(); });
+                grid.Rows[0].Selected = true;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.Controls[0], new object[] { new KeyEventArgs(Keys.Delete) });
                 rows = grid.Rows.Count;
                 H.Click(f, "ultraButtonCancel");
             });

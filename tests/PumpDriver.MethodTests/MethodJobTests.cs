@@ -329,11 +329,11 @@ namespace PumpDriver.MethodTests
 
                     s.Grid.Rows[4].Cells["Time"].Activate();
                     s.Click("ultraButtonRemove");
-                    s.Grid.PerformAction(UltraGridAction.DeactivateCell);
-                    s.Grid.ActiveRow = null;
+                    s.Grid.Rows[3].Cells["Time"].Activate();
                     s.Grid.Rows[2].Selected = true;
                     s.Click("ultraButtonCut");
                     Assert.Empty(Entries(s.Saved, "ChangeSolventCompositionType"));
+                    Assert.Single(Entries(s.Saved, "ChangePressureType"));
                     s.Click("ultraButtonPaste");
                     Assert.Equal("40", (string)Entries(s.Saved, "ChangeSolventCompositionType").Single().Element("PercentB"));
                     Assert.Equal("Timetable (3 entries)", s.Header);
@@ -341,6 +341,11 @@ namespace PumpDriver.MethodTests
                     s.Click("ultraButtonClearAll");
                     Assert.Null(s.Saved.Element("Timetable"));
                     Assert.Equal("Timetable (0 entries)", s.Header);
+
+                    s.Grid.ActiveRow = null;
+                    var tab = new KeyEventArgs(Keys.Tab);
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(s.Grid, new object[] { tab });
+                    Assert.False(tab.Handled);
                 }
             });
         }
