@@ -354,11 +354,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (current == null) return false;
                     view.EndEdit();
                     DataGridViewRow row = view.CurrentRow;
-                    // Leaving the cell keeps the selected rows selected.
-                    var selectedRows = new DataGridViewRow[view.SelectedRows.Count];
-                    view.SelectedRows.CopyTo(selectedRows, 0);
                     SetCurrentCell(null);
-                    foreach (DataGridViewRow selectedRow in selectedRows) selectedRow.Selected = true;
                     deactivatedRow = row;
                     return true;
                 case UltraGridAction.AboveCell:
@@ -443,12 +439,16 @@ namespace Infragistics.Win.UltraWinGrid
                 if (view.IsHandleCreated) view.BeginInvoke((Action)(() => SetCurrentCell(cell)));
                 return true;
             }
+            // Leaving the cell (cell null) keeps the selected rows selected.
+            var selectedRows = new DataGridViewRow[cell == null ? view.SelectedRows.Count : 0];
+            if (cell == null) view.SelectedRows.CopyTo(selectedRows, 0);
             try
             {
                 view.CurrentCell = cell;
                 return true;
             }
             catch (InvalidOperationException) { return false; }
+            finally { foreach (DataGridViewRow selectedRow in selectedRows) selectedRow.Selected = true; }
         }
 
         internal bool DeleteRow(UltraGridRow row)
@@ -1049,9 +1049,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (e.KeyCode == Keys.Delete && AllowUserToDeleteRows && !IsCurrentCellInEditMode && SelectedRows.Count > 0)
                 {
-                    var rows = new List<UltraGridRow>();
-                    foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(owner.RowOf(r));
-                    if (owner.RaiseBeforeRowsDeleted(rows.ToArray())) return true;
+                    if (owner.RaiseBeforeRowsDeleted(new List<UltraGridRow>(owner.SelectedRows()).ToArray())) return true;
                 }
                 return base.ProcessDataGridViewKey(e);
             }
