@@ -63,6 +63,8 @@ public class JobTests
             Assert.Equal(Agilent.DriverBase.DriverBaseBO.UnitEnum.PressPsi, config.DisplayUnitOf(Agilent.DriverBase.DriverBaseBO.UnitEnum.PressBar));
             ((IRCConfigIFAuxTrace)config).GetAuxTraceInfo(1, out IRCAuxTraceInfo aux);
             Assert.Equal("psi", aux.YAxisTitle);
+            config.SetConfigSettings(ClusterPsi.Replace(">psi<", ">kPa<"));
+            Assert.Equal(Agilent.DriverBase.DriverBaseBO.UnitEnum.PressKpa, config.DisplayUnitOf(Agilent.DriverBase.DriverBaseBO.UnitEnum.PressBar));
         }
         finally { ApplicationCustomization.Settings.SignalDataUnitsConfigurable = configurable; }
         Assert.Equal(0, ((IRCConfigIFChromTrace)config).GetTotalNumberOfChromTraces());
